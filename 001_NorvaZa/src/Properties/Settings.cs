@@ -1,0 +1,6 @@
+namespace NorvaZa.Properties {
+    
+    
+    internal sealed partial class Settings {
+    }
+}

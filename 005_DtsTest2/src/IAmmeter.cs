@@ -1,0 +1,10 @@
+namespace DtsTest2
+{
+    public interface IAmmeter
+    {
+        /// <summary>
+        /// Returns the present current reading of the given channel.
+        /// </summary>
+        double GetCurrentValue(uint channel);
+    }
+}

@@ -1,0 +1,271 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+
+using NorvaZa;
+
+namespace DTSTesting
+{
+    public partial class TestProcedureEdit : UserControl
+    {
+
+        private DataSet dstags;
+        public DataSet Dstags
+        {
+            get { return dstags; }
+            set
+            {
+                dstags = value;
+                // Setting null throws, because setqtySelector reads the "Tag" table at once.
+                setqtySelector();
+            } 
+        }
+
+        string fqtestprocfilename = DTSTesting.Properties.Settings.Default.FQTestProcFielName;
+
+        private string apppath;
+        private DataSet dstestproc;
+        private string testprocfilepath;
+
+        private BindingSource bsTestProcSteps = new BindingSource();
+        private BindingSource bsTestProcStepSettings = new BindingSource();
+        private BindingSource bsTestProcStepMeasurements = new BindingSource();
+
+        public TestProcedureEdit()
+        {
+            InitializeComponent();
+            apppath = Application.StartupPath;
+
+            OpenFileDialog a = new OpenFileDialog();
+            a.FileName = fqtestprocfilename;
+            testprocfilepath = a.InitialDirectory;
+
+            if (System.IO.File.Exists(fqtestprocfilename))
+            {
+                // Keep the name, because newtestprocedure resets fqtestprocfilename to "" and it
+                // must be restored after the load.
+                string fn = fqtestprocfilename;
+                // This must run before ReadXml so that dstestproc exists with its schema and
+                // bindings.
+                newtestprocedure();
+                dstestproc.ReadXml(fn);
+                fqtestprocfilename = fn;
+            }
+            else
+            { newtestprocedure(); }
+
+            
+            a = null;
+
+            // Attached after the initial ReadXml, so loading the remembered file does not fire it
+            // for every loaded step.
+            dstestproc.Tables["TestSteps"].RowChanged += new DataRowChangeEventHandler( TestProcedureEdit_RowChanged);
+        }
+
+        private void  TestProcedureEdit_RowChanged(object sender, DataRowChangeEventArgs e)
+        {
+            // The unboxing cast requires the schema to type StepNo as UInt32; any other type, or
+            // DBNull, throws InvalidCastException.
+            uint sn = (UInt32)e.Row["StepNo"];
+            addTestSettings(sn);
+        }
+
+        private void setqtySelector()
+        {
+            qs_TagSelect.Filter = "Category='Measurement' AND SubGroup='Instantaneous'";
+            qs_TagSelect.TagTable = dstags.Tables["Tag"];
+            qs_TagSelect.Hierarchy = "QuantityName,QuantityType,InstanceName";
+        }
+
+        private void newToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            newtestprocedure();
+        }
+
+        private void newtestprocedure()
+        {
+            dstestproc = new DataSet("dstestproc");
+
+            // The schema is read from the startup directory, and a missing file throws here.
+            dstestproc.ReadXmlSchema(apppath + @"\TestProcedure.xsd");
+
+            bsTestProcSteps.DataSource = dstestproc;
+            bsTestProcSteps.DataMember = "TestSteps";
+
+            dgv_TstSteps.DataSource = bsTestProcSteps;
+
+            bsTestProcStepSettings.DataSource = bsTestProcSteps;
+            // This relation name must match the schema, so the settings grid shows only the rows
+            // of the current step.
+            bsTestProcStepSettings.DataMember =
+                    "FK_TestSteps_TestSetSettings";
+
+            dgv_Settings.DataSource = bsTestProcStepSettings;
+
+            fqtestprocfilename = "";
+
+        }
+
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // An empty name means the procedure has never been saved, so Save falls back to Save
+            // As.
+            if (fqtestprocfilename == "")
+            {
+                saveAsToolStripMenuItem_Click(sender, e);
+            }
+            else
+            {
+                dstestproc.WriteXml(fqtestprocfilename);
+            }
+
+        }
+
+        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+
+            DialogResult rltDlg;
+
+            SaveFileDialog a = new SaveFileDialog();
+            a.InitialDirectory = testprocfilepath;
+            rltDlg = a.ShowDialog();
+
+            if (rltDlg == System.Windows.Forms.DialogResult.OK)
+            {
+                dstestproc.WriteXml(a.FileName);
+                fqtestprocfilename = a.FileName;
+                // Only Save As stores the remembered file; Open and Save leave the setting
+                // unchanged.
+                DTSTesting.Properties.Settings.Default.FQTestProcFielName = fqtestprocfilename;
+                DTSTesting.Properties.Settings.Default.Save();
+            }
+
+
+
+
+        }
+
+        private void btn_AddQuantity_Click(object sender, EventArgs e)
+        {
+            if (qs_TagSelect.Reg32 != -1)
+            {
+                DataRow a = dstestproc.Tables["TestStepMeasurements"].NewRow();
+                a["TagID"] = qs_TagSelect.Reg32;
+
+
+            }
+
+        }
+
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DialogResult rltDlg;
+            OpenFileDialog a = new OpenFileDialog();
+            a.FileName = fqtestprocfilename;
+
+            rltDlg = a.ShowDialog();
+            if (rltDlg == System.Windows.Forms.DialogResult.OK)
+            {
+                // Clear removes rows but keeps tables and relations, so the existing bindings stay
+                // valid for the file read next.
+                dstestproc.Clear();
+                dstestproc.ReadXml(a.FileName);
+                testprocfilepath = a.InitialDirectory;
+                fqtestprocfilename = a.FileName;
+            }
+
+            a = null;
+        }
+
+        private void dgv_TstSteps_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        {
+            dgv_TstSteps.Refresh();
+        }
+
+        private void dgv_TstSteps_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+
+        }
+
+        private void dgv_TstSteps_RowLeave(object sender, DataGridViewCellEventArgs e)
+        {
+
+        }
+
+        private void addTestSettings(UInt32 stepno)
+        {
+            DataView dv = new DataView(
+                dstestproc.Tables["TestStepSettings"], "StepNo=" + stepno.ToString(), "", DataViewRowState.CurrentRows);
+
+            // RowChanged fires on every add, edit and commit of a step, so defaults are added only
+            // while the step has no current settings rows; otherwise each edit would duplicate
+            // them.
+            if (dv.Count == 0)
+            {
+
+                DataRow r0 = dstestproc.Tables["TestStepSettings"].NewRow();
+                r0["StepNo"] = stepno;
+                r0["SettingName"] = "Voltage";
+                r0["A"] = 120;
+                r0["B"] = 120;
+                r0["C"] = 120;
+
+                DataRow r1 = dstestproc.Tables["TestStepSettings"].NewRow();
+                r1["StepNo"] = stepno;
+                r1["SettingName"] = "V angle";
+                // Phases are spaced 120 degrees apart: A=0, B=120, C=240.
+                r1["A"] = 0;
+                r1["B"] = 120;
+                r1["C"] = 240;
+
+                DataRow r2 = dstestproc.Tables["TestStepSettings"].NewRow();
+                r2["StepNo"] = stepno;
+                r2["SettingName"] = "Current";
+                r2["A"] = 5;
+                r2["B"] = 5;
+                r2["C"] = 5;
+
+                DataRow r3 = dstestproc.Tables["TestStepSettings"].NewRow();
+                r3["StepNo"] = stepno;
+                r3["SettingName"] = "I angle";
+                r3["A"] = 0;
+                r3["B"] = 120;
+                r3["C"] = 240;
+
+                DataRow r4 = dstestproc.Tables["TestStepSettings"].NewRow();
+                r4["StepNo"] = stepno;
+                r4["SettingName"] = "Frequency";
+                r4["A"] = 60;
+                r4["B"] = 60;
+                r4["C"] = 60;
+
+                dgv_Settings.CancelEdit();
+
+                dgv_Settings.EndEdit();
+
+                dstestproc.Tables["TestStepSettings"].BeginLoadData();
+                dstestproc.Tables["TestStepSettings"].Rows.Add(r0);
+                dstestproc.Tables["TestStepSettings"].Rows.Add(r1);
+                dstestproc.Tables["TestStepSettings"].Rows.Add(r2);
+                dstestproc.Tables["TestStepSettings"].Rows.Add(r3);
+                dstestproc.Tables["TestStepSettings"].Rows.Add(r4);
+                // EndLoadData re-enables constraints and can throw ConstraintException if the new
+                // rows break a key or relation.
+                dstestproc.Tables["TestStepSettings"].EndLoadData();
+
+                dstestproc.GetChanges();
+
+                bsTestProcStepSettings.ResetBindings(false);
+
+                dgv_Settings.Refresh();
+
+           }
+
+        }
+
+        private void dgv_TstSteps_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+        }
+    }
+}
