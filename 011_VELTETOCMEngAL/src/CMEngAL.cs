@@ -10,6 +10,9 @@ namespace VELTETO.CMEngAL {
     [System.Runtime.InteropServices.GuidAttribute("5B3333C0-FDA0-11CE-8B06-444553540000")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public class ServerClass : IDualCMEngine, Server, _ICMEngineEvents_Event, _ITrackClientProcess {
+        public virtual extern event _ICMEngineEvents_OnBinInpNameChangedEventHandler OnBinInpNameChanged;
+        public virtual extern event _ICMEngineEvents_OnBinOutNameChangedEventHandler OnBinOutNameChanged;
+
         /// <summary>
         /// Every call below takes the handle returned here as hEngine, so this must succeed before
         /// any device, log or realtime call. ProcessId is optional; when omitted, COM interop

@@ -16,6 +16,9 @@ namespace VELTETO.CMEngAL
 	[ComSourceInterfaces("VELTETO.CMEngAL._ICMEngineEvents\0\0")]
 	public class CMEngineClass : ICMEngine, CMEngine, _ICMEngineEvents_Event, _ITrackClientProcess
 	{
+		public virtual extern event _ICMEngineEvents_OnBinInpNameChangedEventHandler OnBinInpNameChanged;
+		public virtual extern event _ICMEngineEvents_OnBinOutNameChangedEventHandler OnBinOutNameChanged;
+
 		/// <summary>
 		/// Each DispId must match the type library entry. Renumbering a member points late-bound
 		/// callers at a different engine function. The BStr out string is allocated by the engine

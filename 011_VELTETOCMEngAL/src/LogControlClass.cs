@@ -11,6 +11,8 @@ namespace VELTETO.CMEngAL
     [ComImport, Guid("D72FA02C-53D3-4247-9C67-E3B1CD0AF949"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("VELTETO.CMEngAL._ILogControlEvents\0\0")]
     public class LogControlClass : ILogControl, LogControl, _ILogControlEvents_Event, _ITrackClientProcess
     {
+        public virtual extern event _ILogControlEvents_OnNewLogEntryEventHandler OnNewLogEntry;
+
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void StartLogging([In] short LogLevel);
 

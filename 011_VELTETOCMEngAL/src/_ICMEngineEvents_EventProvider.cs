@@ -189,7 +189,7 @@ namespace VELTETO.CMEngAL
         {
             // Runs the finalizer logic now and suppresses the later finalizer call, so it does not
             // run twice.
-            this.Finalize();
+            this.Disconnect();
             GC.SuppressFinalize(this);
         }
     }

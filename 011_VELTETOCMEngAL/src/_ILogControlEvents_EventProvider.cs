@@ -109,7 +109,7 @@ namespace VELTETO.CMEngAL
         public void Dispose()
         {
             // Suppressing finalization afterwards keeps the finalizer from running twice.
-            this.Finalize();
+            this.Disconnect();
             GC.SuppressFinalize(this);
         }
     }
