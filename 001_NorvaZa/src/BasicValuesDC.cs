@@ -20,7 +20,7 @@ namespace NorvaZa
         bool resetMinMax_Visible;
         bool energy_Visible;
         bool demand_Visible;
-        RALMEDEX305Data dtsdata;
+        DTS305Data dtsdata;
 		#endregion
 
 		#region public Properties
@@ -80,7 +80,7 @@ namespace NorvaZa
         /// <summary>
         /// Gets or sets the ralmedex305data object that the user control will bind to
         /// </summary>
-        public RALMEDEX305Data Dtsdata
+        public DTS305Data Dtsdata
         {
             get { return dtsdata; }
             set {

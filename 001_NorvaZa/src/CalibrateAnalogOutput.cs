@@ -9,7 +9,7 @@ namespace NorvaZa
     public class CalibrateAnalogOutput : UserControl
     {
         private FactoryIOConfiguration iOM_Type;
-        private RALMEDEX305Data.IOCalib iOM_Calib;
+        private DTS305Data.IOCalib iOM_Calib;
         public FactoryIOConfiguration IOM_Type
         {
             get
@@ -22,7 +22,7 @@ namespace NorvaZa
                 setType();
             }
         }
-        public RALMEDEX305Data.IOCalib IOM_Calib
+        public DTS305Data.IOCalib IOM_Calib
         {
             get
             {

@@ -526,8 +526,8 @@ namespace NorvaZa
             this.quantitySelect1.Config = ((uint)(0u));
             iOFuncBlk1.AnalogHighEndFunction = IOFuncBlk.IOFunctionBlkAnalogEndFunction.Extend;
             iOFuncBlk1.AnalogLowEndFunction = IOFuncBlk.IOFunctionBlkAnalogEndFunction.Extend;
-            iOFuncBlk1.Function = ((ushort)(0));
-            iOFuncBlk1.FunctionEx = ((ushort)(0));
+            iOFuncBlk1.Function = ((byte)(0));
+            iOFuncBlk1.FunctionEx = ((byte)(0));
             iOFuncBlk1.FunctionQualifier = IOFuncBlk.IOFunctionBlkQualifier.ThresholdOutput;
             iOFuncBlk1.FunctionType = IOFuncBlk.IOFunctionBlkType.None;
             iOFuncBlk1.IOChannel = ((byte)(0));

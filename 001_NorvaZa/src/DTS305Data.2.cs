@@ -1,5 +1,4 @@
 using System;
-using ModbusMaster;
 using System.ComponentModel;
 
 namespace NorvaZa

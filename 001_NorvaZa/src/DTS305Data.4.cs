@@ -348,34 +348,34 @@ namespace NorvaZa
             this.xPhCalb = this.gainoffset[25];
             this.xPhCalc = this.gainoffset[26];
             this.tempOffset = this.gainoffset[27];
-            NotifyPropertyChanged("T_VrmsGaina");
-            NotifyPropertyChanged("T_VrmsGainb");
-            NotifyPropertyChanged("T_VrmsGainc");
-            NotifyPropertyChanged("T_IGaina");
-            NotifyPropertyChanged("T_IGainb");
-            NotifyPropertyChanged("T_IGainc");
-            NotifyPropertyChanged("T_WGaina");
-            NotifyPropertyChanged("T_WGainb");
-            NotifyPropertyChanged("T_WGainc");
-            NotifyPropertyChanged("T_VARGaina");
-            NotifyPropertyChanged("T_VARGainb");
-            NotifyPropertyChanged("T_VARGainc");
-            NotifyPropertyChanged("T_VrmsOSa");
-            NotifyPropertyChanged("T_VrmsOSb");
-            NotifyPropertyChanged("T_VrmsOSc");
-            NotifyPropertyChanged("T_IOSa");
-            NotifyPropertyChanged("T_IOSb");
-            NotifyPropertyChanged("T_IOSc");
-            NotifyPropertyChanged("T_WOSa");
-            NotifyPropertyChanged("T_WOSb");
-            NotifyPropertyChanged("T_WOSc");
-            NotifyPropertyChanged("T_VAROSa");
-            NotifyPropertyChanged("T_VAROSb");
-            NotifyPropertyChanged("T_VAROSc");
-            NotifyPropertyChanged("T_PhCala");
-            NotifyPropertyChanged("T_PhCalb");
-            NotifyPropertyChanged("T_PhCalc");
-            NotifyPropertyChanged("T_temOffset");
+            NotifyPropertyChanged("T_xVrmsGaina");
+            NotifyPropertyChanged("T_xVrmsGainb");
+            NotifyPropertyChanged("T_xVrmsGainc");
+            NotifyPropertyChanged("T_xIGaina");
+            NotifyPropertyChanged("T_xIGainb");
+            NotifyPropertyChanged("T_xIGainc");
+            NotifyPropertyChanged("T_xWGaina");
+            NotifyPropertyChanged("T_xWGainb");
+            NotifyPropertyChanged("T_xWGainc");
+            NotifyPropertyChanged("T_xVARGaina");
+            NotifyPropertyChanged("T_xVARGainb");
+            NotifyPropertyChanged("T_xVARGainc");
+            NotifyPropertyChanged("T_xVrmsOSa");
+            NotifyPropertyChanged("T_xVrmsOSb");
+            NotifyPropertyChanged("T_xVrmsOSc");
+            NotifyPropertyChanged("T_xIOSa");
+            NotifyPropertyChanged("T_xIOSb");
+            NotifyPropertyChanged("T_xIOSc");
+            NotifyPropertyChanged("T_xWOSa");
+            NotifyPropertyChanged("T_xWOSb");
+            NotifyPropertyChanged("T_xWOSc");
+            NotifyPropertyChanged("T_xVAROSa");
+            NotifyPropertyChanged("T_xVAROSb");
+            NotifyPropertyChanged("T_xVAROSc");
+            NotifyPropertyChanged("T_xPhCala");
+            NotifyPropertyChanged("T_xPhCalb");
+            NotifyPropertyChanged("T_xPhCalc");
+            NotifyPropertyChanged("T_tempOffset");
         }
 
         private void getIDInfo()
@@ -677,18 +677,18 @@ namespace NorvaZa
             sb.Append(this.converttochar((short)this.MEANameInfo[30]));
             sb.Append(this.converttochar((short)this.MEANameInfo[31]));
             this.phaseNameAll = sb.ToString();
-            NotifyPropertyChanged("T_PhasenameA");
-            NotifyPropertyChanged("T_PhasenameB");
-            NotifyPropertyChanged("T_PhasenameC");
-            NotifyPropertyChanged("T_PhasenameAll");
+            NotifyPropertyChanged("T_PhaseNameA");
+            NotifyPropertyChanged("T_PhaseNameB");
+            NotifyPropertyChanged("T_PhaseNameC");
+            NotifyPropertyChanged("T_PhaseNameAll");
         }
 
         private void getMEAConfigInfo()
         {
-            this.inputVoltageFullScale = (uint)this.MEAConfigInfo[0];
-            this.inputCurrentFullScale = (uint)this.MEAConfigInfo[1];
-            this.inputVoltageGain = (uint)this.MEAConfigInfo[2];
-            this.inputCurrentGain = (uint)this.MEAConfigInfo[3];
+            this.inputVoltageFullScale = this.MEAConfigInfo[0];
+            this.inputCurrentFullScale = this.MEAConfigInfo[1];
+            this.inputVoltageGain = this.MEAConfigInfo[2];
+            this.inputCurrentGain = this.MEAConfigInfo[3];
             NotifyPropertyChanged("T_InputVoltageFullScale");
             NotifyPropertyChanged("T_InputCurrentFullScale");
             NotifyPropertyChanged("T_InputVoltageGain");

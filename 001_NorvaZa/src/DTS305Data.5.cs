@@ -7,7 +7,6 @@ using System.Xml.Schema;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using DTSCommon;
-using IOManager;
 #endregion
 
 /******************************************************************************/

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using DTS;
 using System.Globalization;
 using System.Collections;
 

@@ -1,4 +1,3 @@
-using DataLoggerCommon;
 
 namespace NorvaZa
 {

@@ -407,7 +407,7 @@ namespace NorvaZa
                     dts305.DTSTopology.PhysicalConnection = 0;
                 }
 
-                if (dts305.DTSFWVersion >= 2.13)
+                if (dts305.S_DTSFWVersion >= 2.13)
                 {
                     dts305.AutoDetectTopology = chk_AutoTopology.Checked;
                     dts305.TwoQuadrantMode = chk_CorrectReversedCTInstallation.Checked;

@@ -42,6 +42,11 @@ namespace NorvaZa
         public const byte IOM_TypeH = 0x2;
         public const byte IOM_TypeP = 0x3;
         public const byte IOM_TypeR = 0x4;
+
+        /// <summary>
+        /// The kind of channel the upper nibble of Type names; None is a channel not fitted.
+        /// </summary>
+        public enum IOType { None = IOM_None, Analog = IOM_Analog, Digital = IOM_Digital }
         #endregion
 
         #region Class properties

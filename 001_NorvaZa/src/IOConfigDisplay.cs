@@ -14,7 +14,7 @@ namespace NorvaZa
 
         private FactoryIOConfiguration config;
         private IOFuncBlk function;
-        private RALMEDEX305TagList tags;
+        private DTS305TagList tags;
         private double inputMultiplier;
         private string inputFmtStr;
         private string units;
@@ -62,7 +62,7 @@ namespace NorvaZa
             }
         }
 
-        public RALMEDEX305TagList Tags
+        public DTS305TagList Tags
         {
             get { return tags; }
             set { tags = value; }
@@ -109,7 +109,7 @@ namespace NorvaZa
         {
             if ((function != null) && (config.Type != (uint)FactoryIOConfiguration.IOType.None))
             {
-                RALMEDEX305Tag tag = new RALMEDEX305Tag();
+                DTS305Tag tag = new DTS305Tag();
                 string functionUnits;
 
                 lbl_FuncType.Text = function.ToString();

@@ -4,12 +4,12 @@ namespace NorvaZa
 
     public partial class Loadable305UC : RALMEDEXCommon.LoadableUC
     {
-        private RALMEDEX305Data ralmedex305;
+        private DTS305Data ralmedex305;
 
         /// <summary>
         /// The base setter only stores the reference; overrides may add more.
         /// </summary>
-        public virtual RALMEDEX305Data Ralmedex305
+        public virtual DTS305Data Dts305
         {
             get { return ralmedex305; }
             set { ralmedex305 = value; }

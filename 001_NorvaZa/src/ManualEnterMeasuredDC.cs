@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Device7758;
 namespace NorvaZa
 {
     public partial class ManualEnterMeasuredDC : Form

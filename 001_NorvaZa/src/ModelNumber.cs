@@ -11,26 +11,26 @@ namespace NorvaZa
         /// <summary>
         /// Identifies a stardard DC meter (e.g. S210E-10), or a Rope CT meter (e.g. DC919-120-L-B)
         /// </summary>
-        public uint RALMEDEXModel_ID2 { get; set; }
+        public uint DTSModel_ID2 { get; set; }
 
         /// <summary>
         /// Identifies an SKyTD meter (e.g. SKTD-32R-M-H)
         /// </summary>
-        public string RALMEDEXModelNumber { get; set; }
+        public string DTSModelNumber { get; set; }
 
         public override string ToString()
         {
             StringBuilder buf = new StringBuilder();
             if (IsNewFormat)
             {
-                buf.Append(RALMEDEXModelNumber);
+                buf.Append(DTSModelNumber);
             }
             else
             {
                 buf.Append("RALMEDEX ");
                 // These IDs are three ASCII letters packed high byte first, e.g. 0x44434D is
                 // "DCM", shown as "DC-".
-                switch (RALMEDEXModel_ID2)
+                switch (DTSModel_ID2)
                 {
                     case 0x44434D:
                         buf.Append("DC-");
@@ -43,18 +43,18 @@ namespace NorvaZa
                         break;
                     default:
                         // Unknown IDs are shown as decimal, e.g. 0x414243 becomes "4276803-".
-                        buf.Append(RALMEDEXModel_ID2.ToString() + "-");
+                        buf.Append(DTSModel_ID2.ToString() + "-");
                         break;
                 }
-                buf.Append(RALMEDEXModelNumber);
+                buf.Append(DTSModelNumber);
             }
             return buf.ToString();
         }
 
         public bool IsNewFormat
         {
-            // Throws NullReferenceException while RALMEDEXModelNumber is unset (null).
-            get { return RALMEDEXModelNumber.StartsWith("RALMEDEX "); }
+            // Throws NullReferenceException while DTSModelNumber is unset (null).
+            get { return DTSModelNumber.StartsWith("RALMEDEX "); }
         }
 
         public bool IdentifiesMeterWithRopeCts
@@ -66,14 +66,14 @@ namespace NorvaZa
                 {
                     // With the new format the series digit is the first character after the first
                     // '-'; a missing or empty part gives '?', which never counts as Rope.
-                    string[] parts = RALMEDEXModelNumber.Split('-');
+                    string[] parts = DTSModelNumber.Split('-');
                     secondChar = parts.Length > 1 && !string.IsNullOrEmpty(parts[1]) ? parts[1][0] : '?';
                 }
                 else
                 {
                     // The old format starts straight with the series digits; an empty or
                     // all-whitespace string throws IndexOutOfRangeException here.
-                    secondChar = RALMEDEXModelNumber.Trim()[0];
+                    secondChar = DTSModelNumber.Trim()[0];
                 }
                 // A series starting with '9' (e.g. 919) marks a Rope CT meter.
                 return secondChar == '9';

@@ -11,8 +11,8 @@ namespace NorvaZa
     private BasicValuesDC3Phase bvmin = null;
     private BasicValuesDC3Phase bvmax = null;
     private Identification id = null;
-    private RALMEDEX305Data dtsdata = null;
-    public RALMEDEX305Data Dtsdata
+    private DTS305Data dtsdata = null;
+    public DTS305Data Dtsdata
     {
       set
       {
@@ -37,8 +37,8 @@ namespace NorvaZa
     }
 
     private DigitalInputsMonitor digitalInputsMonitor = null;
-    private RALMEDEX305Data dtsmindata = null;
-    public RALMEDEX305Data Dtsmindata
+    private DTS305Data dtsmindata = null;
+    public DTS305Data Dtsmindata
     {
       set
       {
@@ -54,8 +54,8 @@ namespace NorvaZa
       }
     }
 
-    private RALMEDEX305Data dtsmaxdata = null;
-    public RALMEDEX305Data Dtsmaxdata
+    private DTS305Data dtsmaxdata = null;
+    public DTS305Data Dtsmaxdata
     {
       set
       {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using ModbusCommon;
 using DTSCommon;
-using mbusmaster.net;
 
 namespace NorvaZa
 {

@@ -10,7 +10,6 @@ using System.Threading;
 using System.Net.Sockets;
 using System.Windows.Forms;
 
-using MBusMaster;
 using ModbusCommon;
 using DTSCommon;
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ModbusCommon;
 using DTSCommon;
-using mbusmaster.net;
 
 
 namespace NorvaZa

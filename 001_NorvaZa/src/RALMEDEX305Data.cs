@@ -2,7 +2,7 @@ using System;
 
 namespace NorvaZa
 {
-    public partial class RALMEDEX305Data: System.ComponentModel.INotifyPropertyChanged
+    public partial class DTS305Data: System.ComponentModel.INotifyPropertyChanged
     {
         #region Min/Max
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DTSDataProcess;
 using NorvaZa;
 
 namespace NorvaZa

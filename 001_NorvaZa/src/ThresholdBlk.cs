@@ -1,4 +1,3 @@
-using DTSDataProcess;
 
 namespace NorvaZa
 {

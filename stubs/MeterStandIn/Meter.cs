@@ -62,6 +62,41 @@ namespace MeterStandIn
             return true;
         }
 
+        // The command interface (DTS305Data.ExecuteDTSCommand): a message written at CommandRef
+        // (identifier, address, status, length, data, 32-bit words) is taken by clearing its
+        // identifier and answered at ReplyRef (status, length, data): success and no data, except
+        // that "Read Reg32 Registers" (0x11......) answers the Reg32 register at the address when
+        // the memory holds it and "Write Reg32 Registers" (0x91......) stores the data there.
+        const int CommandRef = 40001, ReplyRef = 40201;
+
+        long Long(int r)
+        {
+            return regs[r] | (long)regs[r + 1] << 16;
+        }
+
+        void SetLong(int r, long v)
+        {
+            regs[r] = (ushort)v;
+            regs[r + 1] = (ushort)(v >> 16);
+        }
+
+        void RunCommand()
+        {
+            long id = Long(CommandRef);
+            int reg = 2 * (int)Long(CommandRef + 2) + 1, length = (int)Long(CommandRef + 6);
+            var reply = new List<long>();
+            if ((id >> 24) == 0x11 && Exists(reg, 2))
+                reply.Add(Long(reg));
+            if ((id >> 24) == 0x91)
+                for (int i = 0; i < length && Exists(reg + 2 * i, 2); i++)
+                    SetLong(reg + 2 * i, Long(CommandRef + 8 + 2 * i));
+            SetLong(ReplyRef, 0);
+            SetLong(ReplyRef + 2, reply.Count);
+            for (int i = 0; i < reply.Count; i++)
+                SetLong(ReplyRef + 4 + 2 * i, reply[i]);
+            SetLong(CommandRef, 0);
+        }
+
         static byte[] Exception(byte function, byte code)
         {
             return new byte[] { (byte)(function | 0x80), code };
@@ -114,6 +149,8 @@ namespace MeterStandIn
                             if (!Exists(start, count)) return Exception(fc, 2);
                             for (int i = 0; i < count; i++)
                                 regs[start + i] = (ushort)Word(pdu, 6 + 2 * i);
+                            if (start <= CommandRef && CommandRef < start + count && Long(CommandRef) != 0)
+                                RunCommand();
                             return new byte[] { fc, pdu[1], pdu[2], pdu[3], pdu[4] };
                         }
                     default:

@@ -144,5 +144,257 @@ namespace NorvaZa.Properties {
                 this["CalibrationDebug"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Control")]
+        public global::System.Drawing.Color Background {
+            get {
+                return ((global::System.Drawing.Color)(this["Background"]));
+            }
+            set {
+                this["Background"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("305")]
+        public uint DTSModelID1 {
+            get {
+                return ((uint)(this["DTSModelID1"]));
+            }
+            set {
+                this["DTSModelID1"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        public uint DTSHWVersion {
+            get {
+                return ((uint)(this["DTSHWVersion"]));
+            }
+            set {
+                this["DTSHWVersion"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        public uint DTSSerialNumberRun {
+            get {
+                return ((uint)(this["DTSSerialNumberRun"]));
+            }
+            set {
+                this["DTSSerialNumberRun"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string DTSModelNumber {
+            get {
+                return ((string)(this["DTSModelNumber"]));
+            }
+            set {
+                this["DTSModelNumber"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string InstrumentNumber {
+            get {
+                return ((string)(this["InstrumentNumber"]));
+            }
+            set {
+                this["InstrumentNumber"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public uint CPUModelID {
+            get {
+                return ((uint)(this["CPUModelID"]));
+            }
+            set {
+                this["CPUModelID"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        public double CPUHWVersion {
+            get {
+                return ((double)(this["CPUHWVersion"]));
+            }
+            set {
+                this["CPUHWVersion"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public uint IOMModelID {
+            get {
+                return ((uint)(this["IOMModelID"]));
+            }
+            set {
+                this["IOMModelID"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        public double IOMHWVersion {
+            get {
+                return ((double)(this["IOMHWVersion"]));
+            }
+            set {
+                this["IOMHWVersion"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("120758")]
+        public uint MEAModelID {
+            get {
+                return ((uint)(this["MEAModelID"]));
+            }
+            set {
+                this["MEAModelID"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        public uint MEAHWVerison {
+            get {
+                return ((uint)(this["MEAHWVerison"]));
+            }
+            set {
+                this["MEAHWVerison"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0.1")]
+        public double LowVoltagePercentage {
+            get {
+                return ((double)(this["LowVoltagePercentage"]));
+            }
+            set {
+                this["LowVoltagePercentage"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0.1")]
+        public double LowCurrentPercentage {
+            get {
+                return ((double)(this["LowCurrentPercentage"]));
+            }
+            set {
+                this["LowCurrentPercentage"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("20000")]
+        public double OutputMultiplier {
+            get {
+                return ((double)(this["OutputMultiplier"]));
+            }
+            set {
+                this["OutputMultiplier"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0.1")]
+        public double OutputRangeMultiplier {
+            get {
+                return ((double)(this["OutputRangeMultiplier"]));
+            }
+            set {
+                this["OutputRangeMultiplier"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("2047")]
+        public short MaximumDACValue {
+            get {
+                return ((short)(this["MaximumDACValue"]));
+            }
+            set {
+                this["MaximumDACValue"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("2000")]
+        public short DACValueForMax {
+            get {
+                return ((short)(this["DACValueForMax"]));
+            }
+            set {
+                this["DACValueForMax"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        public int CalibrateSmallChange {
+            get {
+                return ((int)(this["CalibrateSmallChange"]));
+            }
+            set {
+                this["CalibrateSmallChange"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("10")]
+        public int CalibrateLargeChange {
+            get {
+                return ((int)(this["CalibrateLargeChange"]));
+            }
+            set {
+                this["CalibrateLargeChange"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string DataLoggingFileAndPathName {
+            get {
+                return ((string)(this["DataLoggingFileAndPathName"]));
+            }
+            set {
+                this["DataLoggingFileAndPathName"] = value;
+            }
+        }
     }
 }

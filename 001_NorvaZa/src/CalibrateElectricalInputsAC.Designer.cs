@@ -5,7 +5,7 @@ namespace NorvaZa
     using System.Drawing;
     using System.Windows.Forms;
 
-    public partial class Calibrate5Steps
+    public partial class CalibrateElectricalInputsAC
     {
         /// <summary> 
         /// Required designer variable.

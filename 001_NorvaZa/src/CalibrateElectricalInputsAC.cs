@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace NorvaZa
 {
-    public partial class Calibrate5Steps : UserControl
+    public partial class CalibrateElectricalInputsAC : UserControl
     {
         #region Fields
 
@@ -85,7 +85,7 @@ namespace NorvaZa
         #endregion
         
         #region Methods
-        public Calibrate5Steps()
+        public CalibrateElectricalInputsAC()
         {
             InitializeComponent();
             this.NominalPage = this.tab_CalibrateSteps.TabPages["tab_Nominal"];

@@ -1,0 +1,137 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NorvaZa;
+using Xunit;
+using ZenveTro;
+
+namespace NorvaZa.Tests
+{
+    /// <summary>
+    /// The rules inside the NorvaZa controls that the program's screens rest on.
+    /// </summary>
+    public class NorvaZaControlsTests : IClassFixture<MeterStandIn>
+    {
+        readonly MeterStandIn meter;
+
+        public NorvaZaControlsTests(MeterStandIn meter)
+        {
+            this.meter = meter;
+        }
+
+        [Fact]
+        public void QtySelectBuildsItsLevelsFromHierarchyAndRaisesNodeClickedWithTheRow()
+        {
+            DataTable tags = new DataTable("Tag");
+            foreach (string column in new[] { "SubGroup", "QuantityName", "QuantityType", "InstanceName", "Category", "Units" })
+                tags.Columns.Add(column);
+            tags.Columns.Add("Reg32", typeof(int));
+            tags.Rows.Add("Instantaneous", "Voltage", "L-N", "Phase A", "Measurement", "V", 20);
+            DataRow phaseB = tags.Rows.Add("Instantaneous", "Voltage", "L-N", "Phase B", "Measurement", "V", 22);
+            tags.Rows.Add("Instantaneous", "Current", "", "Phase A", "Measurement", "A", 40);
+            tags.Rows.Add("Configuration", "CT Primary", "", "Phase A", "Configuration", "A", 900);
+
+            using (Form form = new Form())
+            {
+                QtySelect selector = new QtySelect();
+                form.Controls.Add(selector);
+                form.Show();
+                // The order DradeVikClass and ConfigureUserMap use.
+                selector.TagTable = tags;
+                selector.Hierarchy = "SubGroup,QuantityName,QuantityType,InstanceName";
+                selector.Filter = "Category='Measurement'";
+                DataRow clicked = null;
+                selector.NodeClicked += (sender, e) => clicked = e.TagRow;
+
+                TreeView tree = selector.Controls.OfType<TreeView>().Single();
+                Assert.Equal(new[] { "Instantaneous" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                TreeNode instantaneous = tree.Nodes[0];
+                Assert.Equal(new[] { "Voltage", "Current" }, instantaneous.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                // An empty QuantityType adds no level.
+                Assert.Equal(new[] { "Phase A" }, instantaneous.Nodes[1].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                TreeNode lineToNeutral = instantaneous.Nodes[0].Nodes.Cast<TreeNode>().Single();
+                Assert.Equal("L-N", lineToNeutral.Text);
+                Assert.Equal(new[] { "Phase A", "Phase B" }, lineToNeutral.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Null(clicked);
+
+                tree.SelectedNode = lineToNeutral.Nodes[1];
+
+                Assert.Same(phaseB, clicked);
+                Assert.Equal(22, selector.Reg32);
+            }
+        }
+
+        [Fact]
+        public void ThresholdFunctionEditRefusesAnInvalidBandAndStoresAValidOne()
+        {
+            // A voltage threshold as ConfigureInputsAndOutputs hands it over: values in tenths of a
+            // volt, delays unscaled.
+            ThresholdBlk block = new ThresholdBlk();
+            block.XUnitsMultiplier = "";
+            block.XMultiplier = 0.1;
+            block.XFormatStr = "0.0";
+            block.DelayMultiplier = 1;
+            block.DelayFormatStr = "0";
+            block.Pickup = 2300;
+            block.Dropout = 2200;
+            block.PickupDelay = 500;
+            ThresholdFunctionEdit editor = new ThresholdFunctionEdit();
+            editor.ThresholdBlock = block;
+            TextBox dropout = (TextBox)editor.Controls["tb_Dropout"];
+            TextBox midBand = (TextBox)editor.Controls["tb_MidBandWidth"];
+
+            dropout.Text = "230.0";
+            Assert.False(editor.ValidateAndSetFunctionBlock());
+            dropout.Text = "220.0";
+            midBand.Text = "-5";
+            Assert.False(editor.ValidateAndSetFunctionBlock());
+            dropout.Text = "abc";
+            midBand.Text = "0";
+            Assert.False(editor.ValidateAndSetFunctionBlock());
+            Assert.Equal(2200, block.Dropout);
+
+            dropout.Text = "225.5";
+            midBand.Text = "10";
+            Assert.True(editor.ValidateAndSetFunctionBlock());
+            Assert.Equal(2300, block.Pickup);
+            Assert.Equal(2255, block.Dropout);
+            Assert.Equal("10.0", block.MidBandWidthFormatted);
+            Assert.Equal(500, block.PickupDelay);
+        }
+
+        [Fact]
+        public void CalibrateAnalogOutputsWritesTheDACValueOfTheOutputMoved()
+        {
+            // Channel A (IOM_Type index 8) fitted as a 0-10 V analog output, read as the program
+            // reads the IO types.
+            MbusTcpMasterProtocol master = meter.Master();
+            Assert.Equal(0, master.writeMultipleLongInts(1, DTS305Data.Ref(DTS305Data.IOMTypeReg32 + 8), new int[] { 0x13000064 }));
+            DTS305Data dts305 = new DTS305Data(master, 1, false);
+            dts305.readIOM_Type();
+
+            using (Form form = new Form())
+            {
+                CalibrateAnalogOutputs outputs = new CalibrateAnalogOutputs();
+                form.Controls.Add(outputs);
+                form.Show();
+                outputs.Dts305 = dts305;
+                CalibrateAnalogOutput channelA = (CalibrateAnalogOutput)outputs.Controls.Find("cao_8", true).Single();
+                HScrollBar lowSlider = (HScrollBar)channelA.Controls["hsb_Min1"];
+
+                // The operator moves the low (0 V) slider to count 37.
+                typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(lowSlider, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, 37) });
+
+                int[] dac = new int[1];
+                Assert.Equal(0, master.readMultipleLongInts(1, DTS305Data.Ref(DTS305Data.DACReg32 + 8), dac));
+                Assert.Equal(37, dac[0]);
+                // 0 V at count 37 and 10 V at the nominal 2000 counts.
+                Assert.Equal(37, dts305.IOM_Calib[8].CalC);
+                Assert.Equal(1963, dts305.IOM_Calib[8].CalM);
+            }
+            dts305.End();
+        }
+    }
+}
