@@ -230,7 +230,7 @@ namespace DTSDisplayType
             this.qtySel.Hierarchy = null;
             this.qtySel.Location = new System.Drawing.Point(8, 48);
             this.qtySel.Name = "qtySel";
-            this.qtySel.Reg32 = ((uint)(0u));
+            this.qtySel.Reg32 = 0;
             this.qtySel.Size = new System.Drawing.Size(176, 272);
             this.qtySel.TabIndex = 0;
             this.qtySel.TagTable = null;

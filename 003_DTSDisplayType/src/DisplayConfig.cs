@@ -158,7 +158,11 @@ namespace DTSDisplayType
             }
             // AND binds tighter than OR, so every entry whose Reg32 is already in use by a line
             // passes the filter, whatever the clauses before it say.
-            filter += "OR Reg32 IN (" + display.getreginuselist() + ")";
+            string reginuse = display.getreginuselist();
+            if (reginuse != "")
+            {
+                filter += "OR Reg32 IN (" + reginuse + ")";
+            }
             qtySel.Filter = filter;
             qtySel.TagTable = tagTable;
             qtySel.Reg32 = editLine.Line.Reg32;

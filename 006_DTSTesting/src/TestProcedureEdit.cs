@@ -103,6 +103,10 @@ namespace DTSTesting
 
             dgv_Settings.DataSource = bsTestProcStepSettings;
 
+            bsTestProcStepMeasurements.DataSource = bsTestProcSteps;
+            bsTestProcStepMeasurements.DataMember = "FK_TestSteps_TestStepMeasurements";
+            dgv_Tags.DataSource = bsTestProcStepMeasurements;
+
             fqtestprocfilename = "";
 
         }
@@ -148,12 +152,13 @@ namespace DTSTesting
 
         private void btn_AddQuantity_Click(object sender, EventArgs e)
         {
-            if (qs_TagSelect.Reg32 != -1)
+            if (qs_TagSelect.Reg32 != -1 && bsTestProcSteps.Current != null)
             {
                 DataRow a = dstestproc.Tables["TestStepMeasurements"].NewRow();
                 a["TagID"] = qs_TagSelect.Reg32;
-
-
+                // The quantity is measured in the step selected in the steps grid.
+                a["StepNo"] = ((DataRowView)bsTestProcSteps.Current)["StepNo"];
+                dstestproc.Tables["TestStepMeasurements"].Rows.Add(a);
             }
 
         }

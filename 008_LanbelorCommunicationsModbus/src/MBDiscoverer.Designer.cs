@@ -530,6 +530,7 @@ namespace Lanbelor.Communications.Modbus
             // 
             // dgv_Results
             // 
+            this.dgv_Results.AllowUserToAddRows = false;
             this.dgv_Results.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgv_Results.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_Results.Location = new System.Drawing.Point(0, 0);
