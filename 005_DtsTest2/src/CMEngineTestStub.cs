@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Text.RegularExpressions;
 using VELTETO.CMEngAL;
 
 namespace DtsTest2
@@ -303,8 +304,8 @@ namespace DtsTest2
         #endregion
 
         /// <summary>
-        /// Only exact command strings match; any difference in case or spacing falls through to
-        /// "Unspecified".
+        /// Only exact command strings (or the exact command patterns below) match; any difference in
+        /// case or spacing falls through to "Unspecified".
         /// </summary>
         public string Exec(int DevID, string Command)
         {
@@ -324,6 +325,27 @@ namespace DtsTest2
             else if (Command == "inp:i(1):get?(all)")
             {
                 return "1,12.0e-003,0;";
+            }
+            else if (Command == "inp:bin:cfg?" || Command == "inp:bin(1):cfg?")
+            {
+                // One module of binary inputs, holding one group.
+                return "1,1;";
+            }
+            else if (Command == "inp:bin(1:1):cfg?")
+            {
+                // The group holds 10 binary inputs, so pulse counter channels 1 to 10 exist.
+                return "1,10;";
+            }
+            else if (Regex.IsMatch(Command, @"^inp:count:get\?\(bcount\([0-9]+\)\)$"))
+            {
+                // No pulse source is wired to the stub's binary inputs, so every counter reads 0.
+                return "1,0;";
+            }
+            else if (Regex.IsMatch(Command, @"^(amp:|out:ana:|out:aux\([0-9]+\):|inp:count:|inp:bin\([0-9]+:[0-9]+\):def\(pf\)$)"))
+            {
+                // Amplifier routing, analog and auxiliary output settings and counter control are
+                // accepted; the reply carries the device ID only.
+                return DevID.ToString() + ";";
             }
             else
             {

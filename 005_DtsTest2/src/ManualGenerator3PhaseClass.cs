@@ -93,8 +93,9 @@ namespace DtsTest2
         //==========================================================================
         public void SetOutputOn(uint channel, Boolean outputOn)
         {
-            // The dialog is constructed but not shown.
+            // The operator switches the output and confirms in the dialog.
             var outputOnOffDialog = new ManualOutputSetDialog(Name, channel, outputOn);
+            outputOnOffDialog.ShowDialog();
         }
     }
 }

@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
 using System.IO;
 using System.Reflection;
 
@@ -35,6 +36,7 @@ namespace DtsTest2
       
             // Save the test procedure result.
             this.testProcedureResult = testProcedureResult;
+            ImageSource.ImageSourceImpl = ImageSource.ImageSourceImpl ?? new PdfSharpCore.Utils.ImageSharpImageSource<SixLabors.ImageSharp.PixelFormats.Rgba32>();
 
             // Create a new MigraDoc document.
             this.document = new Document();
@@ -56,7 +58,7 @@ namespace DtsTest2
             AddResults();
 
             // Render PDF document.
-            pdfRenderer = new PdfDocumentRenderer(false, PdfSharp.Pdf.PdfFontEmbedding.Always);
+            pdfRenderer = new PdfDocumentRenderer(false);
             pdfRenderer.Document = document;
             pdfRenderer.RenderDocument();
 
@@ -198,7 +200,7 @@ namespace DtsTest2
             tFrame.RelativeVertical = RelativeVertical.Page;
 
             // Put logo in header.
-            Image image = tFrame.AddImage(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Images\\LanbelorLogo.jpg");
+            Image image = tFrame.AddImage(ImageSource.FromFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Images\\LanbelorLogo.jpg"));
             image.Height = "2.5cm";
             image.LockAspectRatio = true;
             image.RelativeVertical = RelativeVertical.Line;

@@ -4,31 +4,33 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;     
-using MigraDoc.Rendering;
-using PdfSharp.Pdf;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;     
+using MigraDocCore.Rendering;
+using PdfSharpCore.Pdf;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
 
 namespace DtsTest2
 {
     public class PdfReportType2Class
     {
         private TestProcedureResultClass testProcedureResult;
-        private MigraDoc.DocumentObjectModel.Document document;
-        private MigraDoc.DocumentObjectModel.Section section;
+        private MigraDocCore.DocumentObjectModel.Document document;
+        private MigraDocCore.DocumentObjectModel.Section section;
         private PdfDocumentRenderer pdfRenderer;
-        private MigraDoc.DocumentObjectModel.Color lineColour;
-        private MigraDoc.DocumentObjectModel.Color tableBorderColour;
-        private MigraDoc.DocumentObjectModel.Color tableErrorShadingColour;
+        private MigraDocCore.DocumentObjectModel.Color lineColour;
+        private MigraDocCore.DocumentObjectModel.Color tableBorderColour;
+        private MigraDocCore.DocumentObjectModel.Color tableErrorShadingColour;
         private uint sectionHeadingLevel2Number;
         private String reportTemplateRevision = "0.8";
-        private MigraDoc.DocumentObjectModel.Color blueColour;
+        private MigraDocCore.DocumentObjectModel.Color blueColour;
 
         public PdfReportType2Class(TestProcedureResultClass testProcedureResult)
         {
             this.testProcedureResult = testProcedureResult;
-            document = new MigraDoc.DocumentObjectModel.Document();
+            ImageSource.ImageSourceImpl = ImageSource.ImageSourceImpl ?? new PdfSharpCore.Utils.ImageSharpImageSource<SixLabors.ImageSharp.PixelFormats.Rgba32>();
+            document = new MigraDocCore.DocumentObjectModel.Document();
             document.Info.Title = "Lanbelor Test Procedure Result Report";
             document.Info.Author = "Lanbelor Test Engineer - " + testProcedureResult.TesterName;
             document.Info.Subject = "Summary and detailed results of a test procedure.";
@@ -44,7 +46,7 @@ namespace DtsTest2
             // PDF. Anything changed in the document after construction never reaches the file.
             // Fonts are always embedded, so the file does not depend on fonts installed on the
             // reader's machine.
-            pdfRenderer = new PdfDocumentRenderer(false, PdfSharp.Pdf.PdfFontEmbedding.Always);
+            pdfRenderer = new PdfDocumentRenderer(false);
             pdfRenderer.Document = document;
             pdfRenderer.RenderDocument();
         }
@@ -71,9 +73,9 @@ namespace DtsTest2
         private void DefineStyles()
         {
             // Get the predefined style Normal.
-            MigraDoc.DocumentObjectModel.Style style = this.document.Styles["Normal"];
+            MigraDocCore.DocumentObjectModel.Style style = this.document.Styles["Normal"];
             // Values are CMYK percentages, which matches UseCmykColor being set on the document.
-            blueColour = MigraDoc.DocumentObjectModel.Color.FromCmyk(83.6, 39.1, 0.0, 56.9);
+            blueColour = MigraDocCore.DocumentObjectModel.Color.FromCmyk(83.6, 39.1, 0.0, 56.9);
             // Because all styles are derived from Normal, the next line changes the 
             // font of the whole document. Or, more exactly, it changes the font of
             // all styles and paragraphs that do not redefine the font.
@@ -89,10 +91,10 @@ namespace DtsTest2
             style.ParagraphFormat.TabStops.ClearAll();
 
             // Header and footer styles.
-            MigraDoc.DocumentObjectModel.Style stHeader = this.document.Styles["Header"];
+            MigraDocCore.DocumentObjectModel.Style stHeader = this.document.Styles["Header"];
             stHeader.ParagraphFormat.Alignment = ParagraphAlignment.Center;
             stHeader.ParagraphFormat.Font.Color = blueColour;
-            MigraDoc.DocumentObjectModel.Style stFooter = this.document.Styles["Footer"];
+            MigraDocCore.DocumentObjectModel.Style stFooter = this.document.Styles["Footer"];
             stFooter.ParagraphFormat.Alignment = ParagraphAlignment.Center;
             stFooter.ParagraphFormat.Font.Color = blueColour;
             // The footer switches to single spacing so its two 9pt lines are not forced onto the
@@ -103,7 +105,7 @@ namespace DtsTest2
             stFooter.Font.Size = 9;
 
             // Document main heading.
-            MigraDoc.DocumentObjectModel.Style mainHeadingStyle = document.Styles.AddStyle("MainHeading", "Normal");
+            MigraDocCore.DocumentObjectModel.Style mainHeadingStyle = document.Styles.AddStyle("MainHeading", "Normal");
             mainHeadingStyle.Font.Name = "Verdana";
             mainHeadingStyle.Font.Size = 25;
             // Single spacing is needed here because a 25pt font would be clipped by the inherited
@@ -113,7 +115,7 @@ namespace DtsTest2
             mainHeadingStyle.ParagraphFormat.Font.Color = blueColour;
 
             // Style for heading level 1.
-            MigraDoc.DocumentObjectModel.Style headingLevel1Style = document.Styles.AddStyle("HeadingLevel1", "Normal");
+            MigraDocCore.DocumentObjectModel.Style headingLevel1Style = document.Styles.AddStyle("HeadingLevel1", "Normal");
             headingLevel1Style.Font.Size = 18;
             headingLevel1Style.ParagraphFormat.SpaceBefore = 30.0;
             headingLevel1Style.ParagraphFormat.SpaceAfter = 10.0;
@@ -123,44 +125,44 @@ namespace DtsTest2
             headingLevel1Style.ParagraphFormat.KeepWithNext = true;
 
             // Style for heading level 2.
-            MigraDoc.DocumentObjectModel.Style headingLevel2Style = document.Styles.AddStyle("HeadingLevel2", "HeadingLevel1");
+            MigraDocCore.DocumentObjectModel.Style headingLevel2Style = document.Styles.AddStyle("HeadingLevel2", "HeadingLevel1");
             headingLevel2Style.Font.Size = 12;
             headingLevel2Style.Font.Italic = true;
             headingLevel2Style.Font.Underline = Underline.Single;
             headingLevel2Style.ParagraphFormat.SpaceBefore = 12.0;
 
             // Style for heading level 3.
-            MigraDoc.DocumentObjectModel.Style headingLevel3Style = document.Styles.AddStyle("HeadingLevel3", "HeadingLevel1");
+            MigraDocCore.DocumentObjectModel.Style headingLevel3Style = document.Styles.AddStyle("HeadingLevel3", "HeadingLevel1");
             headingLevel3Style.Font.Size = 11;
             headingLevel3Style.Font.Italic = true;
             headingLevel3Style.ParagraphFormat.SpaceBefore = 12.0;
 
             // Style for heading level 4.
-            MigraDoc.DocumentObjectModel.Style headingLevel4Style = document.Styles.AddStyle("HeadingLevel4", "HeadingLevel1");
+            MigraDocCore.DocumentObjectModel.Style headingLevel4Style = document.Styles.AddStyle("HeadingLevel4", "HeadingLevel1");
             headingLevel4Style.Font.Size = 10;
             headingLevel4Style.Font.Italic = true;
             headingLevel4Style.ParagraphFormat.SpaceBefore = 12.0;
 
             // Style for the result summary heading items.
-            MigraDoc.DocumentObjectModel.Style resultSummaryHeadingStyle = document.Styles.AddStyle("ResultSummaryHeadingStyle", "HeadingLevel2");
+            MigraDocCore.DocumentObjectModel.Style resultSummaryHeadingStyle = document.Styles.AddStyle("ResultSummaryHeadingStyle", "HeadingLevel2");
             resultSummaryHeadingStyle.Font.Color = blueColour;
 
             // Style for the result summary text.
-            MigraDoc.DocumentObjectModel.Style resultSummaryTextStyle = document.Styles.AddStyle("ResultSummaryTextStyle", "Normal");
+            MigraDocCore.DocumentObjectModel.Style resultSummaryTextStyle = document.Styles.AddStyle("ResultSummaryTextStyle", "Normal");
             resultSummaryTextStyle.Font.Color = blueColour;
             // Builds on the summary text style, so the PASSED/FAILED word stays blue and only
             // grows to 14pt bold.
-            MigraDoc.DocumentObjectModel.Style resultSummaryOverallResultTestStyle = document.Styles.AddStyle("OverallResultStyle", "ResultSummaryTextStyle");
+            MigraDocCore.DocumentObjectModel.Style resultSummaryOverallResultTestStyle = document.Styles.AddStyle("OverallResultStyle", "ResultSummaryTextStyle");
             resultSummaryOverallResultTestStyle.Font.Size = 14;
             resultSummaryOverallResultTestStyle.Font.Bold = true;
 
             // Speciel table style.
-            MigraDoc.DocumentObjectModel.Style style1 = document.Styles.AddStyle("Table", "Normal");
+            MigraDocCore.DocumentObjectModel.Style style1 = document.Styles.AddStyle("Table", "Normal");
             style1.Font.Name = "Verdana";
             style1.Font.Size = 9;
 
             // Style for references (i.e. links in text).
-            MigraDoc.DocumentObjectModel.Style styleReference = document.Styles.AddStyle("Reference", "Normal");
+            MigraDocCore.DocumentObjectModel.Style styleReference = document.Styles.AddStyle("Reference", "Normal");
             styleReference.ParagraphFormat.SpaceBefore = "5mm";
             styleReference.ParagraphFormat.SpaceAfter = "5mm";
             styleReference.ParagraphFormat.TabStops.AddTabStop("16cm", TabAlignment.Right);
@@ -206,7 +208,7 @@ namespace DtsTest2
 
             // The logo is loaded from an Images folder next to the running assembly, so that
             // folder must ship with the executable.
-            Image img = textframe.AddImage(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Images\\LanbelorLogo.jpg");
+            Image img = textframe.AddImage(ImageSource.FromFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Images\\LanbelorLogo.jpg"));
             img.Height = "2.0cm";
             img.LockAspectRatio = true;
             img.RelativeVertical = RelativeVertical.Line;
@@ -217,7 +219,7 @@ namespace DtsTest2
             img.Left = ShapePosition.Right;
             img.WrapFormat.Style = WrapStyle.Through;
 
-            MigraDoc.DocumentObjectModel.Paragraph paragraph = textframe.AddParagraph();
+            MigraDocCore.DocumentObjectModel.Paragraph paragraph = textframe.AddParagraph();
             paragraph.Style = "MainHeading";
             paragraph.Format.Borders.Visible = false;
             paragraph.Format.Borders.Bottom.Visible = true;
@@ -301,7 +303,7 @@ namespace DtsTest2
             paragraph.AddTab();
             paragraph.AddTab();
             paragraph.AddTab();
-            paragraph.AddImage(imageFilePathAndName);
+            paragraph.AddImage(ImageSource.FromFile(imageFilePathAndName));
 
             paragraph.AddLineBreak();
             paragraph.AddLineBreak();
@@ -563,7 +565,7 @@ namespace DtsTest2
                 document.LastSection.AddParagraph((sectionHeadingLevel2Number++).ToString() + " Execution Errors", "HeadingLevel2");
 
                 // The columns sum to 17.8cm, within the 18.59cm text width.
-                MigraDoc.DocumentObjectModel.Tables.Table table = document.LastSection.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table table = document.LastSection.AddTable();
                 table.Style = "Table";
                 table.Borders.Color = tableBorderColour;
                 table.Borders.Width = 0.25;
@@ -578,14 +580,14 @@ namespace DtsTest2
                 table.AddColumn("5cm").Format.Alignment = ParagraphAlignment.Left; // Function Name
                 table.AddColumn("10cm"); // Error Message
                 // Create the header of the table.
-                MigraDoc.DocumentObjectModel.Tables.Row row;
+                MigraDocCore.DocumentObjectModel.Tables.Row row;
                 row = table.AddRow();
                 // HeadingFormat rows repeat at the top of every page the table runs onto.
                 row.HeadingFormat = true;
                 row.Format.Alignment = ParagraphAlignment.Center;
                 row.Format.Font.Bold = true;
                 row.Cells[0].AddParagraph("#");      
-                row.Cells[0].VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                row.Cells[0].VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                 // MergeDown = 1 spans this cell over both header rows. Cells merged this way must
                 // not be given text in the second header row.
                 row.Cells[0].MergeDown = 1;
@@ -594,14 +596,14 @@ namespace DtsTest2
                 row.Cells[1].MergeRight = 1;
                 row.Cells[3].AddParagraph("Function Name");
                 row.Cells[3].MergeDown = 1;
-                row.Cells[3].VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                row.Cells[3].VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                 row.Cells[4].AddParagraph("Error Message");
                 row.Cells[4].MergeDown = 1;
-                row.Cells[4].VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                row.Cells[4].VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                 row = table.AddRow();
                 row.HeadingFormat = true;
                 row.Format.Alignment = ParagraphAlignment.Center;
-                row.Cells[0].VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                row.Cells[0].VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                 row.Format.Font.Bold = true;
                 row.Cells[1].AddParagraph("Step");
                 row.Cells[2].AddParagraph("Seq.");
@@ -650,7 +652,7 @@ namespace DtsTest2
                         // fail because the group comes from names that exist in the results.
                         DecimalValueDisplayFormatClass preferredDisplayFormat = ((DutPointVerificationResultAnalogClass)testPointResultQuery.First()).PreferredValueDisplayFormat;
 
-                        MigraDoc.DocumentObjectModel.Tables.Table table = document.LastSection.AddTable();
+                        MigraDocCore.DocumentObjectModel.Tables.Table table = document.LastSection.AddTable();
                         table.Style = "Table";
                         table.Borders.Color = tableBorderColour;
                         table.Borders.Width = 0.25;
@@ -671,13 +673,13 @@ namespace DtsTest2
                         table.AddColumn("1.6cm").Format.Alignment = ParagraphAlignment.Center;
                         table.AddColumn("1.5cm").Format.Alignment = ParagraphAlignment.Center;
                         // Create the header of the table.
-                        MigraDoc.DocumentObjectModel.Tables.Row row;
+                        MigraDocCore.DocumentObjectModel.Tables.Row row;
                         row = table.AddRow();
                         row.HeadingFormat = true;
                         row.Format.Alignment = ParagraphAlignment.Center;
                         row.Format.Font.Bold = true;
                         row.Cells[0].AddParagraph("#");      
-                        row.Cells[0].VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        row.Cells[0].VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                         row.Cells[0].MergeDown = 1;
                         row.Cells[1].AddParagraph("Execution");
                         row.Cells[1].MergeRight = 1;
@@ -688,15 +690,15 @@ namespace DtsTest2
                         row.Cells[6].AddParagraph("Errors");
                         row.Cells[6].MergeRight = 2;
                         row.Cells[9].AddParagraph("Dev. Tol. %");
-                        row.Cells[9].VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        row.Cells[9].VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                         row.Cells[9].MergeDown = 1;
                         row.Cells[10].AddParagraph("Result");
-                        row.Cells[10].VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        row.Cells[10].VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                         row.Cells[10].MergeDown = 1;
                         row = table.AddRow();
                         row.HeadingFormat = true;
                         row.Format.Alignment = ParagraphAlignment.Center;
-                        row.Cells[0].VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        row.Cells[0].VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                         row.Format.Font.Bold = true;
                         row.Cells[1].AddParagraph("Step");
                         row.Cells[2].AddParagraph("Seq.");
@@ -775,7 +777,7 @@ namespace DtsTest2
                         IEnumerable<FunctionResultClass> testPointResultQuery = energyResultQuery.Where(r => ((DutPointVerificationResultEnergyClass)r).TestPointName == pointName && ((DutPointVerificationResultEnergyClass)r).TestDescriptor == testDecriptor);
                         DecimalValueDisplayFormatClass preferredDisplayFormat = ((DutPointVerificationResultEnergyClass)testPointResultQuery.First()).PreferredValueDisplayFormat;
 
-                        MigraDoc.DocumentObjectModel.Tables.Table table = document.LastSection.AddTable();
+                        MigraDocCore.DocumentObjectModel.Tables.Table table = document.LastSection.AddTable();
                         table.Style = "Table";
                         table.Borders.Color = tableBorderColour;
                         table.Borders.Width = 0.25;
@@ -795,13 +797,13 @@ namespace DtsTest2
                         table.AddColumn("1.6cm").Format.Alignment = ParagraphAlignment.Center;
                         table.AddColumn("1.5cm").Format.Alignment = ParagraphAlignment.Center;
                         // Create the header of the table.
-                        MigraDoc.DocumentObjectModel.Tables.Row row;
+                        MigraDocCore.DocumentObjectModel.Tables.Row row;
                         row = table.AddRow();
                         row.HeadingFormat = true;
                         row.Format.Alignment = ParagraphAlignment.Center;
                         row.Format.Font.Bold = true;
                         row.Cells[0].AddParagraph("#");      
-                        row.Cells[0].VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        row.Cells[0].VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                         row.Cells[0].MergeDown = 1;
                         row.Cells[1].AddParagraph("Execution");
                         row.Cells[1].MergeRight = 1;
@@ -812,15 +814,15 @@ namespace DtsTest2
                         // column 9.
                         row.Cells[6].MergeRight = 1;
                         row.Cells[8].AddParagraph("Tol. %");
-                        row.Cells[8].VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        row.Cells[8].VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                         row.Cells[8].MergeDown = 1;
                         row.Cells[9].AddParagraph("Result");
-                        row.Cells[9].VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        row.Cells[9].VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                         row.Cells[9].MergeDown = 1;
                         row = table.AddRow();
                         row.HeadingFormat = true;
                         row.Format.Alignment = ParagraphAlignment.Center;
-                        row.Cells[0].VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        row.Cells[0].VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                         row.Format.Font.Bold = true;
                         row.Cells[1].AddParagraph("Step");
                         row.Cells[2].AddParagraph("Seq.");
@@ -893,7 +895,7 @@ namespace DtsTest2
                         // Integer results use an integer display format. The header uses its
                         // UnitAbreviation rather than FormattedUnit.
                         IntegerValueDisplayFormatClass preferredDisplayFormat = ((DutPointVerificationResultIntegerClass)testPointResultQuery.First()).PreferredValueDisplayFormat;
-                        MigraDoc.DocumentObjectModel.Tables.Table table = document.LastSection.AddTable();
+                        MigraDocCore.DocumentObjectModel.Tables.Table table = document.LastSection.AddTable();
                         table.Style = "Table";
                         table.Borders.Color = tableBorderColour;
                         table.Borders.Width = 0.25;
@@ -910,13 +912,13 @@ namespace DtsTest2
                         table.AddColumn("3.5cm").Format.Alignment = ParagraphAlignment.Center;
                         table.AddColumn("1.5cm").Format.Alignment = ParagraphAlignment.Center;
                         // Create the header of the table.
-                        MigraDoc.DocumentObjectModel.Tables.Row row;
+                        MigraDocCore.DocumentObjectModel.Tables.Row row;
                         row = table.AddRow();
                         row.HeadingFormat = true;
                         row.Format.Alignment = ParagraphAlignment.Center;
                         row.Format.Font.Bold = true;
                         row.Cells[0].AddParagraph("#");      
-                        row.Cells[0].VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        row.Cells[0].VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                         row.Cells[0].MergeDown = 1;
                         row.Cells[1].AddParagraph("Execution");
                         row.Cells[1].MergeRight = 1;
@@ -925,12 +927,12 @@ namespace DtsTest2
                         // spans both header rows.
                         row.Cells[3].MergeRight = 2;
                         row.Cells[6].AddParagraph("Result");
-                        row.Cells[6].VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        row.Cells[6].VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                         row.Cells[6].MergeDown = 1;
                         row = table.AddRow();
                         row.HeadingFormat = true;
                         row.Format.Alignment = ParagraphAlignment.Center;
-                        row.Cells[0].VerticalAlignment = MigraDoc.DocumentObjectModel.Tables.VerticalAlignment.Center;
+                        row.Cells[0].VerticalAlignment = MigraDocCore.DocumentObjectModel.Tables.VerticalAlignment.Center;
                         row.Format.Font.Bold = true;
                         row.Cells[1].AddParagraph("Step");
                         row.Cells[2].AddParagraph("Seq.");

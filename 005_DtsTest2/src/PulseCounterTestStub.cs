@@ -1,5 +1,3 @@
-using Velteto.DTS305;
-
 namespace DtsTest2 {
     /// <summary>
     /// Counter that ignores channel and start/stop calls; every channel always reads 6, so tests

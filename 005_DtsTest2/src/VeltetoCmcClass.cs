@@ -147,8 +147,9 @@ namespace DtsTest2
                 GetAmplifierConfiguration(configurationXElement);
 
                 // The driver uses the Velteto CMC OLE Automation server to control the CMC + our control code, so
-                // we create a new instance of the CMEngine OLE server.
-                cmcEngine = new CMEngineClass();
+                // we create a new instance of the CMEngine OLE server. A bench that names the CMC by the
+                // serial number "CMEngineTestStub" gets the test stub engine instead (no CMC attached).
+                cmcEngine = (SerialNumber == "CMEngineTestStub") ? (ICMEngine)new CMEngineTestStub() : new CMEngineClass();
 
                 // Find the CMC with the required serial number and obtain it's devive ID.
                 Active = FindDevice();
