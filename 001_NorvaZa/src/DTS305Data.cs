@@ -77,8 +77,7 @@ namespace NorvaZa
         }}
         public bool DataLoggingInProgress
         {
-            // DataLogger is dereferenced directly, so this throws if it has not been assigned.
-            get { return DataLogger.LoggingInProgress; }
+            get { return DataLogger != null && DataLogger.LoggingInProgress; }
         }
         public bool MeterIsMultiChannel
         {

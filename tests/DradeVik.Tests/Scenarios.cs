@@ -1,0 +1,139 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DradeVik.Properties;
+using ZenveTro;
+
+namespace DradeVik.Tests
+{
+    /// <summary>
+    /// The child process of the window tests (DradeVik.Tests.exe SCENARIO TCPPORT): DradeVik's
+    /// window started as Program.Main does, connected to the meter stand-in on TCPPORT, with what
+    /// it shows printed as name=value lines.
+    /// </summary>
+    public static class Scenarios
+    {
+        const int VlnA = 6000;   // DTS305Data.ValuesReg32: vals[0], Vln a, 0.1 V a count
+
+        static int port;
+
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            port = int.Parse(args[1]);
+            Settings.Default.ConnectionType = "TCP";
+            Settings.Default.HostName = "127.0.0.1";
+            Settings.Default.MBTCPPort = port;
+            Settings.Default.MBTCPTimeout = 1000;
+            Settings.Default.ModbusAddress = 1;
+            Settings.Default.ShowPopupAtStartupConnectionFailure = false;
+            if (args[0] == "monitor")
+                Monitor();
+            else
+                Logging();
+            Environment.Exit(0);
+            return 0;
+        }
+
+        static void Write(int reg32, int value)
+        {
+            MbusTcpMasterProtocol master = new MbusTcpMasterProtocol();
+            master.openProtocol("127.0.0.1", (short)port);
+            master.writeMultipleLongInts(1, 2 * reg32 + 1, new int[] { value });
+            master.closeProtocol();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        static bool WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 400 && !condition(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return condition();
+        }
+
+        /// <summary>
+        /// The plain start: the window connects, uploads and opens the Monitor screen.
+        /// </summary>
+        static DradeVikClass Start()
+        {
+            DradeVikClass form = new DradeVikClass(0, false, 0);
+            form.Show();
+            WaitFor(() => Field<ToolStripStatusLabel>(form, "tsslbl_StatusMsg").Text == "Communicating" &&
+                form.Controls.Find("uc_BasicValues", true).Length == 1);
+            Console.WriteLine("status=" + Field<ToolStripStatusLabel>(form, "tsslbl_StatusMsg").Text);
+            Console.WriteLine("model=" + Field<ToolStripStatusLabel>(form, "tslbl_Model").Text);
+            return form;
+        }
+
+        static Control Monitored(Form form, string name)
+        {
+            Control[] basics = form.Controls.Find("uc_BasicValues", true);
+            return basics.Length == 0 ? new Label() : basics[0].Controls.Find(name, true)[0];
+        }
+
+        static void ShowVlnA(Form form, string expected)
+        {
+            WaitFor(() => Monitored(form, "lbl_Vlna").Text == expected);
+            Console.WriteLine("Vln a=" + Monitored(form, "lbl_Vlna").Text);
+        }
+
+        static void Monitor()
+        {
+            Write(VlnA, 2345);
+            DradeVikClass form = Start();
+            ShowVlnA(form, "234.5");
+            Write(VlnA, 2411);
+            ShowVlnA(form, "241.1");
+            form.Close();
+        }
+
+        /// <summary>
+        /// Start Data Logging on the monitor screen, the start dialog filled in as a user would,
+        /// one row awaited.
+        /// </summary>
+        static void Logging()
+        {
+            string log = Path.Combine(Path.GetTempPath(), "DradeVikTestLog" + port + ".csv");
+            File.Delete(log);
+            Write(VlnA, 2298);
+            DradeVikClass form = Start();
+            ShowVlnA(form, "229.8");
+            EventHandler fill = null;
+            fill = (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "DataLoggingStartDialogClass" && f.Visible);
+                if (dialog == null) return;
+                Application.Idle -= fill;
+                dialog.Controls.Find("FileTextBox", true)[0].Text = log;
+                ((NumericUpDown)dialog.Controls.Find("IntervalNumericUpDown", true)[0]).Value = 1;
+                ((Button)dialog.Controls.Find("StartButton", true)[0]).PerformClick();
+            };
+            Application.Idle += fill;
+            Button startStop = (Button)Monitored(form, "StartStopDataLoggingButton");
+            startStop.PerformClick();
+            WaitFor(() => File.Exists(log) && ReadShared(log).Contains("229.8"));
+            startStop.PerformClick();
+            Console.WriteLine("log=" + (File.Exists(log) ? ReadShared(log) : ""));
+            form.Close();
+            File.Delete(log);
+        }
+
+        static string ReadShared(string path)
+        {
+            using (StreamReader reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                return reader.ReadToEnd();
+            }
+        }
+    }
+}
