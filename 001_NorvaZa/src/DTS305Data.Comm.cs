@@ -28,23 +28,23 @@ namespace NorvaZa
         public const int MEAConfigReg32 = 5250;          // 4 words
         public const int DradeVikReg32 = 5300;           // 46 words, the configuration block
         public const int GainOffsetReg32 = 5400;         // 28 words
-        public const int DTSStatusReg32 = 5500;          // 48 words
+        public const int ValuesReg32 = 5500;             // 54 words; vals[k] at 5500+k, as DTSDisplay's default result map names them
         public const int TimeReg32 = 5600;               // UTC seconds since 1970, offset in minutes
         public const int ResetReg32 = 5610;              // write a Reset* code
         public const int IoChannelCoilsReg32 = 5620;     // bit n: IO channel n
-        public const int ValuesReg32 = 6000;             // 54 words
+        public const int DTSStatusReg32 = 5700;          // 48 words
         public const int MinValuesReg32 = 6100;          // 54 words
         public const int MaxValuesReg32 = 6200;          // 54 words
         public const int DemandsReg32 = 6300;            // 11 words
         public const int MinDemandsReg32 = 6320;         // 11 words
         public const int MaxDemandsReg32 = 6340;         // 11 words
-        public const int EnergiesReg32 = 6400;           // 24 words
         public const int RawsReg32 = 6500;               // 48 words
+        public const int EnergiesReg32 = 7000;           // 24 words; energies[k] at 7000+k, as DTSDisplay's default result map names them
         public const int GeneralInputCounterReg32 = (int)DigitalInputBlk.GeneralInputCounterRegisterAddresses.GeneralInputCounter1RegisterAddress; // 7040-7043
         public const int MEAFactoryConfigReg32 = 7599;   // socket form; 7600 the fitted channels (MEAHW)
-        public const int IOMTypeReg32 = 7700;            // 12 words, one an IO channel
-        public const int IOMCalibReg32 = 7720;           // 24 words, C then M an IO channel
-        public const int DACReg32 = 7750;                // 12 words, the DAC value of IO channel n at 7750 + n
+        public const int IOMTypeReg32 = 7700;            // 16 words, one an IO channel
+        public const int IOMCalibReg32 = 7780;           // 32 words, C then M an IO channel
+        public const int DACReg32 = 7750;                // 16 words, the DAC value of IO channel n at 7750 + n
         public const int FunctionsReg32 = 8000;          // 32 functions of 8 words
         public const int UserMapReg32 = 8400;            // 2 blocks of 54 words (4 header, 50 entries), 60 apart
         public const int DisplaySendCommandReg32 = 19000;   // send to the display: byte count out, byte count back
@@ -70,7 +70,7 @@ namespace NorvaZa
         private const int DemandWords = 11;
         private const int EnergyWords = 24;
         private const int RawWords = 48;
-        private const int IOChannels = 12;
+        private const int IOChannels = 16;   // IOM100_Factory_Configuration edits 16
         private const int FunctionCount = 32;
         private const int FunctionWords = 8;
         private const int FunctionBlockWords = 32;
@@ -360,7 +360,8 @@ namespace NorvaZa
         }
 
         /// <summary>
-        /// The display parameter image and the result map; returns the Modbus status.
+        /// The display parameter image alone (displaydownload reads it back and then writes the
+        /// result map it holds; Upload reads the map); returns the Modbus status.
         /// </summary>
         public int readDisplayParameters()
         {
@@ -370,7 +371,6 @@ namespace NorvaZa
             {
                 for (int i = 0; i < image.Length; i++)
                     displayParameters[i] = (ushort)image[i];
-                err = readLongs(TalkResMapReg32, talkResMap);
             }
             return commResult(err);
         }
@@ -703,8 +703,8 @@ namespace NorvaZa
         #region Upload and download
         /// <summary>
         /// Reads every identification and configuration block into this object, stopping at the
-        /// first failure (raised through CommError). The display parameters follow when the meter
-        /// reports a display.
+        /// first failure (raised through CommError). The display parameters and the display's
+        /// result map follow when the meter reports a display.
         /// </summary>
         public void Upload()
         {
@@ -727,8 +727,8 @@ namespace NorvaZa
                 () => { int e = readFunctionBlocks(); if (e == 0) getFunctions(); return e; },
                 () => { int e = readUserMapBlocks(); if (e == 0) getUserMap(); return e; },
             };
-            if (runSteps("Upload", steps) == 0 && dTSDisplayDetected != 0)
-                readDisplayParameters();
+            if (runSteps("Upload", steps) == 0 && dTSDisplayDetected != 0 && readDisplayParameters() == 0)
+                commResult(readLongs(TalkResMapReg32, talkResMap));
         }
 
         /// <summary>

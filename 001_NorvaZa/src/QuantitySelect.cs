@@ -470,6 +470,10 @@ namespace NorvaZa
         /// </summary>
         private void cb_quantity_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Mono raises this with no selection when SelectedItem is set to a text that is not in
+            // the list (setFunction with a register that has no tag); .NET leaves the selection.
+            if (cb_quantity.SelectedItem == null)
+                return;
 
             quantity_to_use = cb_quantity.Text;
             setsubgroup((string)cb_quantity.SelectedItem);

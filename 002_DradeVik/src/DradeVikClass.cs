@@ -90,6 +90,7 @@ namespace DradeVik
         string fqTestFilePathAndName = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\";
         string fqTestResultFilePathAndName = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\";
         const string TestFileDialogFilter = "Test files (*.mltst)|*.mltst";
+        const string TestResultFileDialogFilter = "Test result files (*.mltrs)|*.mltrs";
         string factoryMeterConfigFilename = Environment.GetFolderPath(Environment.SpecialFolder.Personal)+@"\";
 
         EditTestClass EditTestControl;
@@ -1679,10 +1680,6 @@ namespace DradeVik
                 configtabs.TabPages.Add("In-Meter Logging", "In-Meter Logging");
                 configtabs.TabPages["In-Meter Logging"].Controls.Add(inMeterLoggingUserControl);
 
-                // The tab control is added to the form's own Controls here, and
-                // configureToolStripMenuItem_Click later adds it to the content panel; a control
-                // can have only one parent, so the later add moves it.
-                Controls.Add(configtabs);                
                 configtabs.Refresh();
             }
         }
@@ -1701,13 +1698,13 @@ namespace DradeVik
         }
 
         /// <summary>
-        /// Puts focus on the first control of the tab control whenever a tab is selected.
+        /// Puts focus on the first control of the selected tab page whenever a tab is selected.
         /// </summary>
         private void configtabs_Selected(object sender, TabControlEventArgs e)
         {
             TabControl selectedtabcontrol;
             selectedtabcontrol = (TabControl)sender;
-            selectedtabcontrol.Controls[0].Select();
+            selectedtabcontrol.SelectedTab.Controls[0].Select();
         }
 
         /// <summary>
@@ -2185,8 +2182,8 @@ namespace DradeVik
         }
 
         /// <summary>
-        /// The chosen file name is written even when the dialog is cancelled, because the default
-        /// name stays in FileName; cancelling overwrites the startup tag file.
+        /// Writes the tag table to the file chosen, the startup tag file by default; a cancelled
+        /// dialog writes nothing.
         /// </summary>
         private void TagUpdateToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -2195,7 +2192,7 @@ namespace DradeVik
 
             SaveFileDialog sd = new SaveFileDialog();
             sd.FileName = @startup_path + @"\DTS305Tags.xml";
-            sd.ShowDialog();
+            if (sd.ShowDialog() == DialogResult.OK)
                 dstags.WriteXml(sd.FileName);
 
         }
@@ -2299,6 +2296,8 @@ namespace DradeVik
             EditTestControl.Name = "EditTestClass";
             EditTestControl.Dock = DockStyle.Fill;
 
+            // The earlier view goes, so that the name below finds this one.
+            content.Controls.RemoveByKey("EditTestClass");
             content.Controls.Add(EditTestControl);
             content.Controls["EditTestClass"].BringToFront();
             content.Controls["EditTestClass"].Show();
@@ -2325,7 +2324,7 @@ namespace DradeVik
             SaveFileDialog savefiledialog = new SaveFileDialog();
             savefiledialog.InitialDirectory = fileinfo.DirectoryName;
             savefiledialog.FileName = fileinfo.Name;
-            savefiledialog.Filter = TestFileDialogFilter;
+            savefiledialog.Filter = TestResultFileDialogFilter;
 
 
             result = savefiledialog.ShowDialog();
@@ -2353,7 +2352,7 @@ namespace DradeVik
             OpenFileDialog openfiledialog = new OpenFileDialog();
             openfiledialog.InitialDirectory = fileinfo.DirectoryName;
             openfiledialog.FileName = fileinfo.Name;
-            openfiledialog.Filter = TestFileDialogFilter;
+            openfiledialog.Filter = TestResultFileDialogFilter;
 
             result = openfiledialog.ShowDialog();
             if (result == DialogResult.OK)
@@ -2571,13 +2570,18 @@ namespace DradeVik
 
             webbrowser.AllowNavigation = true;
             webbrowser.DocumentStream = XMLResultString;
-            webbrowser.DocumentStream.Seek(0, SeekOrigin.Begin);
-
-            // Reads the stream to the end one byte at a time after it has been handed to the
-            // browser.
-            for (int i = 0; i < XMLResultString.Length; ++i)
+            // Mono's browser keeps the stream but hands no DocumentStream back (it renders
+            // nothing here).
+            if (webbrowser.DocumentStream != null)
             {
-                webbrowser.DocumentStream.ReadByte();
+                webbrowser.DocumentStream.Seek(0, SeekOrigin.Begin);
+
+                // Reads the stream to the end one byte at a time after it has been handed to the
+                // browser.
+                for (int i = 0; i < XMLResultString.Length; ++i)
+                {
+                    webbrowser.DocumentStream.ReadByte();
+                }
             }
 
             webbrowser.Refresh();
@@ -2828,8 +2832,8 @@ namespace DradeVik
         }
 
         /// <summary>
-        /// Turns this instance into the master. The controller dialog is modal, so this call does
-        /// not return until the controller is closed.
+        /// Turns this instance into the master. The controller stays open beside the master window,
+        /// which forwards its Monitor, Open Test, Run and Next Step to it until it is closed.
         /// </summary>
         private void LaunchSlavesToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -2845,18 +2849,24 @@ namespace DradeVik
             // Disabled so a second controller cannot be started while one is open. It is enabled
             // again by the controller's closing event.
             LaunchSlavesToolStripMenuItem.Enabled = false;
-            SlaveController.ShowDialog();
+            SlaveController.Show(this);
         }
 
         private void EditTestControl_ExecuteNextTestStepEvent()
         {
-            SlaveController.ExecuteNextTestStep();
+            if (SlaveController != null)
+            {
+                SlaveController.ExecuteNextTestStep();
+            }
 
         }
 
         private void EditTestControl_RunTestEvent()
         {
-            SlaveController.RunTest();
+            if (SlaveController != null)
+            {
+                SlaveController.RunTest();
+            }
         }
 
         private void SlaveController_FunctionCallCountEvent(uint Count)
@@ -2866,9 +2876,11 @@ namespace DradeVik
 
         private void SlaveController_ClosingEvent()
         {
-            // The title is reset to a fixed text, which also drops the version suffix added in the
-            // constructor.
-            this.Text = "DTS Config";
+            // A test view shown while this was the master still raises its run and next-step events
+            // here; the guards above let it run alone.
+            ThisIsAMasterInstance = false;
+            SlaveController = null;
+            this.Text = this.Text.Replace(" (Master)", "");
             MasterSlaveToolStripStatusLabel.Visible = false;
             LaunchSlavesToolStripMenuItem.Enabled = true;
         }
@@ -2905,7 +2917,7 @@ namespace DradeVik
                 SlaveServiceHost.Description.Behaviors.Add(smb);
                 // Expose a metadata endpoint
                 System.ServiceModel.Channels.Binding mexBinding = MetadataExchangeBindings.CreateMexHttpBinding();
-                Type iface = typeof(ISlaveService);
+                Type iface = typeof(IMetadataExchange);
                 SlaveServiceHost.AddServiceEndpoint(iface, mexBinding, "mex");
             }
             else
@@ -2924,6 +2936,10 @@ namespace DradeVik
             Type endpointtype = typeof(ISlaveService);
 
             SlaveServiceHost.AddServiceEndpoint(endpointtype, binding, address);
+
+            // The handlers below marshal through InvokeRequired, which stays false until the window
+            // has a handle: it is made now, before the first request can arrive.
+            CreateHandle();
 
             // A failure to open is reported but not rethrown, so the slave window still starts,
             // just without a reachable service.
@@ -3145,6 +3161,7 @@ namespace DradeVik
             DradeVik.Properties.Settings.Default.Test2ViewPdfAfterSavingResult = CurrentLaunchPanel.ViewPdfAfterSavingResult;
             DradeVik.Properties.Settings.Default.Test2AppendDateTimeToName = CurrentLaunchPanel.AppendDateTimeToName;
             DradeVik.Properties.Settings.Default.Test2TestResultComment = CurrentLaunchPanel.Comment;
+            DradeVik.Properties.Settings.Default.Test2TestResultFilePathBase = CurrentLaunchPanel.TestResultFilePathBase;
             
             DradeVik.Properties.Settings.Default.Save();
             
@@ -3258,6 +3275,7 @@ namespace DradeVik
             {
                 components.Dispose();
             }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

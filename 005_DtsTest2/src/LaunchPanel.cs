@@ -15,7 +15,6 @@ namespace DtsTest2
     /// </summary>
     public class LaunchPanel : UserControl
     {
-        private readonly string testResultFilePathBase;
         private readonly Dictionary<string, object> dutDriverDictionary;
 
         private readonly TableLayoutPanel layoutPanel;
@@ -34,6 +33,7 @@ namespace DtsTest2
         private readonly TextBox zipTextBox;
         private readonly TextBox purchaseOrderTextBox;
         private readonly TextBox commentTextBox;
+        private readonly TextBox testResultFilePathBaseTextBox;
         private readonly CheckBox viewPdfCheckBox;
         private readonly CheckBox appendDateTimeToNameCheckBox;
 
@@ -44,7 +44,6 @@ namespace DtsTest2
                            bool viewPdfAfterSavingResult, bool appendDateTimeToName, string comment, string testResultFilePathBase,
                            Dictionary<string, object> dutDriverDictionary)
         {
-            this.testResultFilePathBase = testResultFilePathBase;
             this.dutDriverDictionary = dutDriverDictionary;
 
             AutoScroll = true;
@@ -81,6 +80,8 @@ namespace DtsTest2
             commentTextBox = AddTextBox("Comment:", comment);
             commentTextBox.Multiline = true;
             commentTextBox.Height = 60;
+            // The run control form saves the result under this folder, in <model>\<year>\<week>.
+            testResultFilePathBaseTextBox = AddTextBox("Result folder:", testResultFilePathBase);
             viewPdfCheckBox = new CheckBox { Text = "View the PDF report after saving the result", Checked = viewPdfAfterSavingResult, AutoSize = true };
             AddRow("", viewPdfCheckBox);
             appendDateTimeToNameCheckBox = new CheckBox { Text = "Append the date and time to the result file name", Checked = appendDateTimeToName, AutoSize = true };
@@ -116,6 +117,7 @@ namespace DtsTest2
         public bool ViewPdfAfterSavingResult { get { return viewPdfCheckBox.Checked; } }
         public bool AppendDateTimeToName { get { return appendDateTimeToNameCheckBox.Checked; } }
         public string Comment { get { return commentTextBox.Text; } }
+        public string TestResultFilePathBase { get { return testResultFilePathBaseTextBox.Text; } }
 
         /// <summary>
         /// Runs the test with the values entered. Problems with the files (a procedure or bench that
@@ -153,7 +155,7 @@ namespace DtsTest2
                 };
 
                 using (RunControlForm runControlForm = new RunControlForm(RunControlForm.DutIdentificationSource.ExtractFromDut,
-                    TestProcedureFilePathAndName, testBench, TestFrameName, TesterName, Comment, testResultFilePathBase,
+                    TestProcedureFilePathAndName, testBench, TestFrameName, TesterName, Comment, TestResultFilePathBase,
                     dutDriverDictionary, customerInformation, environment, ViewPdfAfterSavingResult, AppendDateTimeToName))
                 {
                     runControlForm.ShowDialog(FindForm());

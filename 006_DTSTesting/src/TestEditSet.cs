@@ -38,6 +38,8 @@ namespace DTSTesting
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             dgv_TestSets.EndEdit();
+            // The row being typed is saved too.
+            BindingContext[dstestsets, "TestSet"].EndCurrentEdit();
             SaveFileDialog a = new SaveFileDialog();
             if (a.ShowDialog() == DialogResult.OK)
             {

@@ -256,6 +256,7 @@ namespace DTSTesting
             // 
             // dgv_Settings
             // 
+            this.dgv_Settings.AllowUserToAddRows = false;
             this.dgv_Settings.AutoGenerateColumns = false;
             this.dgv_Settings.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgv_Settings.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -378,6 +379,7 @@ namespace DTSTesting
             // 
             // dgv_Tags
             // 
+            this.dgv_Tags.AllowUserToAddRows = false;
             this.dgv_Tags.AutoGenerateColumns = false;
             this.dgv_Tags.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgv_Tags.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {

@@ -49,7 +49,7 @@ namespace DTSTesting
                 // This must run before ReadXml so that dstestproc exists with its schema and
                 // bindings.
                 newtestprocedure();
-                dstestproc.ReadXml(fn);
+                readtestprocedure(fn);
                 fqtestprocfilename = fn;
             }
             else
@@ -71,6 +71,30 @@ namespace DTSTesting
             addTestSettings(sn);
         }
 
+        /// <summary>
+        /// A new step takes the number after the highest, so that a step row has its key before
+        /// anything is typed in it (the steps grid adds it at once). The settings and quantity
+        /// grids take no new rows: a step brings its settings and ">" adds a quantity; under Mono
+        /// a detail grid's new row breaks moving between steps.
+        /// </summary>
+        private void TestProcedureEdit_TableNewRow(object sender, DataTableNewRowEventArgs e)
+        {
+            object max = e.Row.Table.Compute("MAX(StepNo)", "");
+            e.Row["StepNo"] = (max == DBNull.Value) ? 1u : Convert.ToUInt32(max) + 1u;
+        }
+
+        /// <summary>
+        /// Reads a procedure file into the data set. The steps grid takes no new row meanwhile:
+        /// Mono's grid, finding its new row current while the steps load or the list changes,
+        /// adds a step of its own or moves to a position the list no longer has.
+        /// </summary>
+        private void readtestprocedure(string filename)
+        {
+            dgv_TstSteps.AllowUserToAddRows = false;
+            dstestproc.ReadXml(filename);
+            dgv_TstSteps.AllowUserToAddRows = true;
+        }
+
         private void setqtySelector()
         {
             qs_TagSelect.Filter = "Category='Measurement' AND SubGroup='Instantaneous'";
@@ -81,14 +105,19 @@ namespace DTSTesting
         private void newToolStripMenuItem_Click(object sender, EventArgs e)
         {
             newtestprocedure();
+            // The new procedure's steps get their default settings, as the first one's do.
+            dstestproc.Tables["TestSteps"].RowChanged += new DataRowChangeEventHandler(TestProcedureEdit_RowChanged);
         }
 
         private void newtestprocedure()
         {
+            // No new row while the grid is bound anew (see readtestprocedure).
+            dgv_TstSteps.AllowUserToAddRows = false;
             dstestproc = new DataSet("dstestproc");
 
             // The schema is read from the startup directory, and a missing file throws here.
             dstestproc.ReadXmlSchema(apppath + @"\TestProcedure.xsd");
+            dstestproc.Tables["TestSteps"].TableNewRow += new DataTableNewRowEventHandler(TestProcedureEdit_TableNewRow);
 
             bsTestProcSteps.DataSource = dstestproc;
             bsTestProcSteps.DataMember = "TestSteps";
@@ -106,6 +135,7 @@ namespace DTSTesting
             bsTestProcStepMeasurements.DataSource = bsTestProcSteps;
             bsTestProcStepMeasurements.DataMember = "FK_TestSteps_TestStepMeasurements";
             dgv_Tags.DataSource = bsTestProcStepMeasurements;
+            dgv_TstSteps.AllowUserToAddRows = true;
 
             fqtestprocfilename = "";
 
@@ -175,7 +205,7 @@ namespace DTSTesting
                 // Clear removes rows but keeps tables and relations, so the existing bindings stay
                 // valid for the file read next.
                 dstestproc.Clear();
-                dstestproc.ReadXml(a.FileName);
+                readtestprocedure(a.FileName);
                 testprocfilepath = a.InitialDirectory;
                 fqtestprocfilename = a.FileName;
             }
@@ -190,7 +220,9 @@ namespace DTSTesting
 
         private void dgv_TstSteps_UserAddedRow(object sender, DataGridViewRowEventArgs e)
         {
-
+            // The step is added at once, with its number and settings: Mono's grid would add
+            // another row each time a cell of the pending one is entered.
+            bsTestProcSteps.EndEdit();
         }
 
         private void dgv_TstSteps_RowLeave(object sender, DataGridViewCellEventArgs e)

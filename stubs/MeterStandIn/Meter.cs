@@ -1,6 +1,7 @@
 // Meter stand-in: the register memory of a plain DTS305 meter and its answers to Modbus requests.
 // Holding and input registers are one memory that reads back what was written. Only the
-// registers named by the seed file exist; a request touching any other answers exception 2.
+// registers named by the seed file exist; a request touching any other answers exception 2. The
+// measurement cycle counter counts up once every measurement cycle time, as on the meter.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -8,7 +9,7 @@ using System.IO;
 
 namespace MeterStandIn
 {
-    class Meter
+    partial class Meter
     {
         // Modbus reference (1-based: ref N is PDU address N-1) -> register value.
         readonly Dictionary<int, ushort> regs = new Dictionary<int, ushort>();
@@ -66,7 +67,8 @@ namespace MeterStandIn
         // (identifier, address, status, length, data, 32-bit words) is taken by clearing its
         // identifier and answered at ReplyRef (status, length, data): success and no data, except
         // that "Read Reg32 Registers" (0x11......) answers the Reg32 register at the address when
-        // the memory holds it and "Write Reg32 Registers" (0x91......) stores the data there.
+        // the memory holds it, "Write Reg32 Registers" (0x91......) stores the data there and the
+        // in-meter logging commands work on the log (Meter.Log.cs).
         const int CommandRef = 40001, ReplyRef = 40201;
 
         long Long(int r)
@@ -90,11 +92,34 @@ namespace MeterStandIn
             if ((id >> 24) == 0x91)
                 for (int i = 0; i < length && Exists(reg + 2 * i, 2); i++)
                     SetLong(reg + 2 * i, Long(CommandRef + 8 + 2 * i));
-            SetLong(ReplyRef, 0);
+            SetLong(ReplyRef, LogCommand(id, length, reply));
             SetLong(ReplyRef + 2, reply.Count);
             for (int i = 0; i < reply.Count; i++)
                 SetLong(ReplyRef + 4 + 2 * i, reply[i]);
             SetLong(CommandRef, 0);
+        }
+
+        // The meter's measurement cycle: once every measurement cycle time (the configuration
+        // block's word 16, Reg32 5316, in ms) the front end takes new readings and counts them in
+        // the raw values' word 25 (Reg32 6525), the counter the calibration screens wait on.
+        const int CycleTimeRef = 10633, CycleCountRef = 13051;
+
+        public void RunMeasurementCycles()
+        {
+            new System.Threading.Thread(() =>
+            {
+                while (true)
+                {
+                    int ms = 1000;
+                    lock (regs)
+                        if (Exists(CycleTimeRef, 2) && Long(CycleTimeRef) > 0)
+                            ms = (int)Long(CycleTimeRef);
+                    System.Threading.Thread.Sleep(ms);
+                    lock (regs)
+                        if (Exists(CycleCountRef, 2))
+                            SetLong(CycleCountRef, Long(CycleCountRef) + 1);
+                }
+            }) { IsBackground = true }.Start();
         }
 
         static byte[] Exception(byte function, byte code)

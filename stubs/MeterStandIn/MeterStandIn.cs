@@ -4,12 +4,13 @@
 // name that Mono lists (e.g. /dev/ttyUSB9; needs root to make the link).
 //
 //   mono MeterStandIn.exe [--tcp HOST:PORT] [--rtutcp HOST:PORT] [--pty /dev/ttyUSBn]
-//                         [--seed FILE] [--address N]
+//                         [--seed FILE] [--address N] [--print commands]
 //
 // PORT 0 takes a free port. Once it serves, it prints one line
 //   READY tcp=HOST:PORT rtutcp=HOST:PORT pty=/dev/ttyUSBn
 // (only the parts asked for) and runs until killed. The slave address is 1 unless --address
 // says otherwise; requests for any other address get no reply, which gives a reply time-out.
+// "--print commands" prints a line "COMMAND 0xIDENTIFIER address N" for each command it takes.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -39,10 +40,12 @@ namespace MeterStandIn
                     case "--pty": pty = args[i + 1]; break;
                     case "--seed": seed = args[i + 1]; break;
                     case "--address": address = byte.Parse(args[i + 1]); break;
+                    case "--print": Meter.PrintCommands = args[i + 1] == "commands"; break;
                     default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
                 }
             }
             meter = new Meter(address, seed);
+            meter.RunMeasurementCycles();
             StringBuilder ready = new StringBuilder("READY");
             if (tcp != null)
                 ready.Append(" tcp=" + Listen(tcp, ServeTcp));

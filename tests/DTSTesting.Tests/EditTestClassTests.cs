@@ -49,7 +49,7 @@ namespace DTSTesting.Tests
 
     public class EditTestClassTests : IClassFixture<Meter>
     {
-        const int VlnA = 6000, Ia = 6012;
+        const int VlnA = DTS305Data.ValuesReg32, Ia = DTS305Data.ValuesReg32 + 12;
         readonly Meter meter;
 
         public EditTestClassTests(Meter meter)

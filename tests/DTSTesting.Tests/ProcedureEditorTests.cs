@@ -23,8 +23,8 @@ namespace DTSTesting.Tests
             foreach (string c in new[] { "Reg32", "QuantityName", "QuantityType", "InstanceName", "SubGroup", "Category", "Resolution" })
                 tag.Columns.Add(c, c == "Reg32" ? typeof(int) : c == "Resolution" ? typeof(double) : typeof(string));
             tag.PrimaryKey = new[] { tag.Columns["Reg32"] };
-            tag.Rows.Add(6000, "Voltage", "L-N", "Phase A", "Instantaneous", "Measurement", 0.1);
-            tag.Rows.Add(6012, "Current", "RMS", "Phase A", "Instantaneous", "Measurement", 0.001);
+            tag.Rows.Add(DTS305Data.ValuesReg32, "Voltage", "L-N", "Phase A", "Instantaneous", "Measurement", 0.1);
+            tag.Rows.Add(DTS305Data.ValuesReg32 + 12, "Current", "RMS", "Phase A", "Instantaneous", "Measurement", 0.001);
             return dstags;
         }
 
@@ -60,7 +60,7 @@ namespace DTSTesting.Tests
                 DataRowView voltage = (DataRowView)((BindingSource)Field(tep, "bsTestProcStepSettings"))[0];
                 voltage["A"] = 230;
                 voltage.EndEdit();
-                ((QtySelect)Find(tep, "qs_TagSelect")).Reg32 = 6000;
+                ((QtySelect)Find(tep, "qs_TagSelect")).Reg32 = DTS305Data.ValuesReg32;
                 ((Button)Find(tep, "btn_AddQuantity")).PerformClick();
                 DataGridView tags = (DataGridView)Find(tep, "dgv_Tags");
                 DataRowView quantity = (DataRowView)tags.Rows[0].DataBoundItem;
@@ -101,10 +101,10 @@ namespace DTSTesting.Tests
             File.Delete(file);
 
             Assert.Equal(
-                "dgv_Tags: 6000\n" +
+                "dgv_Tags: " + DTS305Data.ValuesReg32 + "\n" +
                 "TestSteps: [1 Nominal]\n" +
                 "TestStepSettings: [1 Voltage 230 120 120] [1 V angle 0 120 240] [1 Current 5 5 5] [1 I angle 0 120 240] [1 Frequency 60 60 60]\n" +
-                "TestStepMeasurements: [1 6000 230 1]\n", output.Replace("\r", ""));
+                "TestStepMeasurements: [1 " + DTS305Data.ValuesReg32 + " 230 1]\n", output.Replace("\r", ""));
         }
     }
 }

@@ -24,11 +24,27 @@ namespace DradeVik.Tests
             while (File.Exists("/dev/ttyUSB" + n)) n++;
             Pty = "/dev/ttyUSB" + n;
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MeterStandIn.exe");
-            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --tcp 127.0.0.1:0 --rtutcp 127.0.0.1:0 --pty " + Pty)
+            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --tcp 127.0.0.1:0 --rtutcp 127.0.0.1:0 --pty " + Pty + " --print commands")
             { UseShellExecute = false, RedirectStandardOutput = true });
             string[] ready = process.StandardOutput.ReadLine().Split(' ');   // READY tcp=H:P rtutcp=H:P pty=...
             TcpPort = int.Parse(ready[1].Substring(ready[1].LastIndexOf(':') + 1));
             RtuOverTcpPort = int.Parse(ready[2].Substring(ready[2].LastIndexOf(':') + 1));
+            new System.Threading.Thread(() =>
+            {
+                string line;
+                while ((line = process.StandardOutput.ReadLine()) != null)
+                    lock (commands) commands.AppendLine(line);
+            }) { IsBackground = true }.Start();
+        }
+
+        readonly System.Text.StringBuilder commands = new System.Text.StringBuilder();
+
+        /// <summary>
+        /// The commands the meter has taken, a "COMMAND 0xIDENTIFIER address N" line each.
+        /// </summary>
+        public string Commands
+        {
+            get { lock (commands) return commands.ToString(); }
         }
 
         /// <summary>
@@ -40,6 +56,19 @@ namespace DradeVik.Tests
             Assert.Equal(0, master.openProtocol("127.0.0.1", (short)TcpPort));
             Assert.Equal(0, master.writeMultipleLongInts(1, 2 * reg32 + 1, new int[] { value }));
             master.closeProtocol();
+        }
+
+        /// <summary>
+        /// The meter's 32-bit registers from Reg32 on.
+        /// </summary>
+        public int[] Read(int reg32, int count)
+        {
+            MbusTcpMasterProtocol master = new MbusTcpMasterProtocol();
+            Assert.Equal(0, master.openProtocol("127.0.0.1", (short)TcpPort));
+            int[] values = new int[count];
+            Assert.Equal(0, master.readMultipleLongInts(1, 2 * reg32 + 1, values));
+            master.closeProtocol();
+            return values;
         }
 
         public void Dispose()

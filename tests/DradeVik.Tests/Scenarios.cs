@@ -14,24 +14,35 @@ namespace DradeVik.Tests
     /// window started as Program.Main does, connected to the meter stand-in on TCPPORT, with what
     /// it shows printed as name=value lines.
     /// </summary>
-    public static class Scenarios
+    public static partial class Scenarios
     {
-        const int VlnA = 6000;   // DTS305Data.ValuesReg32: vals[0], Vln a, 0.1 V a count
+        const int VlnA = NorvaZa.DTS305Data.ValuesReg32;   // vals[0], Vln a, 0.1 V a count
 
         static int port;
 
         [STAThread]
         public static int Main(string[] args)
         {
-            port = int.Parse(args[1]);
+            // One argument: a slave instance that Launch Slaves started (SlaveScenarios.cs).
+            port = int.Parse(args.Length == 1 ? Environment.GetEnvironmentVariable(MeterPortVariable) : args[1]);
             Settings.Default.ConnectionType = "TCP";
             Settings.Default.HostName = "127.0.0.1";
             Settings.Default.MBTCPPort = port;
             Settings.Default.MBTCPTimeout = 1000;
             Settings.Default.ModbusAddress = 1;
             Settings.Default.ShowPopupAtStartupConnectionFailure = false;
-            if (args[0] == "monitor")
+            if (args.Length == 1)
+                Slave(uint.Parse(args[0]));
+            else if (args[0] == "launch")
+                LaunchSlaves();
+            else if (args[0] == "monitor")
                 Monitor();
+            else if (args[0].StartsWith("configure"))
+                Configure(args[0]);
+            else if (args[0].StartsWith("factory"))
+                Factory(args[0]);
+            else if (args[0].StartsWith("testmenu"))
+                TestMenu(args[0]);
             else
                 Logging();
             Environment.Exit(0);

@@ -37,7 +37,7 @@ namespace DradeVik
             "Digital Output"});
             this.cb_IOType.Location = new System.Drawing.Point(3, 3);
             this.cb_IOType.Name = "cb_IOType";
-            this.cb_IOType.Size = new System.Drawing.Size(155, 21);
+            this.cb_IOType.Size = new System.Drawing.Size(118, 21);
             this.cb_IOType.TabIndex = 0;
             this.cb_IOType.SelectedIndexChanged += new System.EventHandler(this.cb_IOType_SelectedIndexChanged);
             // 
@@ -58,20 +58,20 @@ namespace DradeVik
             0,
             0,
             65536});
-            this.nud_Range.Location = new System.Drawing.Point(58, 31);
+            this.nud_Range.Location = new System.Drawing.Point(48, 31);
             this.nud_Range.Maximum = new decimal(new int[] {
             255,
             0,
             0,
             65536});
             this.nud_Range.Name = "nud_Range";
-            this.nud_Range.Size = new System.Drawing.Size(100, 20);
+            this.nud_Range.Size = new System.Drawing.Size(70, 20);
             this.nud_Range.TabIndex = 2;
             this.nud_Range.ValueChanged += new System.EventHandler(this.nud_Range_ValueChanged);
             // 
             // analogTypeSelect
             // 
-            this.analogTypeSelect.Location = new System.Drawing.Point(165, -1);
+            this.analogTypeSelect.Location = new System.Drawing.Point(125, -1);
             this.analogTypeSelect.Name = "analogTypeSelect";
             this.analogTypeSelect.Size = new System.Drawing.Size(160, 60);
             this.analogTypeSelect.TabIndex = 3;
@@ -82,7 +82,7 @@ namespace DradeVik
             // 
             // digitalTypeSelect
             // 
-            this.digitalTypeSelect.Location = new System.Drawing.Point(165, -1);
+            this.digitalTypeSelect.Location = new System.Drawing.Point(125, -1);
             this.digitalTypeSelect.Name = "digitalTypeSelect";
             this.digitalTypeSelect.OutputType = ((byte)(0));
             this.digitalTypeSelect.Size = new System.Drawing.Size(160, 60);

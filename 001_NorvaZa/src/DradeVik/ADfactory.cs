@@ -65,9 +65,10 @@ namespace DradeVik
 
         private void showParts(int index)
         {
+            // Visible reads false until the dialog is shown, so each part is set from the index.
             analogTypeSelect.Visible = (index == 1 || index == 2);
-            lbl_Range.Visible = analogTypeSelect.Visible;
-            nud_Range.Visible = analogTypeSelect.Visible;
+            lbl_Range.Visible = (index == 1 || index == 2);
+            nud_Range.Visible = (index == 1 || index == 2);
             digitalTypeSelect.Visible = (index == 4);
         }
 
