@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Text;
 using System.Threading;
 using ZenveTro;
 
@@ -192,7 +191,7 @@ namespace NorvaZa
         {
             polled = false;
             int err = 0;
-            if (healthcheck && err == 0) { polled = true; err = readLongs(DTSStatusReg32, DTSStatus); if (err == 0) getDTSStatus(); }
+            if (healthcheck && err == 0) { polled = true; err = readDTSStatus(); }
             if (monitorIDs && err == 0) { polled = true; err = readRegs(IDInfoReg32, IDInfo); if (err == 0) getIDInfo(); }
             if (monitorbasics && err == 0) { polled = true; err = readLongs(ValuesReg32, vals); if (err == 0) getVals(); }
             if (monitorminimums && err == 0) { polled = true; err = readLongs(MinValuesReg32, minvals); if (err == 0) getminVals(); }
@@ -711,7 +710,7 @@ namespace NorvaZa
             Func<int>[] steps =
             {
                 () => { int e = readRegs(IDInfoReg32, IDInfo); if (e == 0) getIDInfo(); return e; },
-                () => { int e = readDTSStatus(); return e; },
+                readDTSStatus,
                 () => { int e = readRegs(CPUIDInfoReg32, CPUIDInfo); if (e == 0) getCPUIDInfo(); return e; },
                 () => { int e = readCPUConfig(); if (e == 0) getCPUConfigInfo(); return e; },
                 () => { int e = readLongs(NetworkConfigReg32, NetworkConfigInfo); if (e == 0) getNetworkConfigInfo(); return e; },

@@ -176,7 +176,7 @@ namespace NorvaZa
         /// A power-factor register in the range -1..1: bit 0 carries lead/lag (see parsepf) and
         /// the rest is the magnitude × 32767.
         /// </summary>
-        private double scalepf(long pf)
+        private static double scalepf(long pf)
         {
             return (pf & ~1L) / 32767.0;
         }
@@ -192,8 +192,7 @@ namespace NorvaZa
         /// </summary>
         public static string FormatPF(long pf, string format)
         {
-            double magnitude = (pf & ~1L) / 32767.0;
-            return magnitude.ToString(format) + (((pf & 1) == 1) ? " lead" : " lag");
+            return scalepf(pf).ToString(format) + (((pf & 1) == 1) ? " lead" : " lag");
         }
 
         /// <summary>

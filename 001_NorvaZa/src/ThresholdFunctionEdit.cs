@@ -1,7 +1,6 @@
 namespace NorvaZa
 {
     using System;
-    using System.ComponentModel;
     using System.Drawing;
     using System.Globalization;
     using System.Windows.Forms;

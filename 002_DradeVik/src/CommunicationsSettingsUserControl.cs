@@ -13,7 +13,6 @@ namespace DradeVik
     /// </summary>
     public class CommunicationsSettingsUserControl : UserControl
     {
-        private readonly bool factoryMode;
         private DTS305Data dts305;
 
         private delegate void SetPropertyValue(string propertyName);
@@ -27,7 +26,6 @@ namespace DradeVik
         public CommunicationsSettingsUserControl(bool factoryMode)
         {
             InitializeComponent();
-            this.factoryMode = factoryMode;
         }
 
         private void SetDts305(DTS305Data value)

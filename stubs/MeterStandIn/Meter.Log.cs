@@ -9,8 +9,6 @@ namespace MeterStandIn
 {
     partial class Meter
     {
-        public static bool PrintCommands;
-
         // The logging period in seconds: the configuration block's word 45 (Reg32 5345).
         const int LoggingPeriodRef = 10691;
         // Answers a response may hold, and the statuses of "Get Logging Data Events".
@@ -29,8 +27,6 @@ namespace MeterStandIn
         /// </summary>
         long LogCommand(long id, int length, List<long> reply)
         {
-            if (PrintCommands)
-                Console.WriteLine("COMMAND 0x{0:X8} address {1}", id, Long(CommandRef + 2));
             switch ((uint)id)
             {
                 case 0x21100000:   // Get Number of Log Data Events: count, flags (bit 0 logging), period

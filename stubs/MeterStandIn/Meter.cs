@@ -71,6 +71,9 @@ namespace MeterStandIn
         // in-meter logging commands work on the log (Meter.Log.cs).
         const int CommandRef = 40001, ReplyRef = 40201;
 
+        // "--print commands": a line for each command taken.
+        public static bool PrintCommands;
+
         long Long(int r)
         {
             return regs[r] | (long)regs[r + 1] << 16;
@@ -85,6 +88,8 @@ namespace MeterStandIn
         void RunCommand()
         {
             long id = Long(CommandRef);
+            if (PrintCommands)
+                Console.WriteLine("COMMAND 0x{0:X8} address {1}", id, Long(CommandRef + 2));
             int reg = 2 * (int)Long(CommandRef + 2) + 1, length = (int)Long(CommandRef + 6);
             var reply = new List<long>();
             if ((id >> 24) == 0x11 && Exists(reg, 2))

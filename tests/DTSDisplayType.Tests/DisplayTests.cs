@@ -1,9 +1,7 @@
-using System;
 using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using DTSDisplayType;
 using NorvaZa;
 using Xunit;
 using ZenveTro;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
-using DTSTesting;
 using NorvaZa;
 using Xunit;
 using ZenveTro;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using DTSTesting;
 using NorvaZa;
 using Xunit;
 

@@ -51,15 +51,14 @@ namespace DradeVik.Tests
         {
             foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && answered.Add(f)).ToList())
             {
-                BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
-                FieldInfo text = dialog.GetType().GetField("msgbox_text", own), owner = dialog.GetType().GetField("owner", own);
+                FieldInfo text = dialog.GetType().GetField("msgbox_text", Own), owner = dialog.GetType().GetField("owner", Own);
                 if (text != null)
                 {
                     Console.WriteLine("message=" + text.GetValue(dialog).ToString().Replace("\n", " "));
                     dialog.DialogResult = DialogResult.OK;
                 }
                 else if (owner != null && owner.GetValue(dialog) is FileDialog)
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", own).GetValue(owner.GetValue(dialog))).PerformClick();
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", Own).GetValue(owner.GetValue(dialog))).PerformClick();
                 else
                     answered.Remove(dialog);
             }
@@ -72,7 +71,7 @@ namespace DradeVik.Tests
 
         static void Click(Form form, string menuItem)
         {
-            Field<ToolStripMenuItem>(form, menuItem).PerformClick();
+            Field<ToolStripItem>(form, menuItem).PerformClick();
             Application.DoEvents();
         }
 

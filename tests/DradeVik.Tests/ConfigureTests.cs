@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using NorvaZa;
 using Xunit;
@@ -28,16 +27,8 @@ namespace DradeVik.Tests
                 if (!outputs.ContainsKey(scenario))
                 {
                     // A home of its own: the settings the window saves (file paths) stay there.
-                    string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DradeVik.Tests.exe");
                     string home = Path.Combine(Path.GetTempPath(), "DradeVikHome" + meter.TcpPort + scenario);
-                    Directory.CreateDirectory(home);
-                    ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" " + scenario + " " + meter.TcpPort)
-                    { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = home };
-                    start.EnvironmentVariables["HOME"] = home;
-                    start.EnvironmentVariables.Remove("XDG_DATA_HOME");
-                    Process child = Process.Start(start);
-                    outputs[scenario] = child.StandardOutput.ReadToEnd();
-                    child.WaitForExit();
+                    outputs[scenario] = Child.Scenario(scenario, meter.TcpPort, home, 180000);
                     Directory.Delete(home, true);
                 }
                 return outputs[scenario];

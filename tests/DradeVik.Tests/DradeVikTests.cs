@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using DradeVik.Properties;
 using Xunit;
 using ZenveTro;
@@ -79,6 +80,42 @@ namespace DradeVik.Tests
         }
     }
 
+    /// <summary>
+    /// A program of the test folder run in a child process with a home folder of its own (its
+    /// settings and files), made afresh.
+    /// </summary>
+    public static class Child
+    {
+        public static Process Start(string program, string arguments, string home)
+        {
+            if (Directory.Exists(home))
+                Directory.Delete(home, true);
+            Directory.CreateDirectory(home);
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, program) + "\" " + arguments)
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = home };
+            start.EnvironmentVariables["HOME"] = home;
+            start.EnvironmentVariables.Remove("XDG_DATA_HOME");
+            start.EnvironmentVariables.Remove("XDG_CONFIG_HOME");
+            return Process.Start(start);
+        }
+
+        /// <summary>
+        /// What a scenario of Scenarios.Main printed against the meter on port; a child still
+        /// running after timeoutMs is killed.
+        /// </summary>
+        public static string Scenario(string scenario, int port, string home, int timeoutMs)
+        {
+            Process child = Start("DradeVik.Tests.exe", scenario + " " + port, home);
+            string output = "";
+            Thread reader = new Thread(() => output = child.StandardOutput.ReadToEnd());
+            reader.Start();
+            if (!child.WaitForExit(timeoutMs))
+                child.Kill();
+            reader.Join();
+            return output;
+        }
+    }
+
     public class DradeVikTests : IClassFixture<MeterStandIn>
     {
 
@@ -107,11 +144,9 @@ namespace DradeVik.Tests
         /// </summary>
         string Run(string scenario)
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DradeVik.Tests.exe");
-            Process child = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + scenario + " " + meter.TcpPort)
-            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Path.GetTempPath() });
-            string output = child.StandardOutput.ReadToEnd();
-            child.WaitForExit();
+            string home = Path.Combine(Path.GetTempPath(), "DradeVikHome" + meter.TcpPort + scenario);
+            string output = Child.Scenario(scenario, meter.TcpPort, home, 180000);
+            Directory.Delete(home, true);
             return output;
         }
 

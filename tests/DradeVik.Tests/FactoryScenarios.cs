@@ -21,8 +21,6 @@ namespace DradeVik.Tests
     /// </summary>
     public static partial class Scenarios
     {
-        const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
-
         /// <summary>
         /// What the operator types into the next manual entry dialog (box name, text); the later
         /// dialogs are confirmed as they come.
@@ -75,43 +73,24 @@ namespace DradeVik.Tests
                 else if (dialog is ManualEnterMeasured2AC)
                 {
                     if (handEntry != null)
-                        Named<TextBox>(dialog, handEntry[0]).Text = handEntry[1];
+                        Find<TextBox>(dialog, handEntry[0]).Text = handEntry[1];
                     handEntry = null;
-                    Named<Button>(dialog, "btn_ok").PerformClick();
+                    Find<Button>(dialog, "btn_ok").PerformClick();
                 }
                 else if (dialog is IOM100_Factory_Configuration)
                 {
                     // IO 5 made a digital output (a transistor output, the kind it starts with)
-                    Named<ComboBox>(Named<Control>(dialog, "aDfactory_5"), "cb_IOType").SelectedIndex = 4;
-                    Named<Button>(dialog, "btn_Set").PerformClick();
+                    Find<ComboBox>(Find<Control>(dialog, "aDfactory_5"), "cb_IOType").SelectedIndex = 4;
+                    Find<Button>(dialog, "btn_Set").PerformClick();
                 }
                 else if (dialog is FactoryModeConfigurationSaveDialog)
                     ((Button)dialog.AcceptButton).PerformClick();
             }
         }
 
-        static T Named<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true).First(c => c is T);
-        }
-
-        static void Menu(Form form, string item)
-        {
-            Field<ToolStripItem>(form, item).PerformClick();
-            Application.DoEvents();
-        }
-
         static void Raise(Control control, string handler, EventArgs e)
         {
             control.GetType().GetMethod(handler, Own, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
-        }
-
-        static void Writes(int reg32, params int[] values)
-        {
-            MbusTcpMasterProtocol master = new MbusTcpMasterProtocol();
-            master.openProtocol("127.0.0.1", (short)port);
-            master.writeMultipleLongInts(1, 2 * reg32 + 1, values);
-            master.closeProtocol();
         }
 
         /// <summary>
@@ -150,13 +129,13 @@ namespace DradeVik.Tests
         /// </summary>
         static void Readings(int vRaw, int iRaw, int pRaw, int zx, int vln, int i, int p, int q)
         {
-            Writes(DTS305Data.RawsReg32, vRaw, vRaw, vRaw, iRaw, iRaw, iRaw, pRaw, pRaw, pRaw);
-            Writes(DTS305Data.RawsReg32 + 15, zx, zx, zx);
-            Writes(DTS305Data.ValuesReg32, vln, vln, vln);
-            Writes(DTS305Data.ValuesReg32 + 12, i, i, i);
-            Writes(DTS305Data.ValuesReg32 + 20, 5000, 5000, 5000);
-            Writes(DTS305Data.ValuesReg32 + 24, p, p, p);
-            Writes(DTS305Data.ValuesReg32 + 32, q, q, q);
+            Write(DTS305Data.RawsReg32, vRaw, vRaw, vRaw, iRaw, iRaw, iRaw, pRaw, pRaw, pRaw);
+            Write(DTS305Data.RawsReg32 + 15, zx, zx, zx);
+            Write(DTS305Data.ValuesReg32, vln, vln, vln);
+            Write(DTS305Data.ValuesReg32 + 12, i, i, i);
+            Write(DTS305Data.ValuesReg32 + 20, 5000, 5000, 5000);
+            Write(DTS305Data.ValuesReg32 + 24, p, p, p);
+            Write(DTS305Data.ValuesReg32 + 32, q, q, q);
         }
 
         /// <summary>
@@ -168,8 +147,8 @@ namespace DradeVik.Tests
             Control control = calibration.Controls.Find(step, true)[0];
             control.GetType().GetProperty("EnablenextTimerInterval").SetValue(control, 1);
             control.GetType().GetProperty("SelectnextTimerEnabled").SetValue(control, false);
-            Named<Button>(control, "btn_Measure").PerformClick();
-            Button next = Named<Button>(control, "btn_Next");
+            Find<Button>(control, "btn_Measure").PerformClick();
+            Button next = Find<Button>(control, "btn_Next");
             WaitFor(() => next.Enabled);
             next.PerformClick();
             Application.DoEvents();
@@ -193,7 +172,7 @@ namespace DradeVik.Tests
         static void CalibrateAC()
         {
             DradeVikClass form = StartCalibration(true);
-            Menu(form, "inputsToolStripMenuItem1");
+            Click(form, "inputsToolStripMenuItem1");
             Control calibration = form.Controls.Find("ceidisp", true)[0];
             Readings(3000, 1500, 450, 1, 300, 1500, 4500, 0);
             handEntry = new[] { "tb_Vrawa", "3300" };
@@ -217,7 +196,7 @@ namespace DradeVik.Tests
         static void CalibrateDC()
         {
             DradeVikClass form = StartCalibration(false);
-            Menu(form, "toolStripMenuItem3");
+            Click(form, "toolStripMenuItem3");
             Control calibration = form.Controls.Find("ceidisp", true)[0];
             Readings(1234, 300, 0, 10, 0, 0, 0, 0);
             Step(calibration, "ctrl_ECLow");
@@ -232,7 +211,7 @@ namespace DradeVik.Tests
         {
             DradeVikClass form = StartCalibration(false);
             Readings(23000, 11000, 27000, 1, 2352, 11800, 27750, 0);
-            Menu(form, "stepToolStripMenuItem");
+            Click(form, "stepToolStripMenuItem");
             Control calibration = form.Controls.Find("c2sdisp", true)[0];
             Step(calibration, "ctrl_ECUnityPF");
             Readings(23000, 11000, 13600, 1, 2352, 11800, 13875, 24000);
@@ -247,14 +226,14 @@ namespace DradeVik.Tests
         /// </summary>
         static void CalibrateOutputs()
         {
-            Writes(DTS305Data.IOMTypeReg32 + 2, 0x12000032);
-            Writes(DTS305Data.IOMCalibReg32 + 4, 0, 0);
+            Write(DTS305Data.IOMTypeReg32 + 2, 0x12000032);
+            Write(DTS305Data.IOMCalibReg32 + 4, 0, 0);
             DradeVikClass form = Start();
-            Menu(form, "outputsToolStripMenuItem1");
+            Click(form, "outputsToolStripMenuItem1");
             Control output = form.Controls.Find("cao_2", true)[0];
-            Named<ComboBox>(output, "cb_Max1").SelectedIndex = 4;
-            Raise(Named<HScrollBar>(output, "hsb_Max1"), "OnScroll", new ScrollEventArgs(ScrollEventType.ThumbPosition, 2010));
-            Menu(form, "tsbtn_writeoutputcalibration");
+            Find<ComboBox>(output, "cb_Max1").SelectedIndex = 4;
+            Raise(Find<HScrollBar>(output, "hsb_Max1"), "OnScroll", new ScrollEventArgs(ScrollEventType.ThumbPosition, 2010));
+            Click(form, "tsbtn_writeoutputcalibration");
             Show("dac", DTS305Data.DACReg32 + 2, 1);
             Show("output calibration", DTS305Data.IOMCalibReg32 + 4, 2);
             form.Close();
@@ -262,10 +241,10 @@ namespace DradeVik.Tests
 
         static void WriteElectricalCalibration()
         {
-            Writes(DTS305Data.GainOffsetReg32, 100, 101, 102);
+            Write(DTS305Data.GainOffsetReg32, 100, 101, 102);
             DradeVikClass form = Start();
-            Writes(DTS305Data.GainOffsetReg32, 0, 0, 0);
-            Menu(form, "tsbtn_WriteElecCalibration");
+            Write(DTS305Data.GainOffsetReg32, 0, 0, 0);
+            Click(form, "tsbtn_WriteElecCalibration");
             Show("gains", DTS305Data.GainOffsetReg32, 3);
             form.Close();
         }
@@ -273,20 +252,20 @@ namespace DradeVik.Tests
         static void FactorySetup()
         {
             DradeVikClass form = Start();
-            Menu(form, "toolStripMenuItem1");
+            Click(form, "toolStripMenuItem1");
             Control setup = form.Controls.Find("ctl_Identification", true)[0];
-            Named<TextBox>(setup, "txt_MEA_ModelID").Text = "120878";
-            Named<TextBox>(setup, "txt_MEA_HWVersion").Text = "3";
-            Named<Button>(setup, "CopySerialNumberButton").PerformClick();
-            Named<ComboBox>(setup, "CihtComboBox").SelectedIndex = 2;   // [3] 5x Current Inputs 5A
-            Named<Button>(setup, "btn_Save").PerformClick();
-            TabControl pages = Named<TabControl>(form, "tc_FactoryConfigurePages");
+            Find<TextBox>(setup, "txt_MEA_ModelID").Text = "120878";
+            Find<TextBox>(setup, "txt_MEA_HWVersion").Text = "3";
+            Find<Button>(setup, "CopySerialNumberButton").PerformClick();
+            Find<ComboBox>(setup, "CihtComboBox").SelectedIndex = 2;   // [3] 5x Current Inputs 5A
+            Find<Button>(setup, "btn_Save").PerformClick();
+            TabControl pages = Find<TabControl>(form, "tc_FactoryConfigurePages");
             pages.SelectedTab = pages.TabPages["tab_IO"];
             Application.DoEvents();
             Control io = pages.SelectedTab.Controls[0];
-            Named<ComboBox>(Named<Control>(io, "factoryIO1To6_4"), "cb_IOType").SelectedIndex = 3;   // digital input
-            Named<Button>(io, "btn_Set").PerformClick();
-            Raise(Named<Label>(setup, "lbl_IOM"), "OnClick", EventArgs.Empty);   // the IOM100 dialog
+            Find<ComboBox>(Find<Control>(io, "factoryIO1To6_4"), "cb_IOType").SelectedIndex = 3;   // digital input
+            Find<Button>(io, "btn_Set").PerformClick();
+            Raise(Find<Label>(setup, "lbl_IOM"), "OnClick", EventArgs.Empty);   // the IOM100 dialog
             Show("MEA", DTS305Data.MEAIDInfoReg32, 3);
             Show("front end", DTS305Data.MEAFactoryConfigReg32, 1);
             Show("IO 4 and 5", DTS305Data.IOMTypeReg32 + 3, 2);
@@ -300,11 +279,11 @@ namespace DradeVik.Tests
         static void FactoryOptions()
         {
             DradeVikClass form = Start();
-            Menu(form, "optionsToolStripMenuItem");
+            Click(form, "optionsToolStripMenuItem");
             Control options = form.Controls.Find("dtsprop", true)[0];
-            Named<CheckBox>(options, "chk_ClearCalibration").Checked = true;
-            Named<TextBox>(options, "tb_GainMultiplier").Text = "4096";
-            Named<Button>(options, "btn_Save").PerformClick();
+            Find<CheckBox>(options, "chk_ClearCalibration").Checked = true;
+            Find<TextBox>(options, "tb_GainMultiplier").Text = "4096";
+            Find<Button>(options, "btn_Save").PerformClick();
             NorvaZaSetting("GainMultiplier", null);
             Console.WriteLine("saved=" + NorvaZaSetting("GainMultiplier") + " " + NorvaZaSetting("ClearCalibration") + " closed=" + options.IsDisposed);
             form.Close();
@@ -317,16 +296,16 @@ namespace DradeVik.Tests
         static void FactoryFiles()
         {
             DradeVikClass form = Start();
-            Menu(form, "saveConfigurationToolStripMenuItem");
+            Click(form, "saveConfigurationToolStripMenuItem");
             string saved = Settings.Default.FactoryMeterConfigFile;
             Console.WriteLine("saved=" + saved);
             string template = Path.Combine(Settings.Default.FactoryMeterTemplateFilePathBase, "305", "template.dcg");
             Directory.CreateDirectory(Path.GetDirectoryName(template));
             File.WriteAllText(template, Regex.Replace(File.ReadAllText(saved), "<VlnNominal>[^<]*</VlnNominal>", "<VlnNominal>240</VlnNominal>"));
             fileToPick = template;
-            Menu(form, "openTemplateToolStripMenuItem");
+            Click(form, "openTemplateToolStripMenuItem");
             Console.WriteLine("opened=" + Settings.Default.FactoryMeterConfigFile);
-            Menu(form, "downloadToDTSToolStripMenuItem");
+            Click(form, "downloadToDTSToolStripMenuItem");
             Show("L-N nominal", DTS305Data.DradeVikReg32 + 2, 1);
             form.Close();
         }
@@ -337,33 +316,33 @@ namespace DradeVik.Tests
         /// </summary>
         static void FactoryConfigure()
         {
-            Writes(DTS305Data.FunctionsReg32 + 2 * 8, 0, 0, 7);
+            Write(DTS305Data.FunctionsReg32 + 2 * 8, 0, 0, 7);
             DradeVikClass form = Start();
-            Menu(form, "configureToolStripMenuItem");
-            TabControl tabs = Named<TabControl>(form, "Configure");
+            Click(form, "configureToolStripMenuItem");
+            TabControl tabs = Find<TabControl>(form, "Configure");
             tabs.SelectedTab = tabs.TabPages["Direct Functions"];
             Application.DoEvents();
             Control functions = tabs.SelectedTab.Controls[0];
-            Named<NumericUpDown>(functions, "nud_FunctionSelect").Value = 2;
-            Named<TextBox>(functions, "tb_Func").Text = "3";
-            Named<TextBox>(functions, "tb_Reg32").Text = DTS305Data.ValuesReg32.ToString();
-            Named<TextBox>(functions, "tb_X1").Text = "12a";
-            Named<TextBox>(functions, "tb_X2").Text = "100";
-            Named<Button>(functions, "btn_Set").PerformClick();
-            Console.WriteLine("X1 shown=" + Named<TextBox>(functions, "tb_X1").Text);
+            Find<NumericUpDown>(functions, "nud_FunctionSelect").Value = 2;
+            Find<TextBox>(functions, "tb_Func").Text = "3";
+            Find<TextBox>(functions, "tb_Reg32").Text = DTS305Data.ValuesReg32.ToString();
+            Find<TextBox>(functions, "tb_X1").Text = "12a";
+            Find<TextBox>(functions, "tb_X2").Text = "100";
+            Find<Button>(functions, "btn_Set").PerformClick();
+            Console.WriteLine("X1 shown=" + Find<TextBox>(functions, "tb_X1").Text);
             Show("function 2", DTS305Data.FunctionsReg32 + 2 * 8, 4);
 
             tabs.SelectedTab = tabs.TabPages["Factory"];
             Application.DoEvents();
             Control factory = tabs.SelectedTab.Controls[0];
-            Named<TextBox>(factory, "txt_PhA").Text = "L1";
-            Named<TextBox>(factory, "txt_PhB").Text = "L2";
-            Named<TextBox>(factory, "txt_PhC").Text = "L3";
-            TextBox vln = Named<TextBox>(factory, "txt_VlnNominal");
+            Find<TextBox>(factory, "txt_PhA").Text = "L1";
+            Find<TextBox>(factory, "txt_PhB").Text = "L2";
+            Find<TextBox>(factory, "txt_PhC").Text = "L3";
+            TextBox vln = Find<TextBox>(factory, "txt_VlnNominal");
             vln.Text = "230";
             Raise(vln, "OnValidating", new CancelEventArgs());
-            Console.WriteLine("L-L shown=" + Named<TextBox>(factory, "txt_VllNominal").Text);
-            Named<Button>(factory, "btn_Save").PerformClick();
+            Console.WriteLine("L-L shown=" + Find<TextBox>(factory, "txt_VllNominal").Text);
+            Find<Button>(factory, "btn_Save").PerformClick();
             Show("nominals", DTS305Data.DradeVikReg32 + 2, 2);
             Show("phase names", DTS305Data.MEANameInfoReg32, 12);
             form.Close();
@@ -378,15 +357,15 @@ namespace DradeVik.Tests
             string startupTags = Path.Combine(Application.StartupPath, "DTS305Tags.xml");
             DateTime written = File.GetLastWriteTimeUtc(startupTags);
             DradeVikClass form = Start();
-            Menu(form, "TagViewToolStripMenuItem");
-            DataGridView grid = Named<DataGridView>(form, "dgvTag");
+            Click(form, "TagViewToolStripMenuItem");
+            DataGridView grid = Find<DataGridView>(form, "dgvTag");
             Console.WriteLine("rows=" + (grid.Rows.Count - 1) + " first=" + grid.Rows[0].Cells["Reg32"].Value);
             grid.Rows[0].Cells["Units"].Value = "Volt";
             fileToPick = null;
-            Menu(form, "TagUpdateToolStripMenuItem");
+            Click(form, "TagUpdateToolStripMenuItem");
             Console.WriteLine("cancelled kept=" + (File.GetLastWriteTimeUtc(startupTags) == written));
             fileToPick = Path.Combine(Path.GetTempPath(), "DradeVikTags" + port + ".xml");
-            Menu(form, "TagUpdateToolStripMenuItem");
+            Click(form, "TagUpdateToolStripMenuItem");
             Console.WriteLine("saved=" + (File.Exists(fileToPick) ? File.ReadAllText(fileToPick).Contains("<Units>Volt</Units>").ToString() : "none"));
             File.Delete(fileToPick);
             form.Close();

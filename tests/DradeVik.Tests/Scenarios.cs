@@ -17,6 +17,7 @@ namespace DradeVik.Tests
     public static partial class Scenarios
     {
         const int VlnA = NorvaZa.DTS305Data.ValuesReg32;   // vals[0], Vln a, 0.1 V a count
+        const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
 
         static int port;
 
@@ -49,17 +50,17 @@ namespace DradeVik.Tests
             return 0;
         }
 
-        static void Write(int reg32, int value)
+        static void Write(int reg32, params int[] values)
         {
             MbusTcpMasterProtocol master = new MbusTcpMasterProtocol();
             master.openProtocol("127.0.0.1", (short)port);
-            master.writeMultipleLongInts(1, 2 * reg32 + 1, new int[] { value });
+            master.writeMultipleLongInts(1, 2 * reg32 + 1, values);
             master.closeProtocol();
         }
 
         static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            return (T)owner.GetType().GetField(name, Own).GetValue(owner);
         }
 
         static bool WaitFor(Func<bool> condition)

@@ -27,8 +27,6 @@ namespace DradeVik.Tests
 
         static readonly HashSet<Form> answeredInTestMenu = new HashSet<Form>();
 
-        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
-
         static void TestMenu(string scenario)
         {
             Settings.Default.RunMode = "FaCtOrY19";
@@ -51,7 +49,7 @@ namespace DradeVik.Tests
         {
             foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is DradeVikClass)).ToList())
             {
-                FieldInfo text = dialog.GetType().GetField("msgbox_text", Hidden), owner = dialog.GetType().GetField("owner", Hidden);
+                FieldInfo text = dialog.GetType().GetField("msgbox_text", Own), owner = dialog.GetType().GetField("owner", Own);
                 if (dialog is RunControlForm)
                     RunAndSave((RunControlForm)dialog);
                 else if (!answeredInTestMenu.Add(dialog))
@@ -67,8 +65,8 @@ namespace DradeVik.Tests
                     Console.WriteLine("filter=" + fileDialog.Filter);
                     string file = filesToPick.Dequeue();
                     if (file != "")
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Hidden).GetValue(fileDialog)).Text = file;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", Hidden).GetValue(fileDialog)).PerformClick();
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Own).GetValue(fileDialog)).Text = file;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", Own).GetValue(fileDialog)).PerformClick();
                 }
             }
         }
@@ -79,24 +77,13 @@ namespace DradeVik.Tests
             {
                 Console.WriteLine("dut=" + Field<Control>(form, "DutSerialNumberLabel").Text);
                 WaitFor(() => Field<RunButtonUserControl>(form, "RunButtonUserControl").ControlEnabled);
-                typeof(RunControlForm).GetMethod("RunControlForm_KeyDown", Hidden).Invoke(form, new object[] { form, new KeyEventArgs(Keys.F5) });
+                typeof(RunControlForm).GetMethod("RunControlForm_KeyDown", Own).Invoke(form, new object[] { form, new KeyEventArgs(Keys.F5) });
             }
             else if (Field<Button>(form, "LastResultSaveButton").Enabled && filesToPick.Count > 0)
             {
                 Field<Button>(form, "LastResultSaveButton").PerformClick();
                 Field<Button>(form, "CloseButton").PerformClick();
             }
-        }
-
-        static void TestMenuItem(Form form, string item)
-        {
-            Field<ToolStripItem>(form, item).PerformClick();
-            Application.DoEvents();
-        }
-
-        static T Shown<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).First();
         }
 
         static void PrintTable(DataTable table, params string[] columns)
@@ -111,14 +98,14 @@ namespace DradeVik.Tests
         /// </summary>
         static EditTestClass NewTest(DradeVikClass form)
         {
-            TestMenuItem(form, "newToolStripMenuItem");
-            EditTestClass view = Shown<EditTestClass>(form, "EditTestClass");
+            Click(form, "newToolStripMenuItem");
+            EditTestClass view = Find<EditTestClass>(form, "EditTestClass");
             DataTable tests = Field<DataSet>(form, "dstest").Tables["Test"];
             foreach (object[] quantity in new[] { new object[] { 1, DTS305Data.ValuesReg32, 230.0 }, new object[] { 2, DTS305Data.ValuesReg32 + 12, 5.0 } })
             {
-                Shown<NumericUpDown>(view, "nud_StepNo").Value = (int)quantity[0];
-                Shown<QtySelect>(view, "qs_TagSelect").Reg32 = (int)quantity[1];
-                Shown<Button>(view, "btn_AddQuantity").PerformClick();
+                Find<NumericUpDown>(view, "nud_StepNo").Value = (int)quantity[0];
+                Find<QtySelect>(view, "qs_TagSelect").Reg32 = (int)quantity[1];
+                Find<Button>(view, "btn_AddQuantity").PerformClick();
                 DataRow test = tests.Rows[tests.Rows.Count - 1];
                 test["ExpectedValue"] = quantity[2];
                 test["PassPct"] = 1.0;
@@ -133,28 +120,28 @@ namespace DradeVik.Tests
             DradeVikClass form = Start();
             DataSet dstest = Field<DataSet>(form, "dstest");
             EditTestClass view = NewTest(form);
-            Shown<Button>(view, "btn_Run").PerformClick();
-            Console.WriteLine("run=" + Shown<Label>(view, "lbl_Status").Text);
+            Find<Button>(view, "btn_Run").PerformClick();
+            Console.WriteLine("run=" + Find<Label>(view, "lbl_Status").Text);
             PrintTable(dstest.Tables["Result"], "TestID", "Sample", "Pass");
 
             string file = Path.GetFullPath("first.mltst");
             filesToPick.Enqueue(file);
-            TestMenuItem(form, "testToolStripMenuItem2");
-            TestMenuItem(form, "newToolStripMenuItem");
+            Click(form, "testToolStripMenuItem2");
+            Click(form, "newToolStripMenuItem");
             PrintTable(dstest.Tables["Test"], "StepNo");
             filesToPick.Enqueue(file);
-            TestMenuItem(form, "testToolStripMenuItem1");
+            Click(form, "testToolStripMenuItem1");
             PrintTable(dstest.Tables["TestProc"], "TestProcName", "TestProcFileName");
             PrintTable(dstest.Tables["Test"], "StepNo", "TagID", "ExpectedValue");
             Console.WriteLine("setting=" + Settings.Default.TestFilePathAndName);
 
-            view = Shown<EditTestClass>(form, "EditTestClass");
-            Console.WriteLine("shown=" + Shown<Label>(view, "lbl_Status").Text);
+            view = Find<EditTestClass>(form, "EditTestClass");
+            Console.WriteLine("shown=" + Find<Label>(view, "lbl_Status").Text);
             int results = dstest.Tables["Result"].Rows.Count;
             foreach (int step in new[] { 1, 2 })
             {
-                Shown<Button>(view, "btn_NextStep").PerformClick();
-                Console.WriteLine("step" + step + "=" + Shown<Label>(view, "lbl_Status").Text + ", " + (dstest.Tables["Result"].Rows.Count - results) + " new results");
+                Find<Button>(view, "btn_NextStep").PerformClick();
+                Console.WriteLine("step" + step + "=" + Find<Label>(view, "lbl_Status").Text + ", " + (dstest.Tables["Result"].Rows.Count - results) + " new results");
             }
             form.Close();
         }
@@ -164,13 +151,13 @@ namespace DradeVik.Tests
             Write(VlnA, 2305);
             Write(VlnA + 12, 4000);
             DradeVikClass form = Start();
-            Shown<Button>(NewTest(form), "btn_Run").PerformClick();
+            Find<Button>(NewTest(form), "btn_Run").PerformClick();
             string file = Path.GetFullPath("run.mltrs");
             filesToPick.Enqueue(file);
-            TestMenuItem(form, "resultToolStripMenuItem1");
+            Click(form, "resultToolStripMenuItem1");
             Console.WriteLine("saved=" + File.Exists(file) + " setting=" + Settings.Default.TestResultFilePathAndName);
             filesToPick.Enqueue(file);
-            TestMenuItem(form, "resultToolStripMenuItem");
+            Click(form, "resultToolStripMenuItem");
             Console.WriteLine("html=" + File.ReadAllText(Path.Combine(Application.UserAppDataPath, "index.html")));
             form.Close();
         }
@@ -190,40 +177,40 @@ namespace DradeVik.Tests
         static void TestProcedureEditor()
         {
             DradeVikClass form = Start();
-            TestMenuItem(form, "editTestProcedureToolStripMenuItem");
-            TestProcedureEdit editor = Shown<TestProcedureEdit>(form, "tep");
-            DataGridView steps = Shown<DataGridView>(editor, "dgv_TstSteps");
+            Click(form, "editTestProcedureToolStripMenuItem");
+            TestProcedureEdit editor = Find<TestProcedureEdit>(form, "tep");
+            DataGridView steps = Find<DataGridView>(editor, "dgv_TstSteps");
             steps.CurrentCell = steps.Rows[steps.NewRowIndex].Cells[1];
             Application.DoEvents();
             DataRowView step = (DataRowView)steps.Rows[0].DataBoundItem;
             step["Name"] = "Nominal";
             step.EndEdit();
             steps.CurrentCell = steps.Rows[0].Cells[0];
-            Shown<QtySelect>(editor, "qs_TagSelect").Reg32 = DTS305Data.ValuesReg32;
-            Shown<Button>(editor, "btn_AddQuantity").PerformClick();
+            Find<QtySelect>(editor, "qs_TagSelect").Reg32 = DTS305Data.ValuesReg32;
+            Find<Button>(editor, "btn_AddQuantity").PerformClick();
             filesToPick.Enqueue(Path.GetFullPath("procedure.xml"));
-            ((ToolStripMenuItem)Shown<MenuStrip>(editor, "mnu_TstProc").Items["saveAsToolStripMenuItem"]).PerformClick();
+            ((ToolStripMenuItem)Find<MenuStrip>(editor, "mnu_TstProc").Items["saveAsToolStripMenuItem"]).PerformClick();
             Application.DoEvents();
 
             form.Controls.Find("tep", true)[0].Name = "edited";
-            TestMenuItem(form, "editTestProcedureToolStripMenuItem");
-            PrintProcedure(Shown<TestProcedureEdit>(form, "tep"));
+            Click(form, "editTestProcedureToolStripMenuItem");
+            PrintProcedure(Find<TestProcedureEdit>(form, "tep"));
             form.Close();
         }
 
         static void TestSets()
         {
             DradeVikClass form = Start();
-            TestMenuItem(form, "toolStripMenuItem2");
-            TestEditSet sets = Shown<TestEditSet>(form, "tes");
-            DataGridView grid = Shown<DataGridView>(sets, "dgv_TestSets");
+            Click(form, "toolStripMenuItem2");
+            TestEditSet sets = Find<TestEditSet>(form, "tes");
+            DataGridView grid = Find<DataGridView>(sets, "dgv_TestSets");
             ((DataSet)grid.DataSource).Tables["TestSet"].Rows.Add("Nominal", "Voltage", 230, 231, 232);
             string file = Path.GetFullPath("sets.xml");
             filesToPick.Enqueue(file);
-            ((ToolStripMenuItem)Shown<MenuStrip>(sets, "mnu_TestSets").Items["saveAsToolStripMenuItem"]).PerformClick();
+            ((ToolStripMenuItem)Find<MenuStrip>(sets, "mnu_TestSets").Items["saveAsToolStripMenuItem"]).PerformClick();
             ((DataSet)grid.DataSource).Clear();
             filesToPick.Enqueue(file);
-            ((ToolStripMenuItem)Shown<MenuStrip>(sets, "mnu_TestSets").Items["openToolStripMenuItem"]).PerformClick();
+            ((ToolStripMenuItem)Find<MenuStrip>(sets, "mnu_TestSets").Items["openToolStripMenuItem"]).PerformClick();
             PrintTable(((DataSet)grid.DataSource).Tables["TestSet"], "SetName", "SettingName", "A", "B", "C");
             form.Close();
         }
@@ -260,8 +247,8 @@ namespace DradeVik.Tests
             Settings.Default.Test2TestFrameName = "Frame A";
             Settings.Default.Test2CustomerName = "Customer";
             DradeVikClass form = Start();
-            TestMenuItem(form, "testV2ToolStripMenuItem");
-            LaunchPanel panel = Shown<LaunchPanel>(form, "DtsTest2LaunchPanel");
+            Click(form, "testV2ToolStripMenuItem");
+            LaunchPanel panel = Find<LaunchPanel>(form, "DtsTest2LaunchPanel");
             Console.WriteLine("panel=" + panel.TestFrameName + ", " + panel.CustomerName + ", " + panel.TestProcedureFilePathAndName);
             Field<TextBox>(panel, "testerNameTextBox").Text = "Tester";
             Field<TextBox>(panel, "testResultFilePathBaseTextBox").Text = Path.GetFullPath("results") + Path.DirectorySeparatorChar;

@@ -1,8 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Text.RegularExpressions;
-using System.Threading;
 using NorvaZa;
 using Xunit;
 
@@ -26,22 +24,7 @@ namespace DradeVik.Tests
         string Run(string scenario)
         {
             home = Path.Combine(Path.GetTempPath(), "DradeVikHome" + meter.TcpPort + scenario);
-            if (Directory.Exists(home))
-                Directory.Delete(home, true);
-            Directory.CreateDirectory(home);
-            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DradeVik.Tests.exe") + "\" " + scenario + " " + meter.TcpPort)
-            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = home };
-            start.EnvironmentVariables["HOME"] = home;
-            start.EnvironmentVariables.Remove("XDG_DATA_HOME");
-            start.EnvironmentVariables.Remove("XDG_CONFIG_HOME");
-            Process child = Process.Start(start);
-            string output = "";
-            Thread reader = new Thread(() => output = child.StandardOutput.ReadToEnd());
-            reader.Start();
-            if (!child.WaitForExit(120000))
-                child.Kill();
-            reader.Join();
-            return output.Replace("\r", "");
+            return Child.Scenario(scenario, meter.TcpPort, home, 120000).Replace("\r", "");
         }
 
         [Fact]

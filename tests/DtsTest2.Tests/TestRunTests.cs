@@ -7,7 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Xml.Schema;
-using DtsTest2;
 using NorvaZa;
 using Xunit;
 using ZenveTro;
@@ -197,7 +196,7 @@ namespace DtsTest2.Tests
             XmlSchemaSet schemas = new XmlSchemaSet();
             schemas.Add(null, Path.Combine(dataDirectory, "DTSTest2TestProcedureResult.xsd"));
             XDocument saved = XDocument.Load(resultFile);
-            saved.Validate(schemas, (o, e) => Assert.True(false, e.Message));
+            saved.Validate(schemas, (o, e) => Assert.Fail(e.Message));
             Assert.Contains("10305001", saved.Descendants(XmlNamespacesClass.mns + "serialNumber").First().Value);
             Assert.Equal("false", saved.Descendants(XmlNamespacesClass.mns + "allTestsPassed").Single().Value);
             byte[] pdf = File.ReadAllBytes(pdfFile);

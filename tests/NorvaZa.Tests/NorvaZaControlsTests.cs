@@ -1,9 +1,7 @@
-using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using NorvaZa;
 using Xunit;
 using ZenveTro;
 

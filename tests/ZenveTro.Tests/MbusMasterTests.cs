@@ -4,7 +4,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using Xunit;
-using ZenveTro;
 
 namespace ZenveTro.Tests
 {
