@@ -19,10 +19,12 @@ namespace DradeVik.Tests
         public readonly int TcpPort, RtuOverTcpPort;
         public readonly string Pty;
 
+        static int next = 69;
+
         public MeterStandIn()
         {
-            int n = 70;
-            while (File.Exists("/dev/ttyUSB" + n)) n++;
+            int n;
+            do n = Interlocked.Increment(ref next); while (File.Exists("/dev/ttyUSB" + n));
             Pty = "/dev/ttyUSB" + n;
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MeterStandIn.exe");
             process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --tcp 127.0.0.1:0 --rtutcp 127.0.0.1:0 --pty " + Pty + " --print commands")

@@ -22,7 +22,7 @@ namespace Lanbelor.Communications.Modbus.Tests
 
         public MeterStandIn()
         {
-            int n = 70;
+            int n = 90;
             while (File.Exists("/dev/ttyUSB" + n)) n++;
             Pty = "/dev/ttyUSB" + n;
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MeterStandIn.exe");
