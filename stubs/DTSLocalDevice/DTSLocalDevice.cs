@@ -8,7 +8,7 @@
 // input ends or Ctrl-C, then removes the link. DTSLocal needs libptyshim.so (ptyshim.c) in
 // LD_PRELOAD to open the pty.
 using System;
-using System.Runtime.InteropServices;
+using System.IO;
 using System.Threading;
 
 namespace DTSLocalDevice
@@ -19,7 +19,6 @@ namespace DTSLocalDevice
         const byte SET_PARMS_4 = 0xA4;
         const byte ACKSP4 = 0xEC;
         const byte NAK = 0x15;
-        const int O_RDWR = 2, O_NOCTTY = 0x100, TCSANOW = 0;
 
         // Stored settings, bytes 1 to 12 of the frame: serial number (4 bytes, little-endian),
         // slave id, attached device, baud index (0 = 19200 .. 4 = 1200), stop-bit index
@@ -28,20 +27,6 @@ namespace DTSLocalDevice
         static byte[] settings = { 0x39, 0x30, 0x00, 0x00, 1, 0, 1, 1, 0, 8, 0, 1 };
         static bool badChecksum;
         static string link;
-
-        [DllImport("libc")] static extern int posix_openpt(int flags);
-        [DllImport("libc")] static extern int grantpt(int fd);
-        [DllImport("libc")] static extern int unlockpt(int fd);
-        [DllImport("libc")] static extern IntPtr ptsname(int fd);
-        [DllImport("libc")] static extern int open(string path, int flags);
-        [DllImport("libc")] static extern IntPtr read(int fd, byte[] buf, IntPtr count);
-        [DllImport("libc")] static extern IntPtr write(int fd, byte[] buf, IntPtr count);
-        [DllImport("libc")] static extern int tcgetattr(int fd, byte[] termios);
-        [DllImport("libc")] static extern void cfmakeraw(byte[] termios);
-        [DllImport("libc")] static extern int tcsetattr(int fd, int action, byte[] termios);
-        [DllImport("libc")] static extern int symlink(string target, string path);
-        [DllImport("libc")] static extern int unlink(string path);
-        [DllImport("libc")] static extern IntPtr readlink(string path, byte[] buf, IntPtr size);
 
         static int Main(string[] args)
         {
@@ -53,32 +38,18 @@ namespace DTSLocalDevice
             link = args[0];
             badChecksum = Array.IndexOf(args, "--bad-checksum") > 0;
 
-            int master = posix_openpt(O_RDWR | O_NOCTTY);
-            if (master < 0 || grantpt(master) != 0 || unlockpt(master) != 0)
+            int master;
+            string slaveName;
+            try
             {
-                Console.Error.WriteLine("cannot open a pseudo-terminal");
+                master = Pty.OpenLinked(link, out slaveName);
+            }
+            catch (IOException e)
+            {
+                Console.Error.WriteLine(e.Message);
                 return 1;
             }
-            string slaveName = Marshal.PtrToStringAnsi(ptsname(master));
-            // Holding the slave open keeps reads on the master from failing while no port is open;
-            // raw mode passes every byte through unchanged.
-            int slave = open(slaveName, O_RDWR | O_NOCTTY);
-            byte[] termios = new byte[256];
-            tcgetattr(slave, termios);
-            cfmakeraw(termios);
-            tcsetattr(slave, TCSANOW, termios);
-
-            // A leftover link from an earlier run is replaced; anything else under that name stays.
-            if ((long)readlink(link, new byte[256], (IntPtr)256) >= 0)
-            {
-                unlink(link);
-            }
-            if (symlink(slaveName, link) != 0)
-            {
-                Console.Error.WriteLine("cannot link " + link + " to " + slaveName);
-                return 1;
-            }
-            Console.CancelKeyPress += delegate { unlink(link); };
+            Console.CancelKeyPress += delegate { Pty.unlink(link); };
             Thread serve = new Thread(() => Serve(master));
             serve.IsBackground = true;
             serve.Start();
@@ -88,7 +59,7 @@ namespace DTSLocalDevice
             while (Console.In.ReadLine() != null)
             {
             }
-            unlink(link);
+            Pty.unlink(link);
             return 0;
         }
 
@@ -104,7 +75,7 @@ namespace DTSLocalDevice
                     reply[0] = GET_PARMS_4;
                     Array.Copy(settings, 0, reply, 1, 12);
                     reply[13] = (byte)(-Sum(reply, 13) + (badChecksum ? 1 : 0));
-                    write(master, reply, (IntPtr)14);
+                    Pty.write(master, reply, (IntPtr)14);
                 }
                 else if (frame[0] == SET_PARMS_4)
                 {
@@ -114,11 +85,11 @@ namespace DTSLocalDevice
                     {
                         Array.Copy(frame, 1, settings, 0, 12);
                     }
-                    write(master, new byte[] { valid ? ACKSP4 : NAK }, (IntPtr)1);
+                    Pty.write(master, new byte[] { valid ? ACKSP4 : NAK }, (IntPtr)1);
                 }
                 else
                 {
-                    write(master, new byte[] { NAK }, (IntPtr)1);
+                    Pty.write(master, new byte[] { NAK }, (IntPtr)1);
                 }
             }
         }
@@ -128,7 +99,7 @@ namespace DTSLocalDevice
             byte[] one = new byte[1];
             for (int i = 0; i < count; )
             {
-                if ((long)read(fd, one, (IntPtr)1) == 1)
+                if ((long)Pty.read(fd, one, (IntPtr)1) == 1)
                 {
                     buf[offset + i++] = one[0];
                 }

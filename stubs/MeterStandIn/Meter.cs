@@ -35,11 +35,7 @@ namespace MeterStandIn
                 else if (f.Length == 2)
                     regs[Number(f[0])] = (ushort)Number(f[1]);
                 else if (f.Length == 3 && f[1] == "L")
-                {
-                    long v = Number(f[2]);
-                    regs[Number(f[0])] = (ushort)v;
-                    regs[Number(f[0]) + 1] = (ushort)(v >> 16);
-                }
+                    SetLong(Number(f[0]), Number(f[2]));
                 else
                     throw new FormatException(seedFile + ":" + n + ": " + raw);
             }

@@ -16,7 +16,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 
@@ -168,49 +167,21 @@ namespace MeterStandIn
             return crc;
         }
 
-        [DllImport("libc")] static extern int posix_openpt(int flags);
-        [DllImport("libc")] static extern int grantpt(int fd);
-        [DllImport("libc")] static extern int unlockpt(int fd);
-        [DllImport("libc")] static extern IntPtr ptsname(int fd);
-        [DllImport("libc")] static extern int open(string path, int flags);
-        [DllImport("libc")] static extern int tcgetattr(int fd, byte[] termios);
-        [DllImport("libc")] static extern void cfmakeraw(byte[] termios);
-        [DllImport("libc")] static extern int tcsetattr(int fd, int when, byte[] termios);
-        [DllImport("libc")] static extern IntPtr read(int fd, byte[] buf, IntPtr count);
-        [DllImport("libc")] static extern IntPtr write(int fd, byte[] buf, IntPtr count);
-        [DllImport("libc")] static extern int readlink(string path, byte[] buf, IntPtr size);
-        [DllImport("libc")] static extern int symlink(string target, string link);
-        [DllImport("libc")] static extern int unlink(string path);
-
-        const int O_RDWR = 2, O_NOCTTY = 0x100;
-
-        // RTU on a pseudo-terminal in raw mode, linked as link. The stand-in keeps the terminal
-        // side open too, so the port reads nothing but what a master writes.
+        // RTU on a pseudo-terminal in raw mode, linked as link.
         static string OpenPty(string link)
         {
-            int master = posix_openpt(O_RDWR | O_NOCTTY);
-            if (master < 0 || grantpt(master) != 0 || unlockpt(master) != 0)
-                throw new IOException("no pseudo-terminal");
-            string name = Marshal.PtrToStringAnsi(ptsname(master));
-            int slave = open(name, O_RDWR | O_NOCTTY);
-            byte[] termios = new byte[256];
-            tcgetattr(slave, termios);
-            cfmakeraw(termios);
-            tcsetattr(slave, 0, termios);
-            if (readlink(link, new byte[1], (IntPtr)1) >= 0)
-                unlink(link);                      // a link left by an earlier run
-            if (symlink(name, link) != 0)
-                throw new IOException("cannot link " + link + " to " + name);
+            string name;
+            int master = Pty.OpenLinked(link, out name);
             Start(() =>
             {
                 List<byte> input = new List<byte>();
                 byte[] buf = new byte[512];
                 while (true)
                 {
-                    int n = (int)read(master, buf, (IntPtr)buf.Length);
+                    int n = (int)Pty.read(master, buf, (IntPtr)buf.Length);
                     if (n <= 0) { Thread.Sleep(50); continue; }
                     for (int i = 0; i < n; i++) input.Add(buf[i]);
-                    AnswerRtu(input, reply => write(master, reply, (IntPtr)reply.Length));
+                    AnswerRtu(input, reply => Pty.write(master, reply, (IntPtr)reply.Length));
                 }
             });
             return link;
