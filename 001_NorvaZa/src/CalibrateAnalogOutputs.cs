@@ -54,9 +54,9 @@ namespace NorvaZa
         {
             this.pnl_Outputs.Controls.Clear();
             int y = 0;
-            if (this.dts305 != null && this.dts305.IOM_Type != null)
+            if (this.dts305 != null)
             {
-                for (int i = 0; i < this.dts305.IOM_Type.Length && i < this.dts305.IOM_Calib.Length; i++)
+                for (int i = 0; i < this.dts305.IOM_Type.Length; i++)
                 {
                     FactoryIOConfiguration type = new FactoryIOConfiguration(this.dts305.IOM_Type[i]);
                     if ((type.Type & FactoryIOConfiguration.IOM_Analog) == 0 || (type.Type & FactoryIOConfiguration.IOM_In) != 0)

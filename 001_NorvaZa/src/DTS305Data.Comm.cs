@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Threading;
 using ZenveTro;
@@ -192,12 +193,12 @@ namespace NorvaZa
             polled = false;
             int err = 0;
             if (healthcheck && err == 0) { polled = true; err = readDTSStatus(); }
-            if (monitorIDs && err == 0) { polled = true; err = readRegs(IDInfoReg32, IDInfo); if (err == 0) getIDInfo(); }
-            if (monitorbasics && err == 0) { polled = true; err = readLongs(ValuesReg32, vals); if (err == 0) getVals(); }
-            if (monitorminimums && err == 0) { polled = true; err = readLongs(MinValuesReg32, minvals); if (err == 0) getminVals(); }
-            if (monitormaximums && err == 0) { polled = true; err = readLongs(MaxValuesReg32, maxvals); if (err == 0) getmaxVals(); }
+            if (monitorIDs && err == 0) { polled = true; err = decoded(readRegs(IDInfoReg32, IDInfo), getIDInfo); }
+            if (monitorbasics && err == 0) { polled = true; err = decoded(readLongs(ValuesReg32, vals), getVals); }
+            if (monitorminimums && err == 0) { polled = true; err = decoded(readLongs(MinValuesReg32, minvals), getminVals); }
+            if (monitormaximums && err == 0) { polled = true; err = decoded(readLongs(MaxValuesReg32, maxvals), getmaxVals); }
             if (monitordemands && err == 0) { polled = true; err = readDemands(); }
-            if (monitorenergies && err == 0) { polled = true; err = readLongs(EnergiesReg32, energies); if (err == 0) getEnergies(); }
+            if (monitorenergies && err == 0) { polled = true; err = decoded(readLongs(EnergiesReg32, energies), getEnergies); }
             if (monitorDigitalInputs && err == 0) { polled = true; err = readDigitalInputs(); }
             return err;
         }
@@ -224,6 +225,15 @@ namespace NorvaZa
             return err;
         }
 
+        /// <summary>
+        /// Decodes a block that was read without fault; returns the read's status.
+        /// </summary>
+        private static int decoded(int err, Action decode)
+        {
+            if (err == 0) decode();
+            return err;
+        }
+
         private void progress(int percent, string message)
         {
             EventHandler<DTS305ProgressEventArgs> h = CommProgress;
@@ -240,16 +250,11 @@ namespace NorvaZa
 
         private int readRegs(int reg32, int[] dest)
         {
-            return readRegs(reg32, dest, 0, dest.Length);
-        }
-
-        private int readRegs(int reg32, int[] dest, int offset, int count)
-        {
             MbusMasterFunctions srv = mbusSrv;
             if (srv == null) return 2;   // the master's "port is not open"
-            for (int done = 0; done < count; done += ChunkRegs)
+            for (int done = 0; done < dest.Length; done += ChunkRegs)
             {
-                short[] buf = new short[Math.Min(ChunkRegs, count - done)];
+                short[] buf = new short[Math.Min(ChunkRegs, dest.Length - done)];
                 int err;
                 lock (_locker)
                 {
@@ -257,7 +262,7 @@ namespace NorvaZa
                 }
                 if (err != 0) return err;
                 for (int i = 0; i < buf.Length; i++)
-                    dest[offset + done + i] = (ushort)buf[i];
+                    dest[done + i] = (ushort)buf[i];
             }
             return 0;
         }
@@ -283,23 +288,18 @@ namespace NorvaZa
 
         private int readLongs(int reg32, int[] dest)
         {
-            return readLongs(reg32, dest, 0, dest.Length);
-        }
-
-        private int readLongs(int reg32, int[] dest, int offset, int count)
-        {
             MbusMasterFunctions srv = mbusSrv;
             if (srv == null) return 2;   // the master's "port is not open"
-            for (int done = 0; done < count; done += ChunkRegs / 2)
+            for (int done = 0; done < dest.Length; done += ChunkRegs / 2)
             {
-                int[] buf = new int[Math.Min(ChunkRegs / 2, count - done)];
+                int[] buf = new int[Math.Min(ChunkRegs / 2, dest.Length - done)];
                 int err;
                 lock (_locker)
                 {
                     err = srv.readMultipleLongInts(mBAddress, Ref(reg32 + done), buf);
                 }
                 if (err != 0) return err;
-                Array.Copy(buf, 0, dest, offset + done, buf.Length);
+                Array.Copy(buf, 0, dest, done, buf.Length);
             }
             return 0;
         }
@@ -329,23 +329,23 @@ namespace NorvaZa
         #endregion
 
         #region Reads
-        public void readDTSIDInfo() { if (commResult(readRegs(IDInfoReg32, IDInfo)) == 0) getIDInfo(); }
-        public void readCPUIDInfo() { if (commResult(readRegs(CPUIDInfoReg32, CPUIDInfo)) == 0) getCPUIDInfo(); }
-        public void readMEAIDInfo() { if (commResult(readRegs(MEAIDInfoReg32, MEAIDInfo)) == 0) getMEAIDInfo(); }
-        public void readIOMIDInfo() { if (commResult(readRegs(IOMIDInfoReg32, IOMIDInfo)) == 0) getIOMIDInfo(); }
-        public void readMEANameInfo() { if (commResult(readRegs(MEANameInfoReg32, MEANameInfo)) == 0) getMEANameInfo(); }
-        public void readCPUConfigInfo() { if (commResult(readCPUConfig()) == 0) getCPUConfigInfo(); }
-        public void ReadNetworkConfigInfo() { if (commResult(readLongs(NetworkConfigReg32, NetworkConfigInfo)) == 0) getNetworkConfigInfo(); }
-        public void readMEAConfigInfo() { if (commResult(readLongs(MEAConfigReg32, MEAConfigInfo)) == 0) getMEAConfigInfo(); }
-        public void readMEAFactoryConfig() { if (commResult(readLongs(MEAFactoryConfigReg32, MEAFactoryConfig)) == 0) getMEAFactoryConfig(); }
-        public void readDradeVik() { if (commResult(readLongs(DradeVikReg32, DradeVik)) == 0) getDradeVik(); }
-        public void readBasicValues() { if (commResult(readLongs(ValuesReg32, vals)) == 0) getVals(); }
-        public void readRawValues() { if (commResult(readLongs(RawsReg32, raws)) == 0) getRaws(); }
-        public void readEnergyValues() { if (commResult(readLongs(EnergiesReg32, energies)) == 0) getEnergies(); }
+        public void readDTSIDInfo() { commResult(decoded(readRegs(IDInfoReg32, IDInfo), getIDInfo)); }
+        public void readCPUIDInfo() { commResult(decoded(readRegs(CPUIDInfoReg32, CPUIDInfo), getCPUIDInfo)); }
+        public void readMEAIDInfo() { commResult(decoded(readRegs(MEAIDInfoReg32, MEAIDInfo), getMEAIDInfo)); }
+        public void readIOMIDInfo() { commResult(decoded(readRegs(IOMIDInfoReg32, IOMIDInfo), getIOMIDInfo)); }
+        public void readMEANameInfo() { commResult(decoded(readRegs(MEANameInfoReg32, MEANameInfo), getMEANameInfo)); }
+        public void readCPUConfigInfo() { commResult(decoded(readCPUConfig(), getCPUConfigInfo)); }
+        public void ReadNetworkConfigInfo() { commResult(decoded(readLongs(NetworkConfigReg32, NetworkConfigInfo), getNetworkConfigInfo)); }
+        public void readMEAConfigInfo() { commResult(decoded(readLongs(MEAConfigReg32, MEAConfigInfo), getMEAConfigInfo)); }
+        public void readMEAFactoryConfig() { commResult(decoded(readLongs(MEAFactoryConfigReg32, MEAFactoryConfig), getMEAFactoryConfig)); }
+        public void readDradeVik() { commResult(decoded(readLongs(DradeVikReg32, DradeVik), getDradeVik)); }
+        public void readBasicValues() { commResult(decoded(readLongs(ValuesReg32, vals), getVals)); }
+        public void readRawValues() { commResult(decoded(readLongs(RawsReg32, raws), getRaws)); }
+        public void readEnergyValues() { commResult(decoded(readLongs(EnergiesReg32, energies), getEnergies)); }
         public void readDemandValues() { commResult(readDemands()); }
-        public void readIOM_Type() { if (commResult(readLongs(IOMTypeReg32, types)) == 0) getIOMTypes(); }
-        public void readFunctions() { if (commResult(readFunctionBlocks()) == 0) getFunctions(); }
-        public void readUserMap() { if (commResult(readUserMapBlocks()) == 0) getUserMap(); }
+        public void readIOM_Type() { commResult(decoded(readLongs(IOMTypeReg32, types), getIOMTypes)); }
+        public void readFunctions() { commResult(decoded(readFunctionBlocks(), getFunctions)); }
+        public void readUserMap() { commResult(decoded(readUserMapBlocks(), getUserMap)); }
         public void readGeneralInputCounters() { commResult(readLongs(GeneralInputCounterReg32, generalInputCounters)); }
 
         /// <summary>
@@ -406,8 +406,17 @@ namespace NorvaZa
         {
             int err = readLongs(CPUConfigReg32, CPUConfigInfo);
             if (err == 0)
-                lastCPUSerialSettings = new uint[] { (uint)CPUConfigInfo[8], (uint)CPUConfigInfo[9], (uint)CPUConfigInfo[10], (uint)CPUConfigInfo[11] };
+                lastCPUSerialSettings = serial2Settings();
             return err;
+        }
+
+        /// <summary>
+        /// Serial port 2's words of the CPU configuration image (protocol, baud rate, framing,
+        /// address).
+        /// </summary>
+        private uint[] serial2Settings()
+        {
+            return new uint[] { (uint)CPUConfigInfo[8], (uint)CPUConfigInfo[9], (uint)CPUConfigInfo[10], (uint)CPUConfigInfo[11] };
         }
 
         private int readFunctionBlocks()
@@ -431,9 +440,7 @@ namespace NorvaZa
         /// </summary>
         private int readDTSStatus()
         {
-            int err = readLongs(DTSStatusReg32, DTSStatus);
-            if (err == 0) getDTSStatus();
-            return err;
+            return decoded(readLongs(DTSStatusReg32, DTSStatus), getDTSStatus);
         }
         #endregion
 
@@ -452,7 +459,7 @@ namespace NorvaZa
         public void writeDradeVikuration()
         {
             int err = writeLongs(DradeVikReg32, encodeDradeVik());
-            if (err == 0 && lastCPUSerialSettings != null)
+            if (err == 0)
                 err = writeCPUConfig();
             commResult(err);
         }
@@ -538,10 +545,12 @@ namespace NorvaZa
 
         /// <summary>
         /// The serial ports' settings, the inverse of getCPUConfigInfo. Words the program does not
-        /// hold keep what was read.
+        /// hold keep what was read; nothing is written while they have never been read.
         /// </summary>
         private int writeCPUConfig()
         {
+            if (lastCPUSerialSettings == null)
+                return 0;
             CPUConfigInfo[0] = (cPUSerial1Type << 16) | cPUSerial1Protocol;
             CPUConfigInfo[1] = cPUSerial1BaudRate;
             CPUConfigInfo[2] = (cPUSerial1Parity << 24) | (cPUSerial1DataBits << 16) | (cPUSerial1StopBits << 8) | cPUSerial1Handshake;
@@ -554,13 +563,11 @@ namespace NorvaZa
             CPUConfigInfo[14] = (int)((cPUSerial2BacNetApplicationPduSegmentTimeoutMs << 16) | (cPUSerial2BacNetApplicationPduTimeoutMs & 0xFFFF));
             CPUConfigInfo[15] = (int)(cPUSerial2BacNetApplicationPduRetries & 0xFFFF);
             int err = writeLongs(CPUConfigReg32, CPUConfigInfo);
-            if (err == 0 && lastCPUSerialSettings != null &&
-                (lastCPUSerialSettings[0] != (uint)CPUConfigInfo[8] || lastCPUSerialSettings[1] != (uint)CPUConfigInfo[9] ||
-                 lastCPUSerialSettings[2] != (uint)CPUConfigInfo[10] || lastCPUSerialSettings[3] != (uint)CPUConfigInfo[11]))
+            if (err == 0 && !serial2Settings().SequenceEqual(lastCPUSerialSettings))
             {
                 // The meter now talks with other serial settings: the program follows them (5000
                 // on a serial link, 5001 through a TCP gateway).
-                lastCPUSerialSettings = new uint[] { (uint)CPUConfigInfo[8], (uint)CPUConfigInfo[9], (uint)CPUConfigInfo[10], (uint)CPUConfigInfo[11] };
+                lastCPUSerialSettings = serial2Settings();
                 EventHandler<DTS305CommStatusEventArgs> h = CommStatus;
                 if (h != null)
                 {
@@ -709,22 +716,22 @@ namespace NorvaZa
         {
             Func<int>[] steps =
             {
-                () => { int e = readRegs(IDInfoReg32, IDInfo); if (e == 0) getIDInfo(); return e; },
+                () => decoded(readRegs(IDInfoReg32, IDInfo), getIDInfo),
                 readDTSStatus,
-                () => { int e = readRegs(CPUIDInfoReg32, CPUIDInfo); if (e == 0) getCPUIDInfo(); return e; },
-                () => { int e = readCPUConfig(); if (e == 0) getCPUConfigInfo(); return e; },
-                () => { int e = readLongs(NetworkConfigReg32, NetworkConfigInfo); if (e == 0) getNetworkConfigInfo(); return e; },
-                () => { int e = readRegs(MEAIDInfoReg32, MEAIDInfo); if (e == 0) getMEAIDInfo(); return e; },
-                () => { int e = readRegs(MEANameInfoReg32, MEANameInfo); if (e == 0) getMEANameInfo(); return e; },
-                () => { int e = readLongs(MEAConfigReg32, MEAConfigInfo); if (e == 0) getMEAConfigInfo(); return e; },
-                () => { int e = readLongs(MEAFactoryConfigReg32, MEAFactoryConfig); if (e == 0) getMEAFactoryConfig(); return e; },
-                () => { int e = readRegs(IOMIDInfoReg32, IOMIDInfo); if (e == 0) getIOMIDInfo(); return e; },
-                () => { int e = readLongs(IOMTypeReg32, types); if (e == 0) getIOMTypes(); return e; },
-                () => { int e = readLongs(IOMCalibReg32, IOMCalib); if (e == 0) getIOMCalib(); return e; },
-                () => { int e = readLongs(GainOffsetReg32, gainoffset); if (e == 0) getgainoffsets(); return e; },
-                () => { int e = readLongs(DradeVikReg32, DradeVik); if (e == 0) getDradeVik(); return e; },
-                () => { int e = readFunctionBlocks(); if (e == 0) getFunctions(); return e; },
-                () => { int e = readUserMapBlocks(); if (e == 0) getUserMap(); return e; },
+                () => decoded(readRegs(CPUIDInfoReg32, CPUIDInfo), getCPUIDInfo),
+                () => decoded(readCPUConfig(), getCPUConfigInfo),
+                () => decoded(readLongs(NetworkConfigReg32, NetworkConfigInfo), getNetworkConfigInfo),
+                () => decoded(readRegs(MEAIDInfoReg32, MEAIDInfo), getMEAIDInfo),
+                () => decoded(readRegs(MEANameInfoReg32, MEANameInfo), getMEANameInfo),
+                () => decoded(readLongs(MEAConfigReg32, MEAConfigInfo), getMEAConfigInfo),
+                () => decoded(readLongs(MEAFactoryConfigReg32, MEAFactoryConfig), getMEAFactoryConfig),
+                () => decoded(readRegs(IOMIDInfoReg32, IOMIDInfo), getIOMIDInfo),
+                () => decoded(readLongs(IOMTypeReg32, types), getIOMTypes),
+                () => decoded(readLongs(IOMCalibReg32, IOMCalib), getIOMCalib),
+                () => decoded(readLongs(GainOffsetReg32, gainoffset), getgainoffsets),
+                () => decoded(readLongs(DradeVikReg32, DradeVik), getDradeVik),
+                () => decoded(readFunctionBlocks(), getFunctions),
+                () => decoded(readUserMapBlocks(), getUserMap),
             };
             if (runSteps("Upload", steps) == 0 && dTSDisplayDetected != 0 && readDisplayParameters() == 0)
                 commResult(readLongs(TalkResMapReg32, talkResMap));
@@ -742,7 +749,7 @@ namespace NorvaZa
                 () => writeRegs(MEANameInfoReg32, encodeMEANames()),
                 writeFunctions,
                 writeUserMapBlocks,
-                () => lastCPUSerialSettings != null ? writeCPUConfig() : 0,
+                writeCPUConfig,
             };
             runSteps("Download", steps);
         }

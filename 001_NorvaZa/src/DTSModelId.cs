@@ -10,6 +10,6 @@ namespace NorvaZa
         public const uint Model105 = 105;
         public const uint Model305 = 305;
         public const uint Model330 = 330;
-        public const uint Model330Dc = 0x44434D;
+        public const uint Model330Dc = (uint)DTS305Data.DTSModelSignatures.DCM;
     }
 }

@@ -108,10 +108,10 @@ namespace DradeVik
                 MessageBox.Show("The baud rate \"" + cb_BaudRate.Text + "\" is not valid.", "Communications Settings", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            dts305.T_CPUSerial2Address = address.ToString();
-            dts305.T_CPUSerial2BaudRate = baudRate.ToString();
-            dts305.T_CPUSerial2Parity = Math.Max(cb_Parity.SelectedIndex, 0).ToString();
-            dts305.T_CPUSerial2StopBits = (cb_StopBits.SelectedIndex + 1 == 2 ? 2 : 1).ToString();
+            dts305.CPUSerial2Address = address;
+            dts305.CPUSerial2BaudRate = baudRate;
+            dts305.CPUSerial2Parity = (byte)Math.Max(cb_Parity.SelectedIndex, 0);
+            dts305.CPUSerial2StopBits = (byte)(cb_StopBits.SelectedIndex == 1 ? 2 : 1);
             dts305.writeDradeVikuration();
         }
 

@@ -42,7 +42,6 @@ namespace DradeVik
                 }
                 return Path.Combine(defaultSaveDirectory, meterSerialNumber + ".dcg");
             }
-            set { filePathAndName = value; }
         }
 
         private Label lbl_SerialNumber;

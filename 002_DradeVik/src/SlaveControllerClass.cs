@@ -78,13 +78,13 @@ namespace DradeVik
             foreach (ListViewItem item in lv_Slaves.CheckedItems)
             {
                 int instance = item.Index + 1;
-                if (processes[instance] != null && processes[instance].HasExited && slaves[instance] != null)
-                {
-                    Drop(instance);
-                }
                 if (slaves[instance] == null)
                 {
                     slaves[instance] = Client(instance);
+                }
+                else if (processes[instance] != null && processes[instance].HasExited)
+                {
+                    Renew(instance);
                 }
                 if (Answers(instance))
                 {

@@ -210,12 +210,7 @@ namespace DTSDisplayType
                 dtsnum = displine.DTS;
                 valnum = displine.ValNum;
 
-                // 255 marks a blank line that no longer holds a slot. It must not be offset.
-                if (valnum >= 16 && valnum != 255)
-                {
-                    valnum = valnum - 16;
-                }
-
+                // 255 marks a blank line that no longer holds a slot.
                 // verify parm's are reasonable
                 if ((dtsnum <= 3) && (valnum != 255))
                 {
