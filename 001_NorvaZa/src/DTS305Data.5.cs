@@ -229,11 +229,9 @@ namespace NorvaZa
             addchildelement(xmldoc, xmlFactoryTop, "WGainb",                T_xWGainb);
             addchildelement(xmldoc, xmlFactoryTop, "WGainc",                T_xWGainc);
 
-            // These three gain elements are filled from the VAR offset values, the same values
-            // written again as VAROSa to VAROSc below.
-            addchildelement(xmldoc, xmlFactoryTop, "VARGaina",              T_xVAROSa);
-            addchildelement(xmldoc, xmlFactoryTop, "VARGainb",              T_xVAROSb);
-            addchildelement(xmldoc, xmlFactoryTop, "VARGainc",              T_xVAROSc);
+            addchildelement(xmldoc, xmlFactoryTop, "VARGaina",              T_xVARGaina);
+            addchildelement(xmldoc, xmlFactoryTop, "VARGainb",              T_xVARGainb);
+            addchildelement(xmldoc, xmlFactoryTop, "VARGainc",              T_xVARGainc);
 
             addchildelement(xmldoc, xmlFactoryTop, "VrmsOSa",               T_xVrmsOSa);
             addchildelement(xmldoc, xmlFactoryTop, "VrmsOSb",               T_xVrmsOSb);

@@ -295,8 +295,10 @@ namespace DradeVik.Tests
         /// </summary>
         static void FactoryFiles()
         {
+            Write(DTS305Data.GainOffsetReg32 + 9, 441, 0, -164);   // the VAR gains
             DradeVikClass form = Start();
             Click(form, "saveConfigurationToolStripMenuItem");
+            Write(DTS305Data.GainOffsetReg32 + 9, 0, 0, 0);
             string saved = Settings.Default.FactoryMeterConfigFile;
             Console.WriteLine("saved=" + saved);
             string template = Path.Combine(Settings.Default.FactoryMeterTemplateFilePathBase, "305", "template.dcg");
@@ -307,6 +309,7 @@ namespace DradeVik.Tests
             Console.WriteLine("opened=" + Settings.Default.FactoryMeterConfigFile);
             Click(form, "downloadToDTSToolStripMenuItem");
             Show("L-N nominal", DTS305Data.DradeVikReg32 + 2, 1);
+            Show("VAR gains", DTS305Data.GainOffsetReg32 + 9, 3);
             form.Close();
         }
 
