@@ -132,11 +132,13 @@ namespace NorvaZa
         }
 
         /// <summary>
-        /// Polling stops after the pass in progress; Threadbusy tells when it has ended.
+        /// Polling stops after the pass in progress; Threadbusy tells when it has ended. The health
+        /// check goes off with it, so enableCheckStatus starts polling again.
         /// </summary>
         public void Stop()
         {
             running = false;
+            healthcheck = false;
             tmr_basic.Stop();
         }
 
@@ -376,15 +378,9 @@ namespace NorvaZa
 
         private int readDemands()
         {
-            int err = readLongs(DemandsReg32, dmds);
-            if (err == 0) err = readLongs(MinDemandsReg32, mindmds);
-            if (err == 0) err = readLongs(MaxDemandsReg32, maxdmds);
-            if (err == 0)
-            {
-                getDmds();
-                getMinDmds();
-                getMaxDmds();
-            }
+            int err = decoded(readLongs(DemandsReg32, dmds), getDmds);
+            if (monitorminimums && err == 0) err = decoded(readLongs(MinDemandsReg32, mindmds), getMinDmds);
+            if (monitormaximums && err == 0) err = decoded(readLongs(MaxDemandsReg32, maxdmds), getMaxDmds);
             return err;
         }
 
@@ -398,7 +394,10 @@ namespace NorvaZa
                 err = readLongs(GeneralInputCounterReg32, generalInputCounters);
             }
             if (err == 0)
-                NotifyPropertyChanged("DigitalInputs");
+            {
+                NotifyPropertyChanged("DigitalInputCoils");
+                NotifyPropertyChanged("GeneralInputCounters");
+            }
             return err;
         }
 

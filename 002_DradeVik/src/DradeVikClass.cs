@@ -172,6 +172,10 @@ namespace DradeVik
             ThisIsAMasterInstance = false;
             ThisIsASlaveInstance = false;
 
+            // Status events and slave requests marshal through InvokeRequired, which stays false
+            // until the window has a handle: it is made before polling or the slave service starts.
+            CreateHandle();
+
             //Hide and disable factory tools
             if (!inFactoryMode)
             {
@@ -2936,10 +2940,6 @@ namespace DradeVik
             Type endpointtype = typeof(ISlaveService);
 
             SlaveServiceHost.AddServiceEndpoint(endpointtype, binding, address);
-
-            // The handlers below marshal through InvokeRequired, which stays false until the window
-            // has a handle: it is made now, before the first request can arrive.
-            CreateHandle();
 
             // A failure to open is reported but not rethrown, so the slave window still starts,
             // just without a reachable service.

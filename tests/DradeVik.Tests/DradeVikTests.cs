@@ -205,10 +205,22 @@ namespace DradeVik.Tests
         public void ThePlainStartConnectsAndTheMonitorShowsTheMetersValue()
         {
             string output = Run("monitor");
+            Assert.Contains("marshalled before shown=True", output);
             Assert.Contains("status=Communicating", output);
             Assert.Contains("model=DTS 305   S/N: 0010305001", output);
             Assert.Contains("Vln a=234.5", output);
             Assert.Contains("Vln a=241.1", output);
+            Assert.Contains("active demand=555.0\n", output);
+            Assert.Contains("IO A=Open (OFF) 28", output);
+            Assert.Contains("IO A=Closed (ON) 99", output);
+        }
+
+        [Fact]
+        public void ConnectionSetupOkOnAWorkingLinkPollsItAgain()
+        {
+            string output = Run("connection");
+            Assert.Contains("Vln a=222.2", output);
+            Assert.Contains("status=Communicating", output.Substring(output.IndexOf("Vln a=")));
         }
 
         [Fact]

@@ -38,6 +38,8 @@ namespace DradeVik.Tests
                 LaunchSlaves();
             else if (args[0] == "monitor")
                 Monitor();
+            else if (args[0] == "connection")
+                Connection();
             else if (args[0].StartsWith("configure"))
                 Configure(args[0]);
             else if (args[0].StartsWith("factory"))
@@ -78,7 +80,11 @@ namespace DradeVik.Tests
         /// </summary>
         static DradeVikClass Start()
         {
-            DradeVikClass form = new DradeVikClass(0, false, 0);
+            return Shown(new DradeVikClass(0, false, 0));
+        }
+
+        static DradeVikClass Shown(DradeVikClass form)
+        {
             form.Show();
             WaitFor(() => Field<ToolStripStatusLabel>(form, "tsslbl_StatusMsg").Text == "Communicating" &&
                 form.Controls.Find("uc_BasicValues", true).Length == 1);
@@ -99,13 +105,68 @@ namespace DradeVik.Tests
             Console.WriteLine("Vln a=" + Monitored(form, "lbl_Vlna").Text);
         }
 
+        /// <summary>
+        /// The first start (the reader polls before the window shows), the instantaneous values with
+        /// the present active demand beside a higher maximum, and the Digital Inputs tab following IO
+        /// A's coil and its general input counter.
+        /// </summary>
         static void Monitor()
         {
             Write(VlnA, 2345);
-            DradeVikClass form = Start();
+            Write(NorvaZa.DTS305Data.DemandsReg32 + 8, 5550);
+            Write(NorvaZa.DTS305Data.MaxDemandsReg32 + 8, 9990);
+            NorvaZa.IOFuncBlk pulse = new NorvaZa.IOFuncBlk();
+            pulse.FunctionType = NorvaZa.IOFuncBlk.IOFunctionBlkType.Digital;
+            pulse.FunctionQualifier = NorvaZa.IOFuncBlk.IOFunctionBlkQualifier.PulseInput;
+            pulse.IOChannel = 8;   // IO A, a digital input, its pulses counted in general input counter 2
+            pulse.Reg32 = NorvaZa.DTS305Data.GeneralInputCounterReg32 + 1;
+            Write(NorvaZa.DTS305Data.FunctionsReg32, pulse.Value);
+            Write(NorvaZa.DTS305Data.GeneralInputCounterReg32 + 1, 28);
+            Write(NorvaZa.DTS305Data.IoChannelCoilsReg32, 0);
+            DradeVikClass form = new DradeVikClass(0, false, 0);
+            bool marshalled = false;   // the reader's status reaches the window through its messages
+            Thread reader = new Thread(() => marshalled = form.InvokeRequired);
+            reader.Start();
+            reader.Join();
+            Console.WriteLine("marshalled before shown=" + marshalled);
+            Shown(form);
             ShowVlnA(form, "234.5");
             Write(VlnA, 2411);
             ShowVlnA(form, "241.1");
+            Console.WriteLine("active demand=" + Monitored(form, "lbl_Pdtot").Text);
+
+            Control inputs = form.Controls.Find("tab_DigitalInputs", true)[0];
+            ((TabControl)inputs.Parent).SelectedTab = (TabPage)inputs;
+            Control channel = inputs.Controls.Find("digitalInputChannelMonitor1", true)[0];   // the first input channel's
+            Control state = channel.Controls.Find("CurrentStateLabel", true)[0], counter = channel.Controls.Find("GeneralCounterValueLabel", true)[0];
+            WaitFor(() => counter.Text == "28");
+            Console.WriteLine("IO A=" + state.Text + " " + counter.Text);
+            Write(NorvaZa.DTS305Data.IoChannelCoilsReg32, 1 << 8);
+            Write(NorvaZa.DTS305Data.GeneralInputCounterReg32 + 1, 99);
+            WaitFor(() => counter.Text == "99");
+            Console.WriteLine("IO A=" + state.Text + " " + counter.Text);
+            form.Close();
+        }
+
+        /// <summary>
+        /// DTS > Connection Setup > OK on the working link: polled again without clicking Monitor.
+        /// </summary>
+        static void Connection()
+        {
+            DradeVikClass form = Start();
+            Write(VlnA, 2222);
+            EventHandler ok = null;
+            ok = (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "ConnectionSetupDialogClass" && f.Visible);
+                if (dialog == null) return;
+                Application.Idle -= ok;
+                ((Button)dialog.Controls.Find("btn_OK", true)[0]).PerformClick();
+            };
+            Application.Idle += ok;
+            Field<ToolStripItem>(form, "connectionSetupToolStripMenuItem").PerformClick();
+            ShowVlnA(form, "222.2");
+            Console.WriteLine("status=" + Field<ToolStripStatusLabel>(form, "tsslbl_StatusMsg").Text);
             form.Close();
         }
 
