@@ -10,6 +10,11 @@ namespace NorvaZa
         /// </summary>
         private FactoryIOConfiguration config = new FactoryIOConfiguration();
 
+        /// <summary>
+        /// Raised with the new word each time a combo changes config.
+        /// </summary>
+        public event EventHandler<DradeVik.ADFactoryConfigEventArgs> ConfigChanged;
+
         public uint Config
         {
             get { return config.Value; }
@@ -163,6 +168,7 @@ namespace NorvaZa
                     cb_DigitalType.Visible = true;
                     break;
             }
+            raiseConfigChanged();
         }
 
         private void cb_AnalogRange_SelectedIndexChanged(object sender, EventArgs e)
@@ -196,6 +202,7 @@ namespace NorvaZa
                     config.Type |= (0x02);
                     break;
             }
+            raiseConfigChanged();
         }
 
         private void cb_DigitalType_SelectedIndexChanged(object sender, EventArgs e)
@@ -216,6 +223,13 @@ namespace NorvaZa
                     config.Range = 4;
                     break;
             }
+            raiseConfigChanged();
+        }
+
+        private void raiseConfigChanged()
+        {
+            if (ConfigChanged != null)
+                ConfigChanged(this, new DradeVik.ADFactoryConfigEventArgs(config.Value));
         }
 
     }

@@ -38,16 +38,16 @@ namespace NorvaZa
             this.lbl_4 = new System.Windows.Forms.Label();
             this.lbl_5 = new System.Windows.Forms.Label();
             this.lbl_6 = new System.Windows.Forms.Label();
-            this.aDfactory_C = new DradeVik.ADfactory();
-            this.aDfactory_D = new DradeVik.ADfactory();
-            this.aDfactory_4 = new DradeVik.ADfactory();
-            this.aDfactory_5 = new DradeVik.ADfactory();
-            this.aDfactory_6 = new DradeVik.ADfactory();
-            this.aDfactory_B = new DradeVik.ADfactory();
-            this.aDfactory_A = new DradeVik.ADfactory();
-            this.aDfactory_3 = new DradeVik.ADfactory();
-            this.aDfactory_2 = new DradeVik.ADfactory();
-            this.aDfactory_1 = new DradeVik.ADfactory();
+            this.aDfactory_C = new NorvaZa.FactoryIO1To6();
+            this.aDfactory_D = new NorvaZa.FactoryIO1To6();
+            this.aDfactory_4 = new NorvaZa.FactoryIO1To6();
+            this.aDfactory_5 = new NorvaZa.FactoryIO1To6();
+            this.aDfactory_6 = new NorvaZa.FactoryIO1To6();
+            this.aDfactory_B = new NorvaZa.FactoryIO1To6();
+            this.aDfactory_A = new NorvaZa.FactoryIO1To6();
+            this.aDfactory_3 = new NorvaZa.FactoryIO1To6();
+            this.aDfactory_2 = new NorvaZa.FactoryIO1To6();
+            this.aDfactory_1 = new NorvaZa.FactoryIO1To6();
             this.SuspendLayout();
             // 
             // lbl_1
@@ -274,25 +274,25 @@ namespace NorvaZa
 
         #endregion
 
-        private DradeVik.ADfactory aDfactory_1;
-        private DradeVik.ADfactory aDfactory_2;
+        private FactoryIO1To6 aDfactory_1;
+        private FactoryIO1To6 aDfactory_2;
         private System.Windows.Forms.Label lbl_1;
         private System.Windows.Forms.Label lbl_2;
-        private DradeVik.ADfactory aDfactory_3;
-        private DradeVik.ADfactory aDfactory_A;
-        private DradeVik.ADfactory aDfactory_B;
+        private FactoryIO1To6 aDfactory_3;
+        private FactoryIO1To6 aDfactory_A;
+        private FactoryIO1To6 aDfactory_B;
         private System.Windows.Forms.Label lbl_3;
         private System.Windows.Forms.Label lbl_A;
         private System.Windows.Forms.Label lbl_B;
         private System.Windows.Forms.Label lbl_C;
         private System.Windows.Forms.Label lbl_D;
         private System.Windows.Forms.Label lbl_4;
-        private DradeVik.ADfactory aDfactory_C;
-        private DradeVik.ADfactory aDfactory_D;
-        private DradeVik.ADfactory aDfactory_4;
+        private FactoryIO1To6 aDfactory_C;
+        private FactoryIO1To6 aDfactory_D;
+        private FactoryIO1To6 aDfactory_4;
         private System.Windows.Forms.Label lbl_5;
         private System.Windows.Forms.Label lbl_6;
-        private DradeVik.ADfactory aDfactory_5;
-        private DradeVik.ADfactory aDfactory_6;
+        private FactoryIO1To6 aDfactory_5;
+        private FactoryIO1To6 aDfactory_6;
     }
 }

@@ -90,7 +90,6 @@ namespace DradeVik
         string fqTestFilePathAndName = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\";
         string fqTestResultFilePathAndName = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\";
         const string TestFileDialogFilter = "Test files (*.mltst)|*.mltst";
-        const string TestResultFileDialogFilter = "Test result files (*.mltrs)|*.mltrs";
         string factoryMeterConfigFilename = Environment.GetFolderPath(Environment.SpecialFolder.Personal)+@"\";
 
         EditTestClass EditTestControl;
@@ -2328,7 +2327,7 @@ namespace DradeVik
             SaveFileDialog savefiledialog = new SaveFileDialog();
             savefiledialog.InitialDirectory = fileinfo.DirectoryName;
             savefiledialog.FileName = fileinfo.Name;
-            savefiledialog.Filter = TestResultFileDialogFilter;
+            savefiledialog.Filter = TestFileDialogFilter;
 
 
             result = savefiledialog.ShowDialog();
@@ -2356,7 +2355,7 @@ namespace DradeVik
             OpenFileDialog openfiledialog = new OpenFileDialog();
             openfiledialog.InitialDirectory = fileinfo.DirectoryName;
             openfiledialog.FileName = fileinfo.Name;
-            openfiledialog.Filter = TestResultFileDialogFilter;
+            openfiledialog.Filter = TestFileDialogFilter;
 
             result = openfiledialog.ShowDialog();
             if (result == DialogResult.OK)
@@ -2835,10 +2834,6 @@ namespace DradeVik
             return ModelIsCapable;
         }
 
-        /// <summary>
-        /// Turns this instance into the master. The controller stays open beside the master window,
-        /// which forwards its Monitor, Open Test, Run and Next Step to it until it is closed.
-        /// </summary>
         private void LaunchSlavesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SlaveController = new SlaveControllerClass();
@@ -2853,24 +2848,18 @@ namespace DradeVik
             // Disabled so a second controller cannot be started while one is open. It is enabled
             // again by the controller's closing event.
             LaunchSlavesToolStripMenuItem.Enabled = false;
-            SlaveController.Show(this);
+            SlaveController.ShowDialog();
         }
 
         private void EditTestControl_ExecuteNextTestStepEvent()
         {
-            if (SlaveController != null)
-            {
-                SlaveController.ExecuteNextTestStep();
-            }
+            SlaveController.ExecuteNextTestStep();
 
         }
 
         private void EditTestControl_RunTestEvent()
         {
-            if (SlaveController != null)
-            {
-                SlaveController.RunTest();
-            }
+            SlaveController.RunTest();
         }
 
         private void SlaveController_FunctionCallCountEvent(uint Count)
@@ -2880,11 +2869,9 @@ namespace DradeVik
 
         private void SlaveController_ClosingEvent()
         {
-            // A test view shown while this was the master still raises its run and next-step events
-            // here; the guards above let it run alone.
-            ThisIsAMasterInstance = false;
-            SlaveController = null;
-            this.Text = this.Text.Replace(" (Master)", "");
+            // The title is reset to a fixed text, which also drops the version suffix added in the
+            // constructor.
+            this.Text = "DTS Config";
             MasterSlaveToolStripStatusLabel.Visible = false;
             LaunchSlavesToolStripMenuItem.Enabled = true;
         }

@@ -238,18 +238,12 @@ namespace DradeVik
         }
 
         /// <summary>
-        /// The slaves keep running on their own; Launch Slaves joins them again.
+        /// The slaves keep running and stay joined: the master forwards to them after the
+        /// controller has closed.
         /// </summary>
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             tmr_Starting.Stop();
-            for (int i = 1; i <= SlaveInstances; i++)
-            {
-                if (slaves[i] != null)
-                {
-                    Drop(i);
-                }
-            }
             if (ClosingEvent != null)
             {
                 ClosingEvent();

@@ -79,8 +79,9 @@ namespace DradeVik.Tests
                 }
                 else if (dialog is IOM100_Factory_Configuration)
                 {
-                    // IO 5 made a digital output (a transistor output, the kind it starts with)
+                    // IO 5 made a digital output, an opto-isolated one
                     Find<ComboBox>(Find<Control>(dialog, "aDfactory_5"), "cb_IOType").SelectedIndex = 4;
+                    Find<ComboBox>(Find<Control>(dialog, "aDfactory_5"), "cb_DigitalType").SelectedIndex = 0;
                     Find<Button>(dialog, "btn_Set").PerformClick();
                 }
                 else if (dialog is FactoryModeConfigurationSaveDialog)

@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using DradeVik.Properties;
+using DTSTesting;
 
 namespace DradeVik.Tests
 {
@@ -37,57 +40,90 @@ namespace DradeVik.Tests
         }
 
         /// <summary>
-        /// A slave instance (2 to 9) whose port 808n is free.
+        /// Two slave instances (2 to 9) whose ports 808n are free.
         /// </summary>
-        static int FreeInstance()
+        static List<int> FreeInstances()
         {
-            for (int instance = 2; instance < 9; instance++)
+            List<int> instances = new List<int>();
+            for (int instance = 2; instance <= 9 && instances.Count < 2; instance++)
             {
                 try
                 {
                     TcpListener listener = new TcpListener(IPAddress.Any, 8080 + instance);
                     listener.Start();
                     listener.Stop();
-                    return instance;
+                    instances.Add(instance);
                 }
                 catch (SocketException)
                 {
                 }
             }
-            return 9;
+            return instances;
         }
 
+        /// <summary>
+        /// The controller (modal) launches two slaves and is closed once both show their monitor;
+        /// then the master's Monitor, Open Test, Run Test and Next Step are forwarded to them.
+        /// </summary>
         static void LaunchSlaves()
         {
             Settings.Default.RunMode = "FaCtOrY19";
             Environment.SetEnvironmentVariable(MeterPortVariable, port.ToString());
-            int instance = FreeInstance();
-            File.Delete(SlaveUp(instance));
+            List<int> instances = FreeInstances();
+            instances.ForEach(instance => File.Delete(SlaveUp(instance)));
             DradeVikClass form = Start();
             ToolStripStatusLabel events = Field<ToolStripStatusLabel>(form, "MasterSlaveToolStripStatusLabel");
+            Application.Idle += AnswerTestMenuDialogs;
 
-            Field<ToolStripMenuItem>(form, "LaunchSlavesToolStripMenuItem").PerformClick();
-            Form controller = Application.OpenForms["SlaveControllerClass"];
-            ListViewItem row = ((ListView)controller.Controls["lv_Slaves"]).Items[instance - 1];
-            row.Checked = true;
-            ((Button)controller.Controls["btn_Launch"]).PerformClick();
-            WaitFor(() => row.SubItems[2].Text == "ready", 90);
-            Console.WriteLine("launched=" + row.SubItems[2].Text);
-            WaitFor(() => File.Exists(SlaveUp(instance)), 60);
-            File.Delete(SlaveUp(instance));
-
-            Field<ToolStripMenuItem>(form, "monitorToolStripMenuItem").PerformClick();
-            Console.WriteLine("forwarded=" + row.SubItems[2].Text + ", " + events.Text);
-
-            Process slave = Field<Process[]>(controller, "processes")[instance];
-            controller.Close();
-            Console.WriteLine("closed=" + Field<bool>(form, "ThisIsAMasterInstance") + ", " + (Field<SlaveControllerClass>(form, "SlaveController") != null) + ", " + form.Text);
-            Field<ToolStripMenuItem>(form, "monitorToolStripMenuItem").PerformClick();
-            if (!slave.WaitForExit(30000))
+            Form controller = null;
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 200 };
+            user.Tick += (sender, e) =>
             {
-                slave.Kill();
+                if (controller == null && (controller = Application.OpenForms["SlaveControllerClass"]) != null)
+                {
+                    instances.ForEach(instance => Rows(controller)[instance - 1].Checked = true);
+                    ((Button)controller.Controls["btn_Launch"]).PerformClick();
+                }
+                else if (controller != null && instances.All(instance => Rows(controller)[instance - 1].SubItems[2].Text == "ready" && File.Exists(SlaveUp(instance))))
+                {
+                    user.Stop();
+                    Console.WriteLine("launched=" + string.Join(", ", instances.Select(instance => Rows(controller)[instance - 1].SubItems[2].Text)));
+                    controller.Close();
+                }
+            };
+            user.Start();
+            Field<ToolStripMenuItem>(form, "LaunchSlavesToolStripMenuItem").PerformClick();
+            Console.WriteLine("closed=" + Field<bool>(form, "ThisIsAMasterInstance") + ", " + form.Text);
+
+            Write(VlnA, 2305);
+            Write(VlnA + 12, 4000);
+            Field<ToolStripMenuItem>(form, "monitorToolStripMenuItem").PerformClick();
+            NewTest(form);
+            string file = Path.GetFullPath("DradeVikSlaveTest" + port + ".mltst");
+            filesToPick.Enqueue(file);
+            Click(form, "testToolStripMenuItem2");
+            filesToPick.Enqueue(file);
+            Click(form, "testToolStripMenuItem1");
+            EditTestClass view = Find<EditTestClass>(form, "EditTestClass");
+            Find<Button>(view, "btn_Run").PerformClick();
+            Find<Button>(view, "btn_NextStep").PerformClick();
+            Console.WriteLine("forwarded=" + events.Text + ", " + string.Join(", ", instances.Select(instance => Rows(controller)[instance - 1].SubItems[2].Text)));
+
+            foreach (int instance in instances)
+            {
+                Process slave = Field<Process[]>(controller, "processes")[instance];
+                if (!slave.WaitForExit(60000))
+                {
+                    slave.Kill();
+                }
             }
+            File.Delete(file);
             form.Close();
+        }
+
+        static ListView.ListViewItemCollection Rows(Form controller)
+        {
+            return ((ListView)controller.Controls["lv_Slaves"]).Items;
         }
 
         /// <summary>
@@ -105,8 +141,11 @@ namespace DradeVik.Tests
             File.WriteAllText(SlaveUp((int)instance), "");
             ToolStripStatusLabel events = Field<ToolStripStatusLabel>(form, "MasterSlaveToolStripStatusLabel");
             WaitFor(() => monitor() != null && monitor() != first, 120);
-            WaitFor(() => events.Text == "Slave Events = 2", 5);
-            Console.WriteLine("slave " + instance + "=" + events.Text + ", " + (first != null && monitor() != first ? "new monitor" : "same screen"));
+            bool monitored = first != null && monitor() != first;
+            WaitFor(() => events.Text == "Slave Events = 5", 120);
+            Control[] view = form.Controls.Find("EditTestClass", true);
+            Console.WriteLine("slave " + instance + "=" + events.Text + ", " + (monitored ? "new monitor" : "same screen") + ", " +
+                (view.Length == 0 ? "no test" : Find<Label>(view[0], "lbl_Status").Text));
             form.Close();
         }
     }

@@ -7,6 +7,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -63,12 +64,12 @@ namespace DradeVik.Tests
         }
 
         /// <summary>
-        /// Factory > Launch Slaves in a child process: the controller starts a slave instance
-        /// (a grandchild), the master's Monitor reaches it, and after the controller closes the
-        /// master works alone.
+        /// Factory > Launch Slaves in a child process: the controller starts two slave instances
+        /// (grandchildren) and is closed; the master's Monitor, Open Test, Run Test and Next Step
+        /// then reach both.
         /// </summary>
         [Fact]
-        public void LaunchSlavesStartsASlaveAndForwardsTheMonitorUntilClosed()
+        public void LaunchSlavesStartsSlavesThatTheMasterDrivesAfterTheControllerCloses()
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DradeVik.Tests.exe");
             Process child = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" launch " + meter.TcpPort)
@@ -80,10 +81,10 @@ namespace DradeVik.Tests
             }
             string output = read.Wait(60000) ? read.Result : "";
 
-            Assert.Contains("launched=ready", output);
-            Assert.Contains("forwarded=ready, present monitor done, Master Events = 1", output);
-            Assert.Matches(@"slave \d=Slave Events = 2, new monitor", output);
-            Assert.Matches(@"closed=False, False, DTS Config \(V[\d.]+\)\r?\n", output);
+            Assert.Contains("launched=ready, ready\n", output);
+            Assert.Contains("closed=True, DTS Config\n", output);
+            Assert.Contains("forwarded=Master Events = 4, ready, next test step done, ready, next test step done\n", output);
+            Assert.Equal(2, Regex.Matches(output, @"slave \d=Slave Events = 5, new monitor, Step 2 of 2 steps pending\n").Count);
         }
 
         /// <summary>

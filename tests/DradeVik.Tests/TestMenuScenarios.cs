@@ -152,7 +152,7 @@ namespace DradeVik.Tests
             Write(VlnA + 12, 4000);
             DradeVikClass form = Start();
             Find<Button>(NewTest(form), "btn_Run").PerformClick();
-            string file = Path.GetFullPath("run.mltrs");
+            string file = Path.GetFullPath("run.mltst");
             filesToPick.Enqueue(file);
             Click(form, "resultToolStripMenuItem1");
             Console.WriteLine("saved=" + File.Exists(file) + " setting=" + Settings.Default.TestResultFilePathAndName);

@@ -43,8 +43,8 @@ namespace DradeVik.Tests
         public void ResultsAreSavedAsResultFilesAndShownWithTheirValues()
         {
             string output = Run("testmenu-result");
-            Assert.Equal(2, Regex.Matches(output, @"filter=Test result files \(\*\.mltrs\)\|\*\.mltrs\n").Count);
-            Assert.Contains("saved=True setting=" + Path.Combine(home, "run.mltrs"), output);
+            Assert.Equal(2, Regex.Matches(output, @"filter=Test files \(\*\.mltst\)\|\*\.mltst\n").Count);
+            Assert.Contains("saved=True setting=" + Path.Combine(home, "run.mltst"), output);
             Assert.Contains("<td>1</td><td>" + DTS305Data.ValuesReg32 + "</td><td>230</td><td>1</td>", output);
             Assert.Matches("<td>230.5</td><td>0.5</td><td>0.217[0-9]*</td><td>true</td>", output);
             Assert.Contains("<td>4</td><td>-1</td><td>-20</td><td>false</td>", output);
