@@ -47,13 +47,9 @@ namespace NorvaZa
         public const int DACReg32 = 7750;                // 16 words, the DAC value of IO channel n at 7750 + n
         public const int FunctionsReg32 = 8000;          // 32 functions of 8 words
         public const int UserMapReg32 = 8400;            // 2 blocks of 54 words (4 header, 50 entries), 60 apart
-        public const int DisplaySendCommandReg32 = 19000;   // send to the display: byte count out, byte count back
         public const int DisplayRequestReg32 = 19050;       // the read request the display answers
-        public const int DisplayReceiveCommandReg32 = 19100;
         public const int DisplayParametersReg32 = 19200;    // 194 16-bit registers, the 388-byte image
         public const int TalkResMapReg32 = 19300;           // 40 words
-        public const int DisplaySendReplyReg32 = 19500;
-        public const int DisplayReceiveReplyReg32 = 19600;
         public const int CommandReg32 = 20000;           // identifier, address, status, length, data
         public const int CommandReplyReg32 = 20100;      // status, length, data
 

@@ -17,16 +17,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Logging
             Write(message, "General", -1, 1, TraceEventType.Information);
         }
 
-        public static void Write(object message, string category)
-        {
-            Write(message, category, -1, 1, TraceEventType.Information);
-        }
-
-        public static void Write(object message, string category, int priority)
-        {
-            Write(message, category, priority, 1, TraceEventType.Information);
-        }
-
         public static void Write(object message, string category, int priority, int eventId)
         {
             Write(message, category, priority, eventId, TraceEventType.Information);

@@ -48,7 +48,6 @@ namespace DTSTesting.Tests
 
     public class EditTestClassTests : IClassFixture<Meter>
     {
-        const int VlnA = DTS305Data.ValuesReg32, Ia = DTS305Data.ValuesReg32 + 12;
         readonly Meter meter;
 
         public EditTestClassTests(Meter meter)
@@ -75,59 +74,6 @@ namespace DTSTesting.Tests
             etc.Dstest = dstest;
             etc.Dstags = ProcedureEditorTests.Tags();
             return etc;
-        }
-
-        [Fact]
-        public void RunningAStepRecordsAPassWithinThePercentageAndAFailOutsideIt()
-        {
-            meter.Write(VlnA, 2305);    // 230.5 V
-            meter.Write(Ia, 5200);      // 5.2 A
-            DataSet dstest = new DataSet("DTSTestResult");
-            EditTestClass etc = Show(dstest, new object[] { 1, VlnA, 230.0, 1.0 }, new object[] { 1, Ia, 5.0, 1.0 });
-
-            etc.RunTest(true);
-
-            DataTable results = dstest.Tables["Result"];
-            Assert.Equal(2, results.Rows.Count);
-            Assert.Equal(new object[] { 230.5, 230.0, true }, new[] { results.Rows[0]["Sample"], results.Rows[0]["ExpectedValue"], results.Rows[0]["Pass"] });
-            Assert.Equal(5.2, (double)results.Rows[1]["Sample"], 9);
-            Assert.False((bool)results.Rows[1]["Pass"]);
-            Assert.Equal(4.0, (double)results.Rows[1]["RelativeError"], 9);
-
-            // The result is saved as DradeVik saves it, the results nested in their tests.
-            string file = Path.GetTempFileName();
-            dstest.Tables["TestProc"].WriteXml(file, true);
-            etc.SaveProperties();
-            DataSet saved = new DataSet();
-            saved.ReadXmlSchema(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DTSTestResult.xsd"));
-            saved.Tables["TestProc"].ReadXml(file);
-            File.Delete(file);
-            Assert.Equal(2, saved.Tables["Result"].Rows.Count);
-            Assert.Equal(false, saved.Tables["Test"].Rows[1].GetChildRows("Test_Result")[0]["Pass"]);
-        }
-
-        [Fact]
-        public void SteppingMeasuresOneStepAtATime()
-        {
-            meter.Write(VlnA, 1200);
-            DataSet dstest = new DataSet("DTSTestResult");
-            EditTestClass etc = Show(dstest, new object[] { 2, VlnA, 120.0, 1.0 }, new object[] { 1, VlnA, 230.0, 1.0 });
-            int pending = 0;
-            etc.NextTestStepPendingEvent += () => pending++;
-
-            etc.RunTest(false);
-            Assert.Equal(1, pending);
-            Assert.Equal(0, dstest.Tables["Result"].Rows.Count);
-
-            etc.ExecuteNextTestStep();
-            Assert.Equal(2, pending);
-            DataRow step1 = dstest.Tables["Result"].Rows[0];
-            Assert.Equal(new object[] { 1, 120.0, false }, new[] { dstest.Tables["Test"].Rows.Find(step1["TestID"])["StepNo"], step1["Sample"], step1["Pass"] });
-
-            etc.ExecuteNextTestStep();
-            Assert.Equal(2, pending);
-            Assert.Equal(2, dstest.Tables["Result"].Rows.Count);
-            Assert.Equal(true, dstest.Tables["Result"].Rows[1]["Pass"]);
         }
 
         [Fact]

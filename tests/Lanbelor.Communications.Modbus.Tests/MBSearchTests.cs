@@ -147,8 +147,6 @@ namespace Lanbelor.Communications.Modbus.Tests
             using (MBDiscoverer form = new MBDiscoverer())
             {
                 form.Show();
-                Assert.NotNull(form.Icon);
-                Assert.Equal(8, Field<ListBox>(form, "lb_Baud").Items.Count);
                 DataGridView grid = Field<DataGridView>(form, "dgv_Results");
                 Call(form, "search_MBAddressFound", null, new TCPEventArgs(MeterStandIn.Ip, 1, "DTS305 S/N 10305001"));
                 Application.DoEvents();

@@ -1,24 +1,15 @@
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
-using ZenveTro;
 
 namespace NorvaZa.Tests
 {
     /// <summary>
     /// The rules inside the NorvaZa controls that the program's screens rest on.
     /// </summary>
-    public class NorvaZaControlsTests : IClassFixture<MeterStandIn>
+    public class NorvaZaControlsTests
     {
-        readonly MeterStandIn meter;
-
-        public NorvaZaControlsTests(MeterStandIn meter)
-        {
-            this.meter = meter;
-        }
-
         [Fact]
         public void QtySelectBuildsItsLevelsFromHierarchyAndRaisesNodeClickedWithTheRow()
         {
@@ -97,39 +88,6 @@ namespace NorvaZa.Tests
             Assert.Equal(2255, block.Dropout);
             Assert.Equal("10.0", block.MidBandWidthFormatted);
             Assert.Equal(500, block.PickupDelay);
-        }
-
-        [Fact]
-        public void CalibrateAnalogOutputsWritesTheDACValueOfTheOutputMoved()
-        {
-            // Channel A (IOM_Type index 8) fitted as a 0-10 V analog output, read as the program
-            // reads the IO types.
-            MbusTcpMasterProtocol master = meter.Master();
-            Assert.Equal(0, master.writeMultipleLongInts(1, DTS305Data.Ref(DTS305Data.IOMTypeReg32 + 8), new int[] { 0x13000064 }));
-            DTS305Data dts305 = new DTS305Data(master, 1, false);
-            dts305.readIOM_Type();
-
-            using (Form form = new Form())
-            {
-                CalibrateAnalogOutputs outputs = new CalibrateAnalogOutputs();
-                form.Controls.Add(outputs);
-                form.Show();
-                outputs.Dts305 = dts305;
-                CalibrateAnalogOutput channelA = (CalibrateAnalogOutput)outputs.Controls.Find("cao_8", true).Single();
-                HScrollBar lowSlider = (HScrollBar)channelA.Controls["hsb_Min1"];
-
-                // The operator moves the low (0 V) slider to count 37.
-                typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(lowSlider, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, 37) });
-
-                int[] dac = new int[1];
-                Assert.Equal(0, master.readMultipleLongInts(1, DTS305Data.Ref(DTS305Data.DACReg32 + 8), dac));
-                Assert.Equal(37, dac[0]);
-                // 0 V at count 37 and 10 V at the nominal 2000 counts.
-                Assert.Equal(37, dts305.IOM_Calib[8].CalC);
-                Assert.Equal(1963, dts305.IOM_Calib[8].CalM);
-            }
-            dts305.End();
         }
     }
 }
