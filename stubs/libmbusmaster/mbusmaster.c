@@ -7,11 +7,13 @@
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
+#include <pthread.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 #include <sys/file.h>
+#include <sys/socket.h>
 #include <unistd.h>
 #include <modbus/modbus.h>
 
@@ -28,8 +30,11 @@ typedef struct {
     int kind;
     modbus_t *ctx;   /* requests go through this one; NULL while closed */
     modbus_t *tcp;   /* RTU over TCP: the TCP context that owns the socket */
+    modbus_t *busy;  /* the ctx a transfer is using; a close meanwhile leaves it to that transfer to free */
     int port, timeout, retryCnt, pollDelay, bigEndianInts, rs485;
 } mbus_t;
+
+static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;   /* guards ctx, tcp and busy of the masters */
 
 /* kernel32's LoadLibrary, with which the wrapper probes for this library: ZenveTro.dll.config maps
  * kernel32.dll to this file on Mono. Gives the handle of this library, which is loaded. */
@@ -100,19 +105,32 @@ void mbusMaster_configureIeeeFloats(mbus_t *m) { (void)m; }
 
 int mbusMaster_isOpen(mbus_t *m) { return m && m->ctx; }
 
+static void release(modbus_t *ctx, modbus_t *tcp)
+{
+    if (tcp) {
+        modbus_set_socket(ctx, -1);
+        modbus_close(tcp);
+        modbus_free(tcp);
+    } else {
+        modbus_close(ctx);
+    }
+    modbus_free(ctx);
+}
+
+/* While a transfer on another thread uses the connection, the close shuts the socket down, which
+ * ends the transfer's wait with an error (a serial read waits out its time-out), and returns. */
 void mbusMaster_closeProtocol(mbus_t *m)
 {
-    if (!m || !m->ctx) return;
-    if (m->tcp) {
-        modbus_set_socket(m->ctx, -1);
-        modbus_close(m->tcp);
-        modbus_free(m->tcp);
-        m->tcp = NULL;
-    } else {
-        modbus_close(m->ctx);
+    if (!m) return;
+    pthread_mutex_lock(&lock);
+    if (m->ctx && m->ctx == m->busy) {
+        if (m->kind != RTU) shutdown(modbus_get_socket(m->ctx), SHUT_RDWR);
+        m->busy = NULL;
+    } else if (m->ctx) {
+        release(m->ctx, m->tcp);
     }
-    modbus_free(m->ctx);
-    m->ctx = NULL;
+    m->ctx = m->tcp = NULL;
+    pthread_mutex_unlock(&lock);
 }
 
 /* Strings of CharSet.Unicode imports arrive as UTF-16: made UTF-8 here. */
@@ -218,25 +236,40 @@ static int status(int err)
 }
 
 /* One register transfer (function 3, or 16 when write is set), retried retryCnt times on a
- * time-out or a bad reply. */
+ * time-out or a bad reply while the master stays open. The connection is freed here if it was
+ * closed meanwhile. */
 static int transfer(mbus_t *m, int slaveAddr, int startRef, uint16_t *regs, int refCnt, int write)
 {
     int st, tries = 0;
+    modbus_t *ctx, *tcp;
     if (!m || !m->ctx) return ILLEGAL_STATE_ERROR;
     if (startRef < 1 || refCnt < 1 || refCnt > (write ? 123 : 125) || startRef - 1 + refCnt > 0x10000)
         return ILLEGAL_ARGUMENT_ERROR;
-    if (modbus_set_slave(m->ctx, slaveAddr) == -1) return ILLEGAL_ARGUMENT_ERROR;
-    do {
+    pthread_mutex_lock(&lock);
+    ctx = m->busy = m->ctx;
+    tcp = m->tcp;
+    pthread_mutex_unlock(&lock);
+    if (!ctx) return ILLEGAL_STATE_ERROR;
+    if (modbus_set_slave(ctx, slaveAddr) == -1) st = ILLEGAL_ARGUMENT_ERROR;
+    else do {
         if (m->pollDelay > 0) usleep(m->pollDelay * 1000);
-        if ((write ? modbus_write_registers(m->ctx, startRef - 1, refCnt, regs)
-                   : modbus_read_registers(m->ctx, startRef - 1, refCnt, regs)) != -1)
-            return SUCCESS;
+        if ((write ? modbus_write_registers(ctx, startRef - 1, refCnt, regs)
+                   : modbus_read_registers(ctx, startRef - 1, refCnt, regs)) != -1) {
+            st = SUCCESS;
+            break;
+        }
         st = status(errno);
         if (st == REPLY_TIMEOUT_ERROR || st == CHECKSUM_ERROR || st == INVALID_REPLY_ERROR)
-            modbus_flush(m->tcp ? m->tcp : m->ctx);   /* drops a late reply */
+            modbus_flush(tcp ? tcp : ctx);   /* drops a late reply */
         else
             break;
-    } while (tries++ < m->retryCnt);
+    } while (tries++ < m->retryCnt && m->busy == ctx);
+    pthread_mutex_lock(&lock);
+    if (m->busy == ctx)
+        m->busy = NULL;
+    else
+        release(ctx, tcp);
+    pthread_mutex_unlock(&lock);
     return st;
 }
 
