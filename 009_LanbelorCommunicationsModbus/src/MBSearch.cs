@@ -280,14 +280,14 @@ namespace Lanbelor.Communications.Modbus
 					    {						    
 						    MBSearchError(this, new MBSearchErrorArgs(PortName, i, BusProtocolErrors.getBusProtocolErrorText(stat)));
 						    // After any other failure the open master is closed and reopened
-						    // before the next address is tried.
-						    if(protocol == MBProtocol.RTU)
+						    // before the next address is tried, unless Cancel has closed it.
+						    if(protocol == MBProtocol.RTU && !cancel)
 						    {
 							    MbusRtuMasterProtocol RTUMaster = (MbusRtuMasterProtocol)master;
 							    RTUMaster.closeProtocol();
 							    RTUMaster.openProtocol();
 						    }
-                            if(protocol == MBProtocol.TCP) 
+                            if(protocol == MBProtocol.TCP && !cancel) 
 						    {
 							    MbusTcpMasterProtocol TCPMaster = (MbusTcpMasterProtocol)master;
 							    TCPMaster.closeProtocol();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -156,6 +157,40 @@ namespace Lanbelor.Communications.Modbus.Tests
                 Application.DoEvents();
                 Assert.Equal(0, grid.Rows.Count);
                 Assert.Equal("", Field<ToolStripStatusLabel>(form, "tss_Message").Text);
+            }
+        }
+
+        /// <summary>
+        /// Start Scan, then Cancel Scan while an address that does not answer is read: the scan's
+        /// master stays closed, so the port is free for the next scan; "Search completed" is
+        /// answered OK.
+        /// </summary>
+        [Fact]
+        public void CancelInTheWindowLeavesTheScansMasterClosed()
+        {
+            using (MBDiscoverer form = new MBDiscoverer())
+            {
+                form.Show();
+                Field<RadioButton>(form, "rb_MB_TCP").Checked = true;
+                Field<Control>(form, "ipA_IP_Start").Text = Field<Control>(form, "ipA_End").Text = MeterStandIn.Ip;
+                Call(form, "btn_Start_Click", null, EventArgs.Empty);
+                for (int i = 0; i < 100 && Field<ToolStripStatusLabel>(form, "tss_MBAddress").Text != "3"; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                Call(form, "btn_Cancel_Click", null, EventArgs.Empty);
+                Assert.False(Field<ZenveTro.MbusMasterFunctions>(Field<MBSearch>(form, "search"), "Master").isOpen());
+                using (System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    user.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null).ToList()) box.DialogResult = DialogResult.OK; };
+                    user.Start();
+                    for (int i = 0; i < 100 && Field<ToolStripStatusLabel>(form, "tss_Message").Text != "Search completed"; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                }
             }
         }
     }
