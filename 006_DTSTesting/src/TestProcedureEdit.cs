@@ -86,13 +86,29 @@ namespace DTSTesting
         /// <summary>
         /// Reads a procedure file into the data set. The steps grid takes no new row meanwhile:
         /// Mono's grid, finding its new row current while the steps load or the list changes,
-        /// adds a step of its own or moves to a position the list no longer has.
+        /// adds a step of its own or moves to a position the list no longer has. Under Mono the
+        /// settings and quantities follow the loaded first step only once the steps are reset.
         /// </summary>
         private void readtestprocedure(string filename)
         {
             dgv_TstSteps.AllowUserToAddRows = false;
             dstestproc.ReadXml(filename);
+            bsTestProcSteps.ResetBindings(false);
             dgv_TstSteps.AllowUserToAddRows = true;
+            rebindgrids();
+        }
+
+        /// <summary>
+        /// Binds the settings and quantity grids again: Mono's grid bound while no step was current
+        /// shows the rows added later with empty cells, or not at all, and takes no value typed into
+        /// them, until it is bound again.
+        /// </summary>
+        private void rebindgrids()
+        {
+            dgv_Settings.DataSource = null;
+            dgv_Settings.DataSource = bsTestProcStepSettings;
+            dgv_Tags.DataSource = null;
+            dgv_Tags.DataSource = bsTestProcStepMeasurements;
         }
 
         private void setqtySelector()
@@ -293,7 +309,7 @@ namespace DTSTesting
 
                 dstestproc.GetChanges();
 
-                bsTestProcStepSettings.ResetBindings(false);
+                rebindgrids();
 
                 dgv_Settings.Refresh();
 

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -38,8 +39,40 @@ namespace DTSTesting.Tests
         }
 
         /// <summary>
-        /// Run as a program ("editor FILE"): edits a new procedure as a user does, saves it to FILE,
-        /// opens FILE again as the remembered procedure and prints what the editor then holds.
+        /// Types text into a cell of a grid as a user does: the cell made current, edited, ended.
+        /// </summary>
+        static void TypeInto(DataGridView grid, int row, int column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
+        /// <summary>
+        /// What the settings and quantity grids show for each step chosen in the steps grid.
+        /// </summary>
+        static string Shown(TestProcedureEdit tep)
+        {
+            DataGridView steps = (DataGridView)Find(tep, "dgv_TstSteps");
+            StringBuilder text = new StringBuilder();
+            for (int step = 0; step < steps.NewRowIndex; step++)
+            {
+                steps.CurrentCell = steps.Rows[step].Cells[0];
+                text.Append("step " + steps.CurrentCell.Value + ":");
+                foreach (string grid in new[] { "dgv_Settings", "dgv_Tags" })
+                    foreach (DataGridViewRow row in ((DataGridView)Find(tep, grid)).Rows)
+                        text.Append(" [" + string.Join(" ", row.Cells.Cast<DataGridViewCell>().Select(cell => cell.Value)) + "]");
+                text.AppendLine();
+            }
+            return text.ToString();
+        }
+
+        /// <summary>
+        /// Run as a program ("editor FILE"): edits a new procedure in its grids as a user does (two
+        /// steps, Voltage A of step 1, Vln a in step 1 and I a in step 2 with their expected values
+        /// and tolerances), saves it to FILE, opens FILE again as the remembered procedure and prints
+        /// what the grids then show.
         /// </summary>
         public static int Main(string[] args)
         {
@@ -51,22 +84,27 @@ namespace DTSTesting.Tests
                 tep.Dstags = Tags();
                 form.Show();
 
-                // A step is added, then selected in the steps grid, leaving its empty new row.
-                BindingSource steps = (BindingSource)Field(tep, "bsTestProcSteps");
-                ((DataSet)Field(tep, "dstestproc")).Tables["TestSteps"].Rows.Add(1u, "Nominal");
-                steps.CancelEdit();
-                steps.Position = 0;
-                DataRowView voltage = (DataRowView)((BindingSource)Field(tep, "bsTestProcStepSettings"))[0];
-                voltage["A"] = 230;
-                voltage.EndEdit();
-                ((QtySelect)Find(tep, "qs_TagSelect")).Reg32 = DTS305Data.ValuesReg32;
-                ((Button)Find(tep, "btn_AddQuantity")).PerformClick();
+                // Steps are added by entering the steps grid's new row, as a click on it does. In
+                // each of two steps chosen in that grid, a quantity is added with ">" and its values
+                // typed into the quantity grid; Voltage A of step 1 is typed into the settings grid.
+                DataGridView steps = (DataGridView)Find(tep, "dgv_TstSteps");
                 DataGridView tags = (DataGridView)Find(tep, "dgv_Tags");
-                DataRowView quantity = (DataRowView)tags.Rows[0].DataBoundItem;
-                Console.WriteLine("dgv_Tags: " + quantity["TagID"]);
-                quantity["ExpectedValue"] = 230;
-                quantity["PassPct"] = 1;
-                quantity.EndEdit();
+                while (((DataSet)Field(tep, "dstestproc")).Tables["TestSteps"].Rows.Count < 2)
+                {
+                    steps.CurrentCell = steps.Rows[steps.NewRowIndex].Cells[1];
+                    Application.DoEvents();
+                }
+                string[][] quantities = { new[] { "0", "230", "1" }, new[] { "12", "5", "2" } };   // Reg32 offset, expected, pass %
+                for (int step = 0; step < 2; step++)
+                {
+                    steps.CurrentCell = steps.Rows[step].Cells[0];
+                    if (step == 0)
+                        TypeInto((DataGridView)Find(tep, "dgv_Settings"), 0, 1, "230");
+                    ((QtySelect)Find(tep, "qs_TagSelect")).Reg32 = DTS305Data.ValuesReg32 + int.Parse(quantities[step][0]);
+                    ((Button)Find(tep, "btn_AddQuantity")).PerformClick();
+                    TypeInto(tags, 0, 2, quantities[step][1]);
+                    TypeInto(tags, 0, 3, quantities[step][2]);
+                }
 
                 tep.GetType().GetField("fqtestprocfilename", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tep, file);
                 ((ToolStripMenuItem)((MenuStrip)Find(tep, "mnu_TstProc")).Items["saveToolStripMenuItem"]).PerformClick();
@@ -75,16 +113,13 @@ namespace DTSTesting.Tests
             Type settings = typeof(TestProcedureEdit).Assembly.GetType("DTSTesting.Properties.Settings");
             object defaults = settings.GetProperty("Default").GetValue(null);
             settings.GetProperty("FQTestProcFielName").SetValue(defaults, file);
-            TestProcedureEdit opened = new TestProcedureEdit();
-            StringBuilder text = new StringBuilder();
-            foreach (DataTable table in ((DataSet)Field(opened, "dstestproc")).Tables)
+            using (Form form = new Form())
             {
-                text.Append(table.TableName + ":");
-                foreach (DataRow row in table.Rows)
-                    text.Append(" [" + string.Join(" ", row.ItemArray) + "]");
-                text.AppendLine();
+                TestProcedureEdit opened = new TestProcedureEdit();
+                form.Controls.Add(opened);
+                form.Show();
+                Console.Write(Shown(opened));
             }
-            Console.Write(text.ToString());
             return 0;
         }
 
@@ -100,10 +135,8 @@ namespace DTSTesting.Tests
             File.Delete(file);
 
             Assert.Equal(
-                "dgv_Tags: " + DTS305Data.ValuesReg32 + "\n" +
-                "TestSteps: [1 Nominal]\n" +
-                "TestStepSettings: [1 Voltage 230 120 120] [1 V angle 0 120 240] [1 Current 5 5 5] [1 I angle 0 120 240] [1 Frequency 60 60 60]\n" +
-                "TestStepMeasurements: [1 " + DTS305Data.ValuesReg32 + " 230 1]\n", output.Replace("\r", ""));
+                "step 1: [Voltage 230 120 120 1] [V angle 0 120 240 1] [Current 5 5 5 1] [I angle 0 120 240 1] [Frequency 60 60 60 1] [1 " + DTS305Data.ValuesReg32 + " 230 1]\n" +
+                "step 2: [Voltage 120 120 120 2] [V angle 0 120 240 2] [Current 5 5 5 2] [I angle 0 120 240 2] [Frequency 60 60 60 2] [2 " + (DTS305Data.ValuesReg32 + 12) + " 5 2]\n", output.Replace("\r", ""));
         }
     }
 }

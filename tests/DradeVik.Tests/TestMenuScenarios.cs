@@ -172,7 +172,8 @@ namespace DradeVik.Tests
 
         /// <summary>
         /// A step added in the steps grid's new row (entered as a click does) and named, Vln a added
-        /// to it from the tag tree, Save As; the editor opened again shows the remembered file.
+        /// to it from the tag tree, Save As; the editor opened again shows the remembered file, with
+        /// what its settings and quantity grids show.
         /// </summary>
         static void TestProcedureEditor()
         {
@@ -194,7 +195,11 @@ namespace DradeVik.Tests
 
             form.Controls.Find("tep", true)[0].Name = "edited";
             Click(form, "editTestProcedureToolStripMenuItem");
-            PrintProcedure(Find<TestProcedureEdit>(form, "tep"));
+            TestProcedureEdit opened = Find<TestProcedureEdit>(form, "tep");
+            PrintProcedure(opened);
+            foreach (string grid in new[] { "dgv_Settings", "dgv_Tags" })
+                Console.WriteLine(grid + "=" + string.Join(" ", Find<DataGridView>(opened, grid).Rows.Cast<DataGridViewRow>().Select(row =>
+                    "[" + string.Join(" ", row.Cells.Cast<DataGridViewCell>().Select(cell => cell.Value)) + "]")));
             form.Close();
         }
 
