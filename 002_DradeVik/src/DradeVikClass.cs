@@ -2783,6 +2783,8 @@ namespace DradeVik
             tep.Name = "tep";
             tep.Dock = DockStyle.Fill;
             tep.Dstags = dstags;
+            // The earlier editor goes, so that the name below finds this one.
+            content.Controls.RemoveByKey("tep");
             content.Controls.Add(tep);
             content.Controls["tep"].BringToFront();
             content.Controls["tep"].Show();

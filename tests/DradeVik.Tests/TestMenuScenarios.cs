@@ -172,8 +172,8 @@ namespace DradeVik.Tests
 
         /// <summary>
         /// A step added in the steps grid's new row (entered as a click does) and named, Vln a added
-        /// to it from the tag tree, Save As; the editor opened again shows the remembered file, with
-        /// what its settings and quantity grids show.
+        /// to it from the tag tree, Save As; Edit Test Procedure again shows a new editor of the
+        /// remembered file, with what its settings and quantity grids show.
         /// </summary>
         static void TestProcedureEditor()
         {
@@ -193,9 +193,9 @@ namespace DradeVik.Tests
             ((ToolStripMenuItem)Find<MenuStrip>(editor, "mnu_TstProc").Items["saveAsToolStripMenuItem"]).PerformClick();
             Application.DoEvents();
 
-            form.Controls.Find("tep", true)[0].Name = "edited";
             Click(form, "editTestProcedureToolStripMenuItem");
             TestProcedureEdit opened = Find<TestProcedureEdit>(form, "tep");
+            Console.WriteLine("fresh=" + (opened != editor) + " editors=" + form.Controls.Find("tep", true).Length);
             PrintProcedure(opened);
             foreach (string grid in new[] { "dgv_Settings", "dgv_Tags" })
                 Console.WriteLine(grid + "=" + string.Join(" ", Find<DataGridView>(opened, grid).Rows.Cast<DataGridViewRow>().Select(row =>

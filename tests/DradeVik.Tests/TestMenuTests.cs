@@ -57,6 +57,7 @@ namespace DradeVik.Tests
             Assert.Contains("TestSteps=[1 Nominal]", output);
             Assert.Contains("TestStepSettings=[1 Voltage] [1 V angle] [1 Current] [1 I angle] [1 Frequency]", output);
             Assert.Contains("TestStepMeasurements=[1 " + DTS305Data.ValuesReg32 + "]\n", output);
+            Assert.Contains("fresh=True editors=1\n", output);
             Assert.Contains("dgv_Settings=[Voltage 120 120 120 1] [V angle 0 120 240 1] [Current 5 5 5 1] [I angle 0 120 240 1] [Frequency 60 60 60 1]\n", output);
             Assert.Contains("dgv_Tags=[1 " + DTS305Data.ValuesReg32 + "  ]\n", output);
         }
