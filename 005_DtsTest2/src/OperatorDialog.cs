@@ -7,7 +7,8 @@ namespace DtsTest2
     /// <summary>
     /// Base of the dialogs a test step shows to the operator: a message, an optional extra control,
     /// an OK button and, when offered, a "Pause Test" button that sets PauseOptionSelected. The
-    /// steps show these from the program execution thread, so they stay on top with no owner.
+    /// steps open these from the program execution thread; they are shown on the UI thread (see
+    /// ShowDialog) and stay on top with no owner.
     /// </summary>
     public class OperatorDialog : Form
     {
@@ -39,6 +40,16 @@ namespace DtsTest2
                 Controls.Add(pauseButton);
             }
             AcceptButton = OkButton;
+        }
+
+        /// <summary>
+        /// Shows the dialog on the thread of the program's first form: Mono's X11 driver serves one
+        /// UI thread only, and a second message loop on the program execution thread freezes both.
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            Form ui = (Application.OpenForms.Count > 0) ? Application.OpenForms[0] : null;
+            return (ui != null && ui.InvokeRequired) ? (DialogResult)ui.Invoke(new Func<DialogResult>(base.ShowDialog)) : base.ShowDialog();
         }
 
         /// <summary>

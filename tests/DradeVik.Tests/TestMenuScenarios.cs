@@ -43,10 +43,15 @@ namespace DradeVik.Tests
 
         /// <summary>
         /// File dialogs get the next name to pick (their filter is printed), message boxes are
-        /// printed and confirmed, and a run control form is run (F5), its result saved and closed.
+        /// printed and confirmed, a test step's operator dialog is printed, given 4321 where it asks
+        /// for a value and confirmed, and a run control form is run (F5), its result saved and closed.
         /// </summary>
         static void AnswerTestMenuDialogs(object sender, EventArgs e)
         {
+            // Answered on the window's thread only, where the program's own UI work runs: Mono
+            // raises Idle on every thread that runs a message loop.
+            if (Application.OpenForms[0].InvokeRequired)
+                return;
             foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is DradeVikClass)).ToList())
             {
                 FieldInfo text = dialog.GetType().GetField("msgbox_text", Own), owner = dialog.GetType().GetField("owner", Own);
@@ -54,6 +59,13 @@ namespace DradeVik.Tests
                     RunAndSave((RunControlForm)dialog);
                 else if (!answeredInTestMenu.Add(dialog))
                     continue;
+                else if (dialog is OperatorDialog)
+                {
+                    Console.WriteLine("operator=" + dialog.Text);
+                    foreach (TextBox entry in dialog.Controls.OfType<TextBox>())
+                        entry.Text = "4321";
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }
                 else if (text != null)
                 {
                     Console.WriteLine("message=" + text.GetValue(dialog));
@@ -81,6 +93,7 @@ namespace DradeVik.Tests
             }
             else if (Field<Button>(form, "LastResultSaveButton").Enabled && filesToPick.Count > 0)
             {
+                Console.WriteLine("log=" + form.LogBox.Lines.Single(line => line.Contains("Value saved")));
                 Field<Button>(form, "LastResultSaveButton").PerformClick();
                 Field<Button>(form, "CloseButton").PerformClick();
             }
@@ -222,7 +235,8 @@ namespace DradeVik.Tests
 
         /// <summary>
         /// A procedure for the connected meter: Vln a 230 V within 0.5 % of 300 V, and its serial
-        /// number.
+        /// number; then a loop that fills the run's log past its height, an operator prompt and a
+        /// label number asked for and written to the meter.
         /// </summary>
         const string V2Procedure =
             "<testProcedure xmlns='http://www.lanbelor.com/2013/XMLSchema/DradeVik'><title>Test V2 from DradeVik</title>" +
@@ -236,6 +250,12 @@ namespace DradeVik.Tests
             "<programStep stepNumber='3'><verifyDutPointUnsignedInteger32><testDescriptor>Serial number</testDescriptor><pointName>Serial</pointName>" +
             "<pointID dataType='TagName'>DTSSerialNumber</pointID><expectedValue>10305001</expectedValue><preferredValueDisplayFormat>" +
             "<unitAbreviation /><numberBase>decimal</numberBase><minimumDigits>8</minimumDigits></preferredValueDisplayFormat></verifyDutPointUnsignedInteger32></programStep>" +
+            "<programStep stepNumber='4'><startLoop startValue='1' endValue='20' increment='1' /></programStep>" +
+            "<programStep stepNumber='5'><delay timeMs='1' /></programStep><programStep stepNumber='6'><endLoop /></programStep>" +
+            "<programStep stepNumber='7'><prompt><message>Check the DUT display.</message></prompt></programStep>" +
+            "<programStep stepNumber='8'><promptForDataEntry><message>Enter the label number.</message><variableName>Label</variableName>" +
+            "<entryRestriction>UnsignedInteger</entryRestriction></promptForDataEntry></programStep>" +
+            "<programStep stepNumber='9'><setDutRegister32><address>7753</address><valueToken>Label</valueToken></setDutRegister32></programStep>" +
             "</program></testProcedure>";
 
         /// <summary>

@@ -74,6 +74,8 @@ namespace DradeVik.Tests
             string output = Run("testmenu-v2");
             Assert.Contains("panel=Frame A, Customer, " + Path.Combine(home, "procedure.xml") + "\n", output);
             Assert.Contains("dut=0010305001\n", output);
+            Assert.Contains("operator=Test Prompt\noperator=Test Data Entry\n", output);
+            Assert.Matches(@"log=Step \[8/\d+\] = promptForDataEntry - Value saved = 4321\n", output);
             Assert.Contains("filter=Test result files (*.mltpr)|*.mltpr\n", output);
             Assert.Contains("visible=False\n", output);
             Assert.Matches(@"file=results/305/\d{4}/\d\d/0010305001 [0-9_]+\.mltpr <mns:serialNumber>0010305001</mns:serialNumber> <mns:allTestsPassed>true</mns:allTestsPassed>\nfile=results/305/\d{4}/\d\d/0010305001 [0-9_]+\.pdf", output);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -88,55 +89,54 @@ namespace DtsTest2.Tests
             return fileName;
         }
 
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
         /// <summary>
-        /// Runs a procedure on the bench's frame through the program engine, as the run control
-        /// form does, answering each operator dialog with OK (the data entry one after typing
-        /// entry) and noting its type. Returns the results of the completed run.
+        /// Runs a procedure on the bench's frame through the run control form, as the launch panel
+        /// opens it: Run (F5), each operator dialog answered with OK (the data entry one after typing
+        /// entry), Close once the result is in. The dialogs shown on the form's thread, the
+        /// program's one UI thread, are noted. Returns the results of the run.
         /// </summary>
         List<FunctionResultClass> Run(string procedureFile, string entry, List<Type> dialogsShown, out TestProcedureResultClass testProcedureResult)
         {
             TestBenchClass testBench = new TestBenchClass(Path.Combine(dataDirectory, "TestBench.xml"));
             SelfPoweredDutPowerSupplyClass.SingletonInstance = testBench.TestFrameDictionary["Frame A"].SelfPoweredDutPowerSupply;
-            TestProcedureClass testProcedure = new TestProcedureClass(procedureFile);
-            Dts305DutClass dut = new Dts305DutClass(meter.Dts305);
-            dut.ExtractIdentification();
-
-            List<FunctionResultClass> results = null;
-            ManualResetEvent completed = new ManualResetEvent(false);
-            bool answering = true;
-            Thread answerer = new Thread(() =>
+            TestProcedureResultClass result = null;
+            Thread ui = new Thread(() =>
             {
-                while (answering)
+                using (RunControlForm form = new RunControlForm(RunControlForm.DutIdentificationSource.ExtractFromDut, procedureFile, testBench, "Frame A", "Tester", "Comment", "",
+                    new Dictionary<string, object> { { "GenericDTS305", meter.Dts305 } },
+                    new TestProcedureResultClass.CustomerInformationClass { Name = "Customer", AddressLine1 = "1 Road", AddressLine2 = "", City = "Town", State = "ST", Zip = "12345", Country = "Land", PurchaseOrder = "PO-1" },
+                    new TestProcedureResultClass.EnvironmentClass { TemperatureDegreesF = 71.5, RelativeHumidityPercentage = 40 }, false, false))
+                using (System.Windows.Forms.Timer operatorTimer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true })
                 {
-                    Thread.Sleep(100);
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray().OfType<OperatorDialog>())
+                    bool started = false;
+                    operatorTimer.Tick += (sender, e) =>
                     {
-                        dialogsShown.Add(form.GetType());
-                        form.Invoke((Action)(() =>
+                        foreach (OperatorDialog dialog in Application.OpenForms.OfType<OperatorDialog>().Where(d => d.Visible).ToList())
                         {
-                            foreach (TextBox textBox in form.Controls.OfType<TextBox>())
+                            if (!dialog.InvokeRequired)
+                                dialogsShown.Add(dialog.GetType());
+                            foreach (TextBox textBox in dialog.Controls.OfType<TextBox>())
                                 textBox.Text = entry;
-                            form.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
-                        }));
-                    }
+                            dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                        }
+                        if (!started && (started = Field<RunButtonUserControl>(form, "RunButtonUserControl").ControlEnabled))
+                            typeof(RunControlForm).GetMethod("RunControlForm_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, new KeyEventArgs(Keys.F5) });
+                        if (Field<Button>(form, "LastResultSaveButton").Enabled)
+                            Field<Button>(form, "CloseButton").PerformClick();
+                    };
+                    form.ShowDialog();
+                    result = Field<TestProcedureResultClass>(form, "lastTestProcedureResult");
                 }
             }) { IsBackground = true };
-            answerer.Start();
-
-            using (ProgramEngineClass programEngine = new ProgramEngineClass(dut, testProcedure, "Frame A", testBench))
-            {
-                programEngine.ProgramCompleteEvent += list => { results = new List<FunctionResultClass>(list); completed.Set(); };
-                programEngine.Activate();
-                Thread.Sleep(300);
-                programEngine.Run();
-                Assert.True(completed.WaitOne(TimeSpan.FromMinutes(2)), "The procedure did not complete.");
-            }
-            answering = false;
-            testProcedureResult = new TestProcedureResultClass(testProcedure.Title, dut, DateTime.Now, "Tester", "Comment",
-                new TestProcedureResultClass.EnvironmentClass { TemperatureDegreesF = 71.5, RelativeHumidityPercentage = 40 },
-                new TestProcedureResultClass.CustomerInformationClass { Name = "Customer", AddressLine1 = "1 Road", AddressLine2 = "", City = "Town", State = "ST", Zip = "12345", Country = "Land", PurchaseOrder = "PO-1" },
-                testBench.GetTestFrameInstrumentList("Frame A"), results);
-            return results;
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromMinutes(2)), "The run control form froze or did not complete the run.");
+            testProcedureResult = result;
+            return result.FunctionResultList;
         }
 
         static bool[] Passes(List<FunctionResultClass> results, string testPointID)
