@@ -50,7 +50,7 @@ namespace DradeVik.Tests
         {
             // Answered on the window's thread only, where the program's own UI work runs: Mono
             // raises Idle on every thread that runs a message loop.
-            if (Application.OpenForms[0].InvokeRequired)
+            if (Application.OpenForms.Count == 0 || Application.OpenForms[0].InvokeRequired)
                 return;
             foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is DradeVikClass)).ToList())
             {
