@@ -26,6 +26,10 @@ namespace DradeVik.Tests
         {
             // One argument: a slave instance that Launch Slaves started (SlaveScenarios.cs).
             port = int.Parse(args.Length == 1 ? Environment.GetEnvironmentVariable(MeterPortVariable) : args[1]);
+            // Mono rewrites user.config in place, so slaves that shared one could read it half
+            // written: each keeps its own.
+            if (args.Length == 1)
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "DradeVikSlave" + args[0] + "." + port));
             Settings.Default.ConnectionType = "TCP";
             Settings.Default.HostName = "127.0.0.1";
             Settings.Default.MBTCPPort = port;
