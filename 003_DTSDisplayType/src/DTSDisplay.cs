@@ -124,29 +124,6 @@ namespace DTSDisplayType
 
 
 
-        /// <summary>
-        /// Sets each slot's use count to the number of non-blank lines, other than line except,
-        /// whose DTS and value column point at it.
-        /// </summary>
-        private void countslots(int except)
-        {
-            for (int i = 0; i < 4; i++)
-            {
-                for (int j = 0; j < 10; j++)
-                {
-                    allocresmap[i, j].usecount = 0;
-                }
-            }
-            for (int l = 0; l < displaylines.Count; l++)
-            {
-                int valnum = (displaylines[l].ValNum >= 16) ? displaylines[l].ValNum - 16 : displaylines[l].ValNum;
-                if ((l != except) && (displaylines[l].Blank == false) && (displaylines[l].DTS <= 3) && (valnum <= 9))
-                {
-                    allocresmap[displaylines[l].DTS, valnum].usecount++;
-                }
-            }
-        }
-
         public int DisplayLineCount()
         {
             return displaylines.Count;
@@ -164,9 +141,6 @@ namespace DTSDisplayType
             bool retvalue = false;
             
             displaylines[index] = displine;
-            // The line may have been changed in place, so the slot it held is released by
-            // counting the slots anew from the other lines.
-            countslots(index);
 
             if( displine.Blank == false )
             {
@@ -178,6 +152,12 @@ namespace DTSDisplayType
                 if (valnum >= 16)
                 {
                     valnum = valnum - 16;
+                }
+
+                // decrement old position usecount if there was one
+                if ((allocresmap[dtsnum, valnum].reg32 == displine.Reg32) && (allocresmap[dtsnum, valnum].usecount > 0))
+                {
+                    allocresmap[dtsnum, valnum].usecount--;
                 }
 
                 // find whichever dts is available by reg32 ending digit
@@ -210,10 +190,22 @@ namespace DTSDisplayType
                 dtsnum = displine.DTS;
                 valnum = displine.ValNum;
 
-                // 255 marks a blank line that no longer holds a slot.
+                // 255 marks a blank line that no longer holds a slot. It must not be offset, and
+                // it skips the release below, so a second blanking of the same line does not
+                // decrement again.
+                if (valnum >= 16 && valnum != 255)
+                {
+                    valnum = valnum - 16;
+                }
+
                 // verify parm's are reasonable
                 if ((dtsnum <= 3) && (valnum != 255))
                 {
+                    // decrement usecount if not already 0
+                    if (allocresmap[dtsnum, valnum].usecount > 0)
+                    {
+                        allocresmap[dtsnum, valnum].usecount--;
+                    }
                     // set register to 255 to prevent deletion when dts line is deleted
                     displine.ValNum = 255;
                 }

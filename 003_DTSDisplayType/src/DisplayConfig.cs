@@ -317,6 +317,15 @@ namespace DTSDisplayType
             double tempHiSetPoint_d = Convert.ToDouble(editLine.Line.HiSetPoint);
             string tempunits = editLine.Line.Units;
 
+            // The slot that the line held is released before the line changes, as Clear does.
+            if (!editLine.Line.Blank)
+            {
+                byte valnum = editLine.Line.ValNum;
+                editLine.Line.Blank = true;
+                display.setDisplayLine(Array.IndexOf(displine, editLine), editLine.Line);
+                editLine.Line.ValNum = valnum;
+            }
+
             editLine.Line.Decimal = (byte)cb_Decimals.SelectedIndex;
             factor = Math.Pow(10, -editLine.Line.Decimal);
 
