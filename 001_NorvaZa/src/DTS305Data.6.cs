@@ -480,7 +480,9 @@ namespace NorvaZa
             {
                 PropertyChanged(this, new PropertyChangedEventArgs(info));
                 // next for calibration windows 
-                Application.DoEvents();
+                // (on their own thread only: Mono's X queue is not safe to pump from the reader)
+                if (SynchronizationContext.Current is WindowsFormsSynchronizationContext)
+                    Application.DoEvents();
             }
         }
         #endregion    // public IPC to tell the world when a property has changed
