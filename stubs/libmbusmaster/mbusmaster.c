@@ -31,6 +31,7 @@ typedef struct {
     modbus_t *ctx;   /* requests go through this one; NULL while closed */
     modbus_t *tcp;   /* RTU over TCP: the TCP context that owns the socket */
     modbus_t *busy;  /* the ctx a transfer is using; a close meanwhile leaves it to that transfer to free */
+    pthread_mutex_t xfer;   /* one transfer at a time, as on the wire */
     int port, timeout, retryCnt, pollDelay, bigEndianInts, rs485;
 } mbus_t;
 
@@ -52,6 +53,7 @@ static mbus_t *create(int kind, int port)
         m->kind = kind;
         m->port = port;
         m->timeout = 1000;
+        pthread_mutex_init(&m->xfer, NULL);
     }
     return m;
 }
@@ -236,8 +238,8 @@ static int status(int err)
 }
 
 /* One register transfer (function 3, or 16 when write is set), retried retryCnt times on a
- * time-out or a bad reply while the master stays open. The connection is freed here if it was
- * closed meanwhile. */
+ * time-out or a bad reply while the master stays open. Transfers from other threads wait for it.
+ * The connection is freed here if it was closed meanwhile. */
 static int transfer(mbus_t *m, int slaveAddr, int startRef, uint16_t *regs, int refCnt, int write)
 {
     int st, tries = 0;
@@ -245,12 +247,13 @@ static int transfer(mbus_t *m, int slaveAddr, int startRef, uint16_t *regs, int 
     if (!m || !m->ctx) return ILLEGAL_STATE_ERROR;
     if (startRef < 1 || refCnt < 1 || refCnt > (write ? 123 : 125) || startRef - 1 + refCnt > 0x10000)
         return ILLEGAL_ARGUMENT_ERROR;
+    pthread_mutex_lock(&m->xfer);
     pthread_mutex_lock(&lock);
     ctx = m->busy = m->ctx;
     tcp = m->tcp;
     pthread_mutex_unlock(&lock);
-    if (!ctx) return ILLEGAL_STATE_ERROR;
-    if (modbus_set_slave(ctx, slaveAddr) == -1) st = ILLEGAL_ARGUMENT_ERROR;
+    if (!ctx) st = ILLEGAL_STATE_ERROR;
+    else if (modbus_set_slave(ctx, slaveAddr) == -1) st = ILLEGAL_ARGUMENT_ERROR;
     else do {
         if (m->pollDelay > 0) usleep(m->pollDelay * 1000);
         if ((write ? modbus_write_registers(ctx, startRef - 1, refCnt, regs)
@@ -270,6 +273,7 @@ static int transfer(mbus_t *m, int slaveAddr, int startRef, uint16_t *regs, int 
     else
         release(ctx, tcp);
     pthread_mutex_unlock(&lock);
+    pthread_mutex_unlock(&m->xfer);
     return st;
 }
 
