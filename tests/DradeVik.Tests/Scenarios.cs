@@ -158,7 +158,6 @@ namespace DradeVik.Tests
         static void Connection()
         {
             DradeVikClass form = Start();
-            Write(VlnA, 2222);
             EventHandler ok = null;
             ok = (sender, e) =>
             {
@@ -169,6 +168,7 @@ namespace DradeVik.Tests
             };
             Application.Idle += ok;
             Field<ToolStripItem>(form, "connectionSetupToolStripMenuItem").PerformClick();
+            Write(VlnA, 2222);
             ShowVlnA(form, "222.2");
             Console.WriteLine("status=" + Field<ToolStripStatusLabel>(form, "tsslbl_StatusMsg").Text);
             form.Close();
