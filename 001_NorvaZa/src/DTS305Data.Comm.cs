@@ -194,7 +194,9 @@ namespace NorvaZa
             if (monitorIDs && err == 0) { polled = true; err = decoded(readRegs(IDInfoReg32, IDInfo), getIDInfo); }
             if (monitorbasics && err == 0) { polled = true; err = decoded(readLongs(ValuesReg32, vals), getVals); }
             if (monitorminimums && err == 0) { polled = true; err = decoded(readLongs(MinValuesReg32, minvals), getminVals); }
+            if (monitorminimums && err == 0) err = decoded(readLongs(MinDemandsReg32, mindmds), getMinDmds);
             if (monitormaximums && err == 0) { polled = true; err = decoded(readLongs(MaxValuesReg32, maxvals), getmaxVals); }
+            if (monitormaximums && err == 0) err = decoded(readLongs(MaxDemandsReg32, maxdmds), getMaxDmds);
             if (monitordemands && err == 0) { polled = true; err = readDemands(); }
             if (monitorenergies && err == 0) { polled = true; err = decoded(readLongs(EnergiesReg32, energies), getEnergies); }
             if (monitorDigitalInputs && err == 0) { polled = true; err = readDigitalInputs(); }
@@ -374,10 +376,7 @@ namespace NorvaZa
 
         private int readDemands()
         {
-            int err = decoded(readLongs(DemandsReg32, dmds), getDmds);
-            if (monitorminimums && err == 0) err = decoded(readLongs(MinDemandsReg32, mindmds), getMinDmds);
-            if (monitormaximums && err == 0) err = decoded(readLongs(MaxDemandsReg32, maxdmds), getMaxDmds);
-            return err;
+            return decoded(readLongs(DemandsReg32, dmds), getDmds);
         }
 
         private int readDigitalInputs()

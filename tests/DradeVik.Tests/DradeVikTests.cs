@@ -211,6 +211,7 @@ namespace DradeVik.Tests
             Assert.Contains("Vln a=234.5", output);
             Assert.Contains("Vln a=241.1", output);
             Assert.Contains("active demand=555.0\n", output);
+            Assert.Contains("minimum demand=111.0\nmaximum demand=999.0\nmaximum demand=888.0\ninstantaneous demand=555.0\n", output);
             Assert.Contains("IO A=Open (OFF) 28", output);
             Assert.Contains("IO A=Closed (ON) 99", output);
         }

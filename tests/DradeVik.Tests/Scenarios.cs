@@ -103,6 +103,18 @@ namespace DradeVik.Tests
             return basics.Length == 0 ? new Label() : basics[0].Controls.Find(name, true)[0];
         }
 
+        /// <summary>
+        /// Picks a Monitor tab and waits for its panel's Active Demand to read the expected text.
+        /// </summary>
+        static string Demand(Form form, string tab, string panel, string expected)
+        {
+            Control page = form.Controls.Find(tab, true)[0];
+            ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+            Control label = page.Controls.Find(panel, true)[0].Controls.Find("lbl_Pdtot", true)[0];
+            WaitFor(() => label.Text == expected);
+            return label.Text + (label.Visible ? "" : " hidden");
+        }
+
         static void ShowVlnA(Form form, string expected)
         {
             WaitFor(() => Monitored(form, "lbl_Vlna").Text == expected);
@@ -111,14 +123,16 @@ namespace DradeVik.Tests
 
         /// <summary>
         /// The first start (the reader polls before the window shows), the instantaneous values with
-        /// the present active demand beside a higher maximum, and the Digital Inputs tab following IO
-        /// A's coil and its general input counter.
+        /// the present active demand beside a higher maximum, the Minimum and Maximum tabs with
+        /// their demands, and the Digital Inputs tab following IO A's coil and its general input
+        /// counter.
         /// </summary>
         static void Monitor()
         {
             Write(VlnA, 2345);
             Write(NorvaZa.DTS305Data.DemandsReg32 + 8, 5550);
             Write(NorvaZa.DTS305Data.MaxDemandsReg32 + 8, 9990);
+            Write(NorvaZa.DTS305Data.MinDemandsReg32 + 8, 1110);
             NorvaZa.IOFuncBlk pulse = new NorvaZa.IOFuncBlk();
             pulse.FunctionType = NorvaZa.IOFuncBlk.IOFunctionBlkType.Digital;
             pulse.FunctionQualifier = NorvaZa.IOFuncBlk.IOFunctionBlkQualifier.PulseInput;
@@ -138,6 +152,11 @@ namespace DradeVik.Tests
             Write(VlnA, 2411);
             ShowVlnA(form, "241.1");
             Console.WriteLine("active demand=" + Monitored(form, "lbl_Pdtot").Text);
+            Console.WriteLine("minimum demand=" + Demand(form, "tab_Minimum", "uc_MinValues", "111.0"));
+            Console.WriteLine("maximum demand=" + Demand(form, "tab_Maximum", "uc_MaxValues", "999.0"));
+            Write(NorvaZa.DTS305Data.MaxDemandsReg32 + 8, 8880);
+            Console.WriteLine("maximum demand=" + Demand(form, "tab_Maximum", "uc_MaxValues", "888.0"));
+            Console.WriteLine("instantaneous demand=" + Demand(form, "tab_Instantaneous", "uc_BasicValues", "555.0"));
 
             Control inputs = form.Controls.Find("tab_DigitalInputs", true)[0];
             ((TabControl)inputs.Parent).SelectedTab = (TabPage)inputs;
