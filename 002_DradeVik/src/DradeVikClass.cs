@@ -2836,6 +2836,10 @@ namespace DradeVik
             return ModelIsCapable;
         }
 
+        /// <summary>
+        /// Turns this instance into the master. The controller dialog is modal, so this call does
+        /// not return until the controller is closed.
+        /// </summary>
         private void LaunchSlavesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SlaveController = new SlaveControllerClass();
