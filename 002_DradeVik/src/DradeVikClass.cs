@@ -1209,12 +1209,28 @@ namespace DradeVik
                         content.Controls["mvdisp"].Show();
                     }
                 }
+                makeHandles(content);
             }
             else
             {
                 MessageBox.Show("Monitor is only available if a device is connected");
             }
             Logger.Write("Monitor End", "General", 1000, 7000);
+        }
+
+        /// <summary>
+        /// Under Mono a control answers InvokeRequired with false until it has a handle, so the
+        /// panels of tabs not yet shown took the reader's notifications on its own thread and set
+        /// their labels there while the window painted, which left labels unpainted: every control
+        /// gets its handle, as on Windows, where they marshal through the window's.
+        /// </summary>
+        private static void makeHandles(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                IntPtr handle = c.Handle;
+                makeHandles(c);
+            }
         }
 
         /// <summary>
