@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 
 using NorvaZa;
@@ -237,8 +238,11 @@ namespace DTSTesting
         private void dgv_TstSteps_UserAddedRow(object sender, DataGridViewRowEventArgs e)
         {
             // The step is added at once, with its number and settings: Mono's grid would add
-            // another row each time a cell of the pending one is entered.
+            // another row each time a cell of the pending one is entered. Mono's grid then stays
+            // "adding a row" (new_row_editing), makes no new row after a load or New and shows the
+            // last step as one, so that is ended too.
             bsTestProcSteps.EndEdit();
+            typeof(DataGridView).GetField("new_row_editing", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(dgv_TstSteps, false);
         }
 
         private void dgv_TstSteps_RowLeave(object sender, DataGridViewCellEventArgs e)

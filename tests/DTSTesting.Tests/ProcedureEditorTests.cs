@@ -71,8 +71,8 @@ namespace DTSTesting.Tests
         /// <summary>
         /// Run as a program ("editor FILE"): edits a new procedure in its grids as a user does (two
         /// steps, Voltage A of step 1, Vln a in step 1 and I a in step 2 with their expected values
-        /// and tolerances), saves it to FILE, opens FILE again as the remembered procedure and prints
-        /// what the grids then show.
+        /// and tolerances), saves it to FILE, opens FILE in that editor (File > Open, then New and
+        /// Open) and again as the remembered procedure, and prints what the grids show each time.
         /// </summary>
         public static int Main(string[] args)
         {
@@ -107,7 +107,26 @@ namespace DTSTesting.Tests
                 }
 
                 tep.GetType().GetField("fqtestprocfilename", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tep, file);
-                ((ToolStripMenuItem)((MenuStrip)Find(tep, "mnu_TstProc")).Items["saveToolStripMenuItem"]).PerformClick();
+                ToolStripItemCollection menu = ((MenuStrip)Find(tep, "mnu_TstProc")).Items;
+                menu["saveToolStripMenuItem"].PerformClick();
+
+                // The open dialog is given FILE.
+                BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+                Application.Idle += (sender, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms)
+                        if (dialog.Visible && dialog.GetType().GetField("owner", own)?.GetValue(dialog) is FileDialog open)
+                        {
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", own).GetValue(open)).Text = file;
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", own).GetValue(open)).PerformClick();
+                            break;
+                        }
+                };
+                menu["openToolStripMenuItem"].PerformClick();
+                Console.Write(Shown(tep));
+                menu["newToolStripMenuItem"].PerformClick();
+                menu["openToolStripMenuItem"].PerformClick();
+                Console.Write(Shown(tep));
             }
 
             Type settings = typeof(TestProcedureEdit).Assembly.GetType("DTSTesting.Properties.Settings");
@@ -126,17 +145,23 @@ namespace DTSTesting.Tests
         [Fact]
         public void EditedProcedureKeepsItsStepsSettingsAndQuantitiesThroughSaveAndOpen()
         {
-            string file = Path.GetTempFileName();
+            // A home of its own, where Mono's file dialog keeps its last folder (one with pictures
+            // can hang it), holding FILE.
+            string home = Path.Combine(Path.GetTempPath(), "ProcedureEditor" + Process.GetCurrentProcess().Id);
+            string file = Path.Combine(home, "proc1.xml");
+            Directory.CreateDirectory(home);
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DTSTesting.Tests.exe");
-            Process child = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" editor \"" + file + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true });
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" editor \"" + file + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = home };
+            start.EnvironmentVariables["HOME"] = home;
+            Process child = Process.Start(start);
             string output = child.StandardOutput.ReadToEnd();
             child.WaitForExit();
-            File.Delete(file);
+            Directory.Delete(home, true);
 
-            Assert.Equal(
+            Assert.Equal(string.Concat(Enumerable.Repeat(
                 "step 1: [Voltage 230 120 120 1] [V angle 0 120 240 1] [Current 5 5 5 1] [I angle 0 120 240 1] [Frequency 60 60 60 1] [1 " + DTS305Data.ValuesReg32 + " 230 1]\n" +
-                "step 2: [Voltage 120 120 120 2] [V angle 0 120 240 2] [Current 5 5 5 2] [I angle 0 120 240 2] [Frequency 60 60 60 2] [2 " + (DTS305Data.ValuesReg32 + 12) + " 5 2]\n", output.Replace("\r", ""));
+                "step 2: [Voltage 120 120 120 2] [V angle 0 120 240 2] [Current 5 5 5 2] [I angle 0 120 240 2] [Frequency 60 60 60 2] [2 " + (DTS305Data.ValuesReg32 + 12) + " 5 2]\n", 3)), output.Replace("\r", ""));
         }
     }
 }
