@@ -231,6 +231,8 @@ namespace DTSTesting
             this.dgv_TstSteps.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_TstSteps_CellEndEdit);
             this.dgv_TstSteps.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_TstSteps_RowLeave);
             this.dgv_TstSteps.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgv_TstSteps_UserAddedRow);
+            this.dgv_TstSteps.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_TstSteps_RowEnter);
+            this.dgv_TstSteps.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgv_TstSteps_CellBeginEdit);
             // 
             // stepNoDataGridViewTextBoxColumn
             // 

@@ -237,12 +237,49 @@ namespace DTSTesting
 
         private void dgv_TstSteps_UserAddedRow(object sender, DataGridViewRowEventArgs e)
         {
-            // The step is added at once, with its number and settings: Mono's grid would add
-            // another row each time a cell of the pending one is entered. Mono's grid then stays
-            // "adding a row" (new_row_editing), makes no new row after a load or New and shows the
-            // last step as one, so that is ended too.
+
+        }
+
+        /// <summary>
+        /// Mono's grid is "adding a row" while this is set; .NET's grid has no such field, and
+        /// there the steps grid adds its steps itself.
+        /// </summary>
+        private static readonly FieldInfo newrowediting = typeof(DataGridView).GetField("new_row_editing", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>
+        /// Under Mono, entering the steps grid's new row adds no step: the grid's own add makes two
+        /// steps and a row with no step behind it. The grid is kept "adding a row" while it enters
+        /// the new row, and on the cell entered (the grid moves to the last step meanwhile); the
+        /// step is added when a cell of the new row is edited.
+        /// </summary>
+        private void dgv_TstSteps_RowEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            if (newrowediting == null || e.RowIndex != dgv_TstSteps.NewRowIndex || (bool)newrowediting.GetValue(dgv_TstSteps))
+                return;
+            newrowediting.SetValue(dgv_TstSteps, true);
+            dgv_TstSteps.CurrentCell = dgv_TstSteps[e.ColumnIndex, e.RowIndex];
+            BeginInvoke((MethodInvoker)delegate { newrowediting.SetValue(dgv_TstSteps, false); });
+        }
+
+        /// <summary>
+        /// Under Mono, editing a cell of the new row adds the step, with its number and settings,
+        /// and edits that cell of it. The step's commit is not passed on to the grid, which would
+        /// show it a second time.
+        /// </summary>
+        private void dgv_TstSteps_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            if (newrowediting == null || e.RowIndex != dgv_TstSteps.NewRowIndex)
+                return;
+            e.Cancel = true;
+            newrowediting.SetValue(dgv_TstSteps, false);
+            dgv_TstSteps.AllowUserToAddRows = false;
+            bsTestProcSteps.CurrencyManager.AddNew();
+            bsTestProcSteps.RaiseListChangedEvents = false;
             bsTestProcSteps.EndEdit();
-            typeof(DataGridView).GetField("new_row_editing", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(dgv_TstSteps, false);
+            bsTestProcSteps.RaiseListChangedEvents = true;
+            dgv_TstSteps.AllowUserToAddRows = true;
+            dgv_TstSteps.CurrentCell = dgv_TstSteps[e.ColumnIndex, e.RowIndex];
+            dgv_TstSteps.BeginEdit(true);
         }
 
         private void dgv_TstSteps_RowLeave(object sender, DataGridViewCellEventArgs e)

@@ -69,10 +69,11 @@ namespace DTSTesting.Tests
         }
 
         /// <summary>
-        /// Run as a program ("editor FILE"): edits a new procedure in its grids as a user does (two
-        /// steps, Voltage A of step 1, Vln a in step 1 and I a in step 2 with their expected values
-        /// and tolerances), saves it to FILE, opens FILE in that editor (File > Open, then New and
-        /// Open) and again as the remembered procedure, and prints what the grids show each time.
+        /// Run as a program ("editor FILE"): edits a new procedure in its grids as a user does (three
+        /// steps typed in and the second deleted, printing the steps grid's rows; Voltage A of step
+        /// 1, Vln a in step 1 and I a in step 3 with their expected values and tolerances), saves it
+        /// to FILE, opens FILE in that editor (File > Open, then New and Open) and again as the
+        /// remembered procedure, and prints what the grids show each time.
         /// </summary>
         public static int Main(string[] args)
         {
@@ -84,16 +85,33 @@ namespace DTSTesting.Tests
                 tep.Dstags = Tags();
                 form.Show();
 
-                // Steps are added by entering the steps grid's new row, as a click on it does. In
-                // each of two steps chosen in that grid, a quantity is added with ">" and its values
-                // typed into the quantity grid; Voltage A of step 1 is typed into the settings grid.
+                // Three steps are added as a user does, from the first row: a click on the Name cell
+                // of the steps grid's new row, the name typed and Return. The second step is deleted (its row header and
+                // Delete), and Delete on the new row deletes nothing. In each step left, a quantity is
+                // added with ">" and its values typed into the quantity grid; Voltage A of step 1 is
+                // typed into the settings grid.
                 DataGridView steps = (DataGridView)Find(tep, "dgv_TstSteps");
                 DataGridView tags = (DataGridView)Find(tep, "dgv_Tags");
-                while (((DataSet)Field(tep, "dstestproc")).Tables["TestSteps"].Rows.Count < 2)
+                MethodInfo key = typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (string name in new[] { "Nominal", "High", "Low" })
                 {
+                    steps.CurrentCell = steps.Rows[0].Cells[0];
                     steps.CurrentCell = steps.Rows[steps.NewRowIndex].Cells[1];
                     Application.DoEvents();
+                    steps.BeginEdit(true);
+                    steps.EditingControl.Text = name;
+                    key.Invoke(steps, new object[] { Keys.Return });
+                    Application.DoEvents();
                 }
+                foreach (int row in new[] { 1, 2 })
+                {
+                    steps.ClearSelection();
+                    steps.Rows[row].Selected = true;
+                    typeof(DataGridView).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(steps, new object[] { new KeyEventArgs(Keys.Delete) });
+                }
+                foreach (DataGridViewRow row in steps.Rows)
+                    Console.Write("[" + string.Join(" ", row.Cells.Cast<DataGridViewCell>().Select(cell => cell.Value)) + "] ");
+                Console.WriteLine(((DataSet)Field(tep, "dstestproc")).Tables["TestStepSettings"].Rows.Count + " settings");
                 string[][] quantities = { new[] { "0", "230", "1" }, new[] { "12", "5", "2" } };   // Reg32 offset, expected, pass %
                 for (int step = 0; step < 2; step++)
                 {
@@ -159,9 +177,9 @@ namespace DTSTesting.Tests
             child.WaitForExit();
             Directory.Delete(home, true);
 
-            Assert.Equal(string.Concat(Enumerable.Repeat(
+            Assert.Equal("[1 Nominal] [3 Low] [ ] 10 settings\n" + string.Concat(Enumerable.Repeat(
                 "step 1: [Voltage 230 120 120 1] [V angle 0 120 240 1] [Current 5 5 5 1] [I angle 0 120 240 1] [Frequency 60 60 60 1] [1 " + DTS305Data.ValuesReg32 + " 230 1]\n" +
-                "step 2: [Voltage 120 120 120 2] [V angle 0 120 240 2] [Current 5 5 5 2] [I angle 0 120 240 2] [Frequency 60 60 60 2] [2 " + (DTS305Data.ValuesReg32 + 12) + " 5 2]\n", 3)), output.Replace("\r", ""));
+                "step 3: [Voltage 120 120 120 3] [V angle 0 120 240 3] [Current 5 5 5 3] [I angle 0 120 240 3] [Frequency 60 60 60 3] [3 " + (DTS305Data.ValuesReg32 + 12) + " 5 2]\n", 3)), output.Replace("\r", ""));
         }
     }
 }

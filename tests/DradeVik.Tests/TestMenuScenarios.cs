@@ -196,9 +196,9 @@ namespace DradeVik.Tests
             DataGridView steps = Find<DataGridView>(editor, "dgv_TstSteps");
             steps.CurrentCell = steps.Rows[steps.NewRowIndex].Cells[1];
             Application.DoEvents();
-            DataRowView step = (DataRowView)steps.Rows[0].DataBoundItem;
-            step["Name"] = "Nominal";
-            step.EndEdit();
+            steps.BeginEdit(true);
+            steps.EditingControl.Text = "Nominal";
+            steps.EndEdit();
             steps.CurrentCell = steps.Rows[0].Cells[0];
             Find<QtySelect>(editor, "qs_TagSelect").Reg32 = DTS305Data.ValuesReg32;
             Find<Button>(editor, "btn_AddQuantity").PerformClick();
