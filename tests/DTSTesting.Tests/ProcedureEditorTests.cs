@@ -86,10 +86,10 @@ namespace DTSTesting.Tests
                 form.Show();
 
                 // Three steps are added as a user does, from the first row: a click on the Name cell
-                // of the steps grid's new row, the name typed and Return. The second step is deleted (its row header and
-                // Delete), and Delete on the new row deletes nothing. In each step left, a quantity is
-                // added with ">" and its values typed into the quantity grid; Voltage A of step 1 is
-                // typed into the settings grid.
+                // of the steps grid's new row, the name typed and Return. The second step is deleted
+                // (its row header and Delete), and Delete on the new row deletes nothing. In each
+                // step left, a quantity is added with ">" and its values typed into the quantity
+                // grid; Voltage A of step 1 is typed into the settings grid.
                 DataGridView steps = (DataGridView)Find(tep, "dgv_TstSteps");
                 DataGridView tags = (DataGridView)Find(tep, "dgv_Tags");
                 MethodInfo key = typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance);
