@@ -43,11 +43,16 @@ namespace NorvaZa
         }
 
         /// <summary>
-        /// Only rb_Current is wired. Auto-check unchecks it whenever rb_Voltage in the same group
+        /// rb_Current carries the switches. Auto-check unchecks it whenever rb_Voltage in the same group
         /// box is picked, so this handler sees both switches and raises Changed once per switch.
+        /// rb_Voltage is also wired, and acts only when it is checked while voltage is still false.
         /// </summary>
         private void rb_Current_CheckedChanged(object sender, EventArgs e)
         {
+            if (sender == this.rb_Voltage && (!this.rb_Voltage.Checked || this.voltage))
+            {
+                return;
+            }
             if (this.rb_Current.Checked)
             {
                 this.voltage = false;
@@ -65,11 +70,15 @@ namespace NorvaZa
         }
 
         /// <summary>
-        /// Same pattern for the range: rb_Unipolar is never wired, and unipolar is taken as the
-        /// opposite of rb_Bipolar.
+        /// Same pattern for the range: rb_Unipolar acts only when checked while unipolar is still
+        /// false, and unipolar is taken as the opposite of rb_Bipolar.
         /// </summary>
         private void rb_Bipolar_CheckedChanged(object sender, EventArgs e)
         {
+            if (sender == this.rb_Unipolar && (!this.rb_Unipolar.Checked || this.unipolar))
+            {
+                return;
+            }
             if (this.rb_Bipolar.Checked)
             {
                 this.unipolar = false;
@@ -122,6 +131,7 @@ namespace NorvaZa
             this.rb_Voltage.TabStop = true;
             this.rb_Voltage.Text = "Voltage";
             this.rb_Voltage.UseVisualStyleBackColor = true;
+            this.rb_Voltage.CheckedChanged += new System.EventHandler(this.rb_Current_CheckedChanged);
             this.rb_Current.AutoSize = true;
             this.rb_Current.Location = new System.Drawing.Point(7, 15);
             this.rb_Current.Name = "rb_Current";
@@ -148,6 +158,7 @@ namespace NorvaZa
             this.rb_Unipolar.TabStop = true;
             this.rb_Unipolar.Text = "Unipolar";
             this.rb_Unipolar.UseVisualStyleBackColor = true;
+            this.rb_Unipolar.CheckedChanged += new System.EventHandler(this.rb_Bipolar_CheckedChanged);
             this.gb_Type.Controls.Add(this.rb_Voltage);
             this.gb_Type.Controls.Add(this.rb_Current);
             this.gb_Type.Location = new System.Drawing.Point(0, 2);
