@@ -293,7 +293,7 @@ namespace NorvaZa
           this.lbl_PFavg.Text = this.dtsdata.T_pfavg;
           break;
         case "T_ptotd":
-          this.lbl_Pdtot.Visible = true;
+          this.lbl_Pdtot.Visible = this.demand_Visible;
           this.lbl_Pdtot.Text = this.dtsdata.T_ptotd;
           break;
 
@@ -657,7 +657,9 @@ namespace NorvaZa
     /// </summary>
     private void btn_Reset_Click(object sender, EventArgs e)
     {
-      Reset_Clicked(this, new EventArgs());
+      EventHandler handler = Reset_Clicked;
+      if (handler != null)
+        handler(this, new EventArgs());
     }
     /// <summary>
     /// ShowAsSecondaries is written before the units are refreshed, so the unit labels read the
