@@ -628,8 +628,8 @@ namespace NorvaZa
             switch (this.tab_CalibrateSteps.SelectedIndex)
             {
                 case 0:
-                    if (tab_CalibrateSteps.TabPages.Contains(tab_Low))
-                        tab_CalibrateSteps.TabPages.Remove(tab_Low);
+                    if (tab_CalibrateSteps.TabPages.Contains(tab_Nominal))
+                        tab_CalibrateSteps.TabPages.Remove(tab_Nominal);
 
                     if (tab_CalibrateSteps.TabPages.Contains(tab_UnityPF))
                         tab_CalibrateSteps.TabPages.Remove(tab_UnityPF);
