@@ -101,7 +101,7 @@ namespace NorvaZa
             }
             else
             {
-                if (editIOConf != null)
+                if (editIOConf != null && quantitySelect1.Func != null)
                 {
                     FactoryIOConfiguration fioc = new FactoryIOConfiguration();
                     fioc.Value = editIOConf.Config;
@@ -467,7 +467,8 @@ namespace NorvaZa
         private IOFuncBlk TryGetFunction(Int32 channel)
         {
             IOFuncBlk funcBlk=null;
-            if (dts305.Functions[channel].FunctionType == IOFuncBlk.IOFunctionBlkType.None)
+            if (dts305.Functions[channel].FunctionType == IOFuncBlk.IOFunctionBlkType.None
+                && Array.IndexOf(iofunctionref, (int)channel) == -1)
             {
                 dts305.Functions[channel].IOChannel = (byte)(channel);
                 funcBlk = dts305.Functions[channel];
@@ -478,7 +479,8 @@ namespace NorvaZa
             {
                 for (int i = 0; i < dts305.Functions.Length; i++)
                 {
-                    if (dts305.Functions[i].FunctionType == IOFuncBlk.IOFunctionBlkType.None)
+                    if (dts305.Functions[i].FunctionType == IOFuncBlk.IOFunctionBlkType.None
+                        && Array.IndexOf(iofunctionref, i) == -1)
                     {
                         dts305.Functions[i].IOChannel = (byte)channel;
                         funcBlk = dts305.Functions[i];
@@ -855,6 +857,8 @@ namespace NorvaZa
             // nor bit 32 set.
             if (iofunctionref[editChannel] == -1)
                 iofunctionref[editChannel] = nextUnusedFunction();
+            if (iofunctionref[editChannel] == -1)
+                return;
 
             // Only one sub-editor is visible at a time, and the first visible one in this order
             // decides the stored block. With none visible, the slot is overwritten with an
@@ -971,7 +975,8 @@ namespace NorvaZa
         /// </summary>
         private void ConfigureOutputs_Enter(object sender, EventArgs e)
         {
-            chk_ValuesAsSecondaries.Checked = dts305.ShowAsSecondaries;
+            if (dts305 != null)
+                chk_ValuesAsSecondaries.Checked = dts305.ShowAsSecondaries;
             refreshDisplayedValues();
         }
 
