@@ -143,8 +143,10 @@ namespace NorvaZa
             // Integer division recovers the slot from the shown address, e.g. "0007" / 2 = 3.
             int Index = Convert.ToInt32(dgv_UserMap.SelectedRows[0].Cells[0].Value) / 2;
 
+            DTS305Tag val;
+            if (tags == null || !tags.TryGetValue(qtySelector.Reg32, out val)) return;
             dgv_UserMap.SelectedRows[0].Cells[2].Value = qtySelector.Reg32;
-            dgv_UserMap.SelectedRows[0].Cells[1].Value = tags[qtySelector.Reg32].ToString();
+            dgv_UserMap.SelectedRows[0].Cells[1].Value = val.ToString();
             if (dts305 != null)
             {
                 dts305.UserMap[Index] = qtySelector.Reg32;
