@@ -139,7 +139,7 @@ namespace NorvaZa
         private void getVals3Ph()
         {
             vlnavg = vals[3]; vllavg = vals[7]; iavg = vals[15]; itot = vals[16]; iNeutral = vals[17]; frqavg = vals[23]; ptot = vals[27]; stot = vals[31]; qtot = vals[35]; pfavg = vals[53];
-            NotifyPropertyChanged("T_vlnavg"); NotifyPropertyChanged("T_vllavg"); NotifyPropertyChanged("T_itot"); NotifyPropertyChanged("T_iNeutral"); NotifyPropertyChanged("T_frqavg"); NotifyPropertyChanged("T_ptot"); NotifyPropertyChanged("T_stot"); NotifyPropertyChanged("T_qtot"); NotifyPropertyChanged("T_pfavg");
+            NotifyPropertyChanged("T_vlnavg"); NotifyPropertyChanged("T_vllavg"); NotifyPropertyChanged("T_iavg"); NotifyPropertyChanged("T_itot"); NotifyPropertyChanged("T_iNeutral"); NotifyPropertyChanged("T_frqavg"); NotifyPropertyChanged("T_ptot"); NotifyPropertyChanged("T_stot"); NotifyPropertyChanged("T_qtot"); NotifyPropertyChanged("T_pfavg");
         }
 
         /// <summary>
