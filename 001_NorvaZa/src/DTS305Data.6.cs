@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using System.IO;
 using System.Xml;
+using System.Globalization;
 
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -119,9 +120,11 @@ namespace NorvaZa
             string ver = getchildelement(x, "ConfigurationVersion");
             if (ver != null && ver != "")
             {
+                // "1.2" is read on any machine, and "1,2" where the machine's culture wrote it.
                 // TryParse writes 0 into version when it fails, so the reset to 1.0 below is
                 // needed to keep the file from reading as older than V1.0.
-                if (!double.TryParse(ver, out version))
+                if (!double.TryParse(ver, NumberStyles.Float, CultureInfo.InvariantCulture, out version)
+                    && !double.TryParse(ver, out version))
                 {
                     version = 1.0;      // oops, something went awry, so just default to V1.0
                 }
