@@ -74,6 +74,8 @@ namespace NorvaZa
             int key = 0;
             // Clearing first means the list holds only entries read from this file.
             this.Clear();
+            try
+            {
             while (reader.Read())
             {
                 switch (reader.NodeType)
@@ -224,9 +226,9 @@ namespace NorvaZa
                         {
                             try
                             {
-                                // XML boolean rules accept "true", "false", "1" and "0". "False"
-                                // with a capital F fails to parse, so the flag keeps its default.
-                                q.IsDtsPowerFactor = reader.ReadElementContentAsBoolean();
+                                // The text is lower-cased before XML boolean parsing, so "True",
+                                // "False", "true", "false", "1" and "0" all parse.
+                                q.IsDtsPowerFactor = XmlConvert.ToBoolean(reader.ReadElementContentAsString().ToLowerInvariant());
                             }
                             catch (Exception err)
                             {
@@ -238,13 +240,17 @@ namespace NorvaZa
                         {
                             try
                             {
-                                q.IsEnerPow = reader.ReadElementContentAsBoolean();
+                                q.IsEnerPow = XmlConvert.ToBoolean(reader.ReadElementContentAsString().ToLowerInvariant());
                             }
                             catch (Exception err)
                             {
                                 string s = err.Message;
                             }
 
+                        }
+                        if (reader.NodeType == XmlNodeType.EndElement && reader.Name == path + "Tag")
+                        {
+                            this.Add(key, q);
                         }
 
                         break;
@@ -260,6 +266,11 @@ namespace NorvaZa
                 }
 
 
+            }
+            }
+            finally
+            {
+                reader.Close();
             }
         }
 
