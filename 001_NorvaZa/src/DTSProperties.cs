@@ -905,9 +905,51 @@ namespace NorvaZa
             }
             if (mods != IOMHWVersion)
                 Properties.Settings.Default.IOMHWVersion = mods;
+            Int16 dac;
+            try
+            {
+                dac = Convert.ToInt16(tb_MaximumDACValue.Text);
+            }
+            catch // If the entry is malformed, return the value before user changed it.
+            {
+                dac = MaximumDACValue;
+            }
+            if (dac != MaximumDACValue)
+                Properties.Settings.Default.MaximumDACValue = dac;
+            try
+            {
+                dac = Convert.ToInt16(tb_DACForMax.Text);
+            }
+            catch // If the entry is malformed, return the value before user changed it.
+            {
+                dac = DACValueForMax;
+            }
+            if (dac != DACValueForMax)
+                Properties.Settings.Default.DACValueForMax = dac;
 
 
             // Verify, Convert and save data for the Measurement Identification 
+
+            try
+            {
+                temp = Convert.ToUInt32(tb_MEAModelID.Text);
+            }
+            catch // If the entry is malformed, return the value before user changed it.
+            {
+                temp = MEAModelID;
+            }
+            if (temp != MEAModelID)
+                Properties.Settings.Default.MEAModelID = temp;
+            try
+            {
+                mods = Convert.ToUInt32(tb_MEAHWVersion.Text);
+            }
+            catch // If the entry is malformed, return the value before user changed it.
+            {
+                mods = MEAHWVersion;
+            }
+            if (mods != MEAHWVersion)
+                Properties.Settings.Default.MEAHWVerison = Convert.ToUInt32(mods);
 
             double fsdv;
             try
