@@ -178,6 +178,11 @@ namespace NorvaZa
         {
             lock (LockObject)
             {
+                if (!LoggingInProgress)
+                {
+                    return;
+                }
+
                 DateTime Now = DateTime.Now;
 
                 // See if this file should be closed and a new one opened because
@@ -186,10 +191,19 @@ namespace NorvaZa
                 {
                     // CurrentLoggingDate still holds the previous day here, so the closed file is
                     // stamped with the day it covers. It must only be updated after the rename.
-                    CloseLogFile(true);
-                    // The old file has just been moved away, so a fresh file is created at the
-                    // user's path.
-                    OpenAndInitialiseNewLogFile(false);
+                    try
+                    {
+                        CloseLogFile(true);
+                        // The old file has just been moved away, so a fresh file is created at the
+                        // user's path.
+                        OpenAndInitialiseNewLogFile(false);
+                    }
+                    catch (IOException)
+                    {
+                        LogIntervalTimer.Change(InfiniteTimeSpan, InfiniteTimeSpan);
+                        LoggingInProgress = false;
+                        return;
+                    }
 
                     CurrentLoggingDate = Now.Date;
                 }
