@@ -107,6 +107,8 @@ namespace NorvaZa
 
                     foreach (var channelIndex in channlesConfiguredAsInputs)
                     {
+                        if (j >= digitalInputChannelMonitorList.Count)
+                            break;
                         IOFuncBlk pulse = null;
                         if (pulseFunctions.Any())
                             pulse = pulseFunctions.FirstOrDefault(f => f.IOChannel == channelIndex);
