@@ -231,6 +231,8 @@ namespace NorvaZa
                 chk_CorrectReversedCTInstallation.Visible = true;
                 chk_AutoTopology.Checked = dts305.AutoDetectTopology;
                 chk_CorrectReversedCTInstallation.Checked = dts305.TwoQuadrantMode;
+                chk_CurrentOnly.Visible = true;
+                chk_CurrentOnly.Checked = dts305.CurrentOnlyMode;
             }
 
             // The reversal checkboxes are loaded from the device even when the group is disabled.
