@@ -148,8 +148,7 @@ namespace NorvaZa
                     // Only the low two bits survive a type change; the analog/digital and input
                     // bits are rebuilt.
                     config.Type = (byte)((config.Type & 0x03) | 0x10|0x08);
-                    config.Range = 0;
-                    cb_AnalogRange.Visible = false;
+                    cb_AnalogRange.Visible = true;
                     cb_DigitalType.Visible = false;
                     break;
                 case 2:     //Analog output
