@@ -27,9 +27,8 @@ namespace NorvaZa
         public string InputUnitsMultiplier
         {
             get { return xUnitsMultiplier; }
-            // Writing the field here skips the XUnitsMultiplier setter, so xUnitsDiv is not
-            // updated.
-            set { xUnitsMultiplier = value; }
+            // Writing through the XUnitsMultiplier setter keeps xUnitsDiv updated.
+            set { XUnitsMultiplier = value; }
         }
         public int InputLow
         {
