@@ -148,9 +148,15 @@ namespace NorvaZa
 
         private void StatusRefreshTimerCallback(object state)
         {
-            // This runs on a thread-pool thread, and any exception thrown by RefreshStatus here is
-            // not caught by this callback.
-            RefreshStatus();
+            // This runs on a thread-pool thread, so any exception thrown by RefreshStatus here is
+            // caught by this callback; the next tick tries again.
+            try
+            {
+                RefreshStatus();
+            }
+            catch (Exception)
+            {
+            }
         }
 
         public List<uint> GetLoggingTags()
@@ -518,6 +524,10 @@ namespace NorvaZa
                             else if (tag.resolution > 0)
                             {
                                 eventValue *= tag.resolution;
+                                strings.Append(eventValue.ToString() + ",");
+                            }
+                            else
+                            {
                                 strings.Append(eventValue.ToString() + ",");
                             }
                         }
