@@ -282,12 +282,14 @@ namespace NorvaZa
         /// </summary>
         private void tb_LowValue_TextChanged(object sender, EventArgs e)
         {
-            scaleBlock.InputLowFormatted = tb_LowValue.Text;
+            if (scaleBlock != null)
+                scaleBlock.InputLowFormatted = tb_LowValue.Text;
         }
 
         private void tb_HighValue_TextChanged(object sender, EventArgs e)
         {
-            scaleBlock.InputHighFormatted = tb_HighValue.Text;
+            if (scaleBlock != null)
+                scaleBlock.InputHighFormatted = tb_HighValue.Text;
         }
 
         /// <summary>
@@ -296,22 +298,26 @@ namespace NorvaZa
         /// </summary>
         private void cb_LowOutput_SelectedIndexChanged(object sender, EventArgs e)
         {
-            scaleBlock.OutputLowFormatted = cb_LowOutput.Text;
+            if (scaleBlock != null)
+                scaleBlock.OutputLowFormatted = cb_LowOutput.Text;
         }
 
         private void cb_LowOutput_TextChanged(object sender, EventArgs e)
         {
-            scaleBlock.OutputLowFormatted = cb_LowOutput.Text;
+            if (scaleBlock != null)
+                scaleBlock.OutputLowFormatted = cb_LowOutput.Text;
         }
 
         private void cb_HighOutput_SelectedIndexChanged(object sender, EventArgs e)
         {
-            scaleBlock.OutputHighFormatted = cb_HighOutput.Text;
+            if (scaleBlock != null)
+                scaleBlock.OutputHighFormatted = cb_HighOutput.Text;
         }
 
         private void cb_HighOutput_TextChanged(object sender, EventArgs e)
         {
-            scaleBlock.OutputHighFormatted = cb_HighOutput.Text;
+            if (scaleBlock != null)
+                scaleBlock.OutputHighFormatted = cb_HighOutput.Text;
         }
 
         /// <summary>
