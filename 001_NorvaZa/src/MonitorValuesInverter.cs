@@ -206,12 +206,12 @@ namespace NorvaZa
                 case 1: //Minimum
                     bvmin = (BasicValuesInverter)e.TabPage.Controls["uc_MinValues"];
                     //Activate DATA Collection from dtsdata
-                    bv.Dtsdata.Monitorbasics = false;
-                    bv.Dtsdata.Monitordemands = false;
-                    bv.Dtsdata.Monitorenergies = false;
-                    bv.Dtsdata.Monitormaximums = false;
-                    bv.Dtsdata.Monitorminimums = true;
-                    bv.Dtsdata.MonitorIDs = false;
+                    bvmin.Dtsdata.Monitorbasics = false;
+                    bvmin.Dtsdata.Monitordemands = false;
+                    bvmin.Dtsdata.Monitorenergies = false;
+                    bvmin.Dtsdata.Monitormaximums = false;
+                    bvmin.Dtsdata.Monitorminimums = true;
+                    bvmin.Dtsdata.MonitorIDs = false;
                     bvmin.Focus();
                     bvmin.Select();
                     #region Stop Unused Data Collection
@@ -227,12 +227,12 @@ namespace NorvaZa
                 case 2: //Maximum
                     bvmax = (BasicValuesInverter)e.TabPage.Controls["uc_MaxValues"];
                     //Activate DATA Collection from dtsdata
-                    bv.Dtsdata.Monitorbasics = false;
-                    bv.Dtsdata.Monitordemands = false;
-                    bv.Dtsdata.Monitorenergies = false;
-                    bv.Dtsdata.Monitormaximums = true;
-                    bv.Dtsdata.Monitorminimums = false;
-                    bv.Dtsdata.MonitorIDs = false;
+                    bvmax.Dtsdata.Monitorbasics = false;
+                    bvmax.Dtsdata.Monitordemands = false;
+                    bvmax.Dtsdata.Monitorenergies = false;
+                    bvmax.Dtsdata.Monitormaximums = true;
+                    bvmax.Dtsdata.Monitorminimums = false;
+                    bvmax.Dtsdata.MonitorIDs = false;
                     bvmax.Focus();
                     bvmax.Select();
                     #region Stop Unused Data Collection
