@@ -155,6 +155,7 @@ namespace NorvaZa
             }
 
             // now set the quantitie list item
+            cb_quantity.Visible = true;
             cb_quantity.Items.Clear();
 
             // Bit 32 offers every quantity. cb_quantity is sorted, so the order of these adds does
