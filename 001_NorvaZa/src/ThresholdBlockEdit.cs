@@ -61,6 +61,8 @@ namespace NorvaZa
             set
             {
                 this.delayUnits = value;
+                if (this.thresholdBlock != null)
+                    this.thresholdBlock.DelayUnits = value;
                 // updateView does nothing while no block is assigned.
                 this.updateView();
             }
@@ -93,27 +95,31 @@ namespace NorvaZa
         }
 
         /// <summary>
-        /// Needs a block. Text changing before one is assigned throws NullReferenceException.
+        /// Needs a block. Text changing before one is assigned is not written anywhere.
         /// Partly typed entries reach the block as they stand.
         /// </summary>
         private void tb_PickupVal_TextChanged(object sender, EventArgs e)
         {
-            this.thresholdBlock.PickupFormatted = this.tb_PickupVal.Text;
+            if (this.thresholdBlock != null)
+                this.thresholdBlock.PickupFormatted = this.tb_PickupVal.Text;
         }
 
         private void tb_DropoutVal_TextChanged(object sender, EventArgs e)
         {
-            this.thresholdBlock.DropoutFormatted = this.tb_DropoutVal.Text;
+            if (this.thresholdBlock != null)
+                this.thresholdBlock.DropoutFormatted = this.tb_DropoutVal.Text;
         }
 
         private void tb_PickupDelay_TextChanged(object sender, EventArgs e)
         {
-            this.thresholdBlock.PickupDelayFormatted = this.tb_PickupDelay.Text;
+            if (this.thresholdBlock != null)
+                this.thresholdBlock.PickupDelayFormatted = this.tb_PickupDelay.Text;
         }
 
         private void tb_DropoutDelay_TextChanged(object sender, EventArgs e)
         {
-            this.thresholdBlock.DropoutDelayFormatted = this.tb_DropoutDelay.Text;
+            if (this.thresholdBlock != null)
+                this.thresholdBlock.DropoutDelayFormatted = this.tb_DropoutDelay.Text;
         }
 
 
