@@ -76,7 +76,7 @@ namespace NorvaZa
                     (object o, ValidationEventArgs e) =>
                     {
                         // Throwing from the handler stops validation at the first problem and
-                        // sends it to the catch below, where doc is still set.
+                        // sends it to the catch below, which clears doc.
                         throw new Exception("The Time Zone List XML file failled to validate against the schema. " + e.Message);
                     });
             }
@@ -91,10 +91,10 @@ namespace NorvaZa
                 }
                 MessageBox.Show("An error occured while obtaining the Time Zone list." + messageBuilder, "Time Zone List Compilation Error");
                 outputList.Add(new TimeZone() { Index = 1, Abbreviation = "GMT", Name = "Greenwich Mean Time", UtcOffset = TimeSpan.Zero });
+                doc = null;
             }
 
-            // A document that loaded but failed validation is still read here, so its entries are
-            // added after the GMT fallback.
+            // Only a document that loaded and passed validation is read here.
             if (doc != null)
             {
                 // Any missing element or attribute here throws a NullReferenceException, and this
