@@ -109,6 +109,8 @@ namespace NorvaZa
             if (HighVoltagePercentage == 0) HighVoltagePercentage = NominalVoltage / fullScaleVoltage;
             if (HighCurrentPercentage == 0) HighCurrentPercentage = NominalCurrent / fullScaleCurrent;
 
+            if (dts305 == null) return;
+
             // Presets are in primary units, so the secondary full scale is multiplied by the
             // meter's primary multiplier. For example, 240 V * 0.5 * 100 gives 12000.
             highPresetVoltage = fullScaleVoltage * HighVoltagePercentage * dts305.S_VPrimaryMultiplier;
