@@ -309,7 +309,10 @@ namespace DradeVik
         void DelayForConfigurationDataToBeReadTimer_Tick(object sender, EventArgs e)
         {
             // false skips the confirmation dialog so the run finishes without user input.
-            SaveFactoryConfigurationFile(false);
+            if (dts305 != null)
+            {
+                SaveFactoryConfigurationFile(false);
+            }
             // Closing the form raises FormClosed, which stops polling and exits the application.
             this.Close();
         }
@@ -2633,7 +2636,7 @@ namespace DradeVik
                 facdefaulext = "dcf";
             }
             userfilename2 = getfqConfigFilename(fqMeterConfigFilename, facdefaulext, facilefilter);
-            if (File.Exists(userfilename2))
+            if (dts305 != null && File.Exists(userfilename2))
             {
                 dts305.OpenXMLConfig(userfilename2);
                 fqMeterConfigFilename = userfilename2;
