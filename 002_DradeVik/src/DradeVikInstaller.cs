@@ -27,8 +27,8 @@ namespace DradeVik {
 
 
 		/// <summary>
-		/// Every failure below is swallowed, so an installation can complete with the GUID
-		/// unchanged or the section unencrypted.
+		/// Failures of the GUID step are swallowed; failures to protect or save the section
+		/// are rethrown so the installation does not complete.
 		/// </summary>
 		private void ProtectSection(string sectionName, string provName, string exeFilePath) {
 			System.Configuration.Configuration appConfig = ConfigurationManager.OpenExeConfiguration(exeFilePath);
@@ -62,6 +62,7 @@ namespace DradeVik {
 						section.SectionInformation.ProtectSection(provName);
 					}
 				} catch (Exception) {
+					throw;
 				}
 
 				try {
@@ -70,6 +71,7 @@ namespace DradeVik {
 					section.SectionInformation.ForceSave = true;
 					appConfig.Save(ConfigurationSaveMode.Modified);
 				} catch (Exception) {
+					throw;
 				}
 			}
 		}
