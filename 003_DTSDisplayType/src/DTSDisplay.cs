@@ -245,7 +245,7 @@ namespace DTSDisplayType
                 parms[52 + i * 3] = (byte)((this.displaylines[i].Nominal & 0xFF00) >> 8);
                 parms[53 + i * 3] = (byte)((this.displaylines[i].Nominal & 0xFF0000) >> 16);
 
-                bytes = Encoding.ASCII.GetBytes(this.displaylines[i].Units);
+                bytes = Encoding.ASCII.GetBytes(this.displaylines[i].Units ?? "");
                 for(int j = 0 ; j < 5 ; j++ )
                 {
                     if( j < bytes.Length )
