@@ -311,9 +311,16 @@ namespace DTSLocal {
             if (COMPort.IsOpen) {
                 COMPort.Close();
             }
-            COMPort.Open();
+            try {
+                COMPort.Open();
+            }
+            catch (UnauthorizedAccessException) {
+            }
+            catch (System.IO.IOException) {
+            }
             if (!COMPort.IsOpen) {
                 MessageBox.Show("Could not open COM Port");
+                return;
             }
 
             spin[0] = GET_PARMS_4;
@@ -427,7 +434,13 @@ namespace DTSLocal {
 
             COMPort.Write(spout, 0, 14);
             // A single reply byte is expected, and only ACKSP4 counts as accepted.
-            inbytes = COMPort.Read(spin, 0, 1);
+            try {
+                inbytes = COMPort.Read(spin, 0, 1);
+            }
+            catch (TimeoutException) {
+                MessageBox.Show("A timeout occured on " + COMPort.PortName);
+                return;
+            }
             if (inbytes > 0) {
                 if (spin[0] == ACKSP4) {
                     MessageBox.Show("Set communications parameters successful");
