@@ -235,11 +235,11 @@ namespace DtsTest2
         public void EnterLoop(double loopStartValue, double loopEndValue, double loopIncrementValue)
         {
             // Loops cannot be nested, because only one return index and one loop value are kept.
-            // The reset before the throw leaves the controller at the start of the program, with
-            // no loop open, once the error result is logged.
+            // Moving the index to the last step before the throw ends the run, so the controller
+            // returns to the start of the program, with no loop open, once the error result is logged.
             if (insideLoop)
             {
-                GoToStart();
+                programStepListIndex = programStepList.Count - 1;
                 throw new DtsTest2Exception("Entering a loop when already inside a loop. Program step number = " + currentProgramStep.StepNumber.ToString());
             }
             // This test uses the index of the running step, so it passes even when the loop step
@@ -270,7 +270,7 @@ namespace DtsTest2
         {
             if (!insideLoop)
             {
-                GoToStart();
+                programStepListIndex = programStepList.Count - 1;
                 throw new DtsTest2Exception("Attempting to execute an End Loop function without a matching Start Loop. Program stepXElement number = " + currentProgramStep.StepNumber.ToString());
             }
 
