@@ -847,6 +847,7 @@ namespace DtsTest2
 				}
 				System.Threading.Thread.Sleep((int)measurementWindow.SampleRateMs);
 			}
+			averageTimeExpiryTimer.Dispose();
 
 			// With no accepted samples the sums stay zero and no division by zero happens. The
 			// later gain calculation then sees a measured 0 and reports an error.
