@@ -754,7 +754,7 @@ namespace DtsTest2
         {
             // The columns sum to 16.4cm. This table drops the device error column, so Errors spans
             // only columns 6 and 7.
-            IEnumerable<FunctionResultClass> energyResultQuery = testProcedureResult.FunctionResultList.Where(r => r is DutPointVerificationResultEnergyClass);
+            IEnumerable<FunctionResultClass> energyResultQuery = testProcedureResult.FunctionResultList.Where(r => r is DutPointVerificationResultEnergyClass && !r.ExcludeFromPrintedReport);
             if (energyResultQuery.Count() > 0)
             {
                 sectionHeadingLevel2Number += 1;
