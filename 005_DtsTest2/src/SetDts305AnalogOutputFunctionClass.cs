@@ -159,7 +159,7 @@ namespace DtsTest2
             // Command - hex 80000000 + (Dts305IoChannelIndex << 16) + the calculated value.
             // NumInArgs - 0
             // NumOutArgs - 0
-            UInt32 analogSetShortCommand = 0x80000000u + (Dts305IoChannelIndex << 16) + (ushort)(calculatedValue);
+            UInt32 analogSetShortCommand = 0x80000000u + (Dts305IoChannelIndex << 16) + unchecked((ushort)(short)(calculatedValue));
             // The ushort cast truncates the fraction and stores negatives in two's complement, so
             // -5000 becomes 0xEC78. The channel index sits in bits 16 and up.
             dts305Dut.Dts305Data.ExecuteDTSCommand("Analog Set Short", analogSetShortCommand, 0, 0, readWriteDataList, true, 0, 0, out uint responseStatus, out List<UInt32> readResponList);
