@@ -66,7 +66,7 @@ namespace DtsTest2
 
                 // The read has to come first, because the write below ORs the mask into the value
                 // read here.
-                dts305Dut.Dts305Data.ExecuteDTSCommand("Write Reg32 Registers", 0x11000000u, Address, 0u, messageData,
+                dts305Dut.Dts305Data.ExecuteDTSCommand("Read Reg32 Registers", 0x11000000u, Address, 0u, messageData,
                     true,1u, 0u, out uint responseStatus, out List<uint> responseDataList);
 
                 if (responseStatus != 0u)
