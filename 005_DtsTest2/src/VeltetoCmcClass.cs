@@ -404,7 +404,7 @@ namespace DtsTest2
                             // DUT should detect \ stable signals but  must not be damaged in case \ mismatch between actual emulated\
                             // implementation and file description (e.g. 0.1 A).
                             // Also as we control the generator directly rather than using the XRTS method, we don't need to turn compensation off.
-                            cmcEngine.Exec(deviceId, "amp:ctrl(i(1)," + generator_amp_setup_max_current_percentage.ToString("F3") + ")");
+                            cmcEngine.Exec(deviceId, "amp:ctrl(i(1)," + generator_amp_setup_max_current_percentage.ToString("F3", CultureInfo.InvariantCulture) + ")");
                         }
                         else
                         {
@@ -767,9 +767,6 @@ namespace DtsTest2
                 {
                     // Turn DC auxiliary output state.
                     cmcEngine.Exec(deviceId, "out:aux(" + channel.ToString() + "):" + (outputOn ? "on" : "off"));
-
-                    // Save whether generator output is ON in case we have to explicitly switch it off next time we change a setting.
-                    generatorOutputIsOn = outputOn;
                 }
                 catch (COMException e)
                 {
