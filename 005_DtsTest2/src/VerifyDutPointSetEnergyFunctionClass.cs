@@ -100,7 +100,12 @@ namespace DtsTest2
       }
 
       // Integrate any exception errors from the child threads into the execution report
-      foreach (Exception ex in this.childThreadExceptionList)
+      List<Exception> childThreadExceptions;
+      lock (this.childThreadExceptionList)
+      {
+        childThreadExceptions = this.childThreadExceptionList.ToList();
+      }
+      foreach (Exception ex in childThreadExceptions)
       {
         stepExecutionController.ReportExecutionEvent(StepExecutionControllerClass.StepExecutionReportTypes.ExecutionError, ex.Message);
       }
