@@ -545,9 +545,10 @@ namespace Lanbelor.Communications.Modbus
                     search.TCPTimeout = tcptimeout;
                 }
                 
-                maxtries *= (int)(endip - beginip)+1;
+                long ipcount = (endip >= beginip) ? (long)(endip - beginip) + 1 : 0;
+                maxtries = (int)Math.Min(maxtries * ipcount, int.MaxValue);
                 setProgressMaximum(maxtries);
-                int runtime = (search.TCPTimeout * maxtries) / 1000;
+                long runtime = ((long)search.TCPTimeout * maxtries) / 1000;
                 setStatusMessage("Expected time " + runtime.ToString() + " seconds");
                 currenttries = 0;
                 setProgress(currenttries);
