@@ -268,9 +268,9 @@ namespace Lanbelor.Communications.Modbus
 						{
 							message = BusProtocolErrors.getBusProtocolErrorText(stat);
 						}
-						// MBAddressFound is raised without a null check, so a responder with no
-						// subscriber throws.
-						MBAddressFound(this, getEventArgs(Master, i, message));
+						// MBAddressFound is raised only when a subscriber is attached.
+						if (MBAddressFound != null)
+							MBAddressFound(this, getEventArgs(Master, i, message));
                         break;									                      
 					default :  					
 					    // The close and reopen sits inside the null check, so with no
