@@ -180,15 +180,14 @@ namespace NorvaZa
                     {
                         bvmin = (BasicValuesAC)e.TabPage.Controls["uc_MinValues"];
  
-                        // The main data object is stopped below, but its flags are set first so
-                        // they hold when another tab restarts it.
-                        bv.Dtsdata.Monitorbasics = false;
-                        bv.Dtsdata.Monitordemands = false;
-                        bv.Dtsdata.Monitorenergies = false;
-                        bv.Dtsdata.Monitormaximums = false;
-                        bv.Dtsdata.Monitorminimums = true;
-                        bv.Dtsdata.MonitorIDs = false;
-                        bv.Dtsdata.MonitorDigitalInputs = false;
+                        // The flags are set on the minimum data object before it starts below.
+                        bvmin.Dtsdata.Monitorbasics = false;
+                        bvmin.Dtsdata.Monitordemands = false;
+                        bvmin.Dtsdata.Monitorenergies = false;
+                        bvmin.Dtsdata.Monitormaximums = false;
+                        bvmin.Dtsdata.Monitorminimums = true;
+                        bvmin.Dtsdata.MonitorIDs = false;
+                        bvmin.Dtsdata.MonitorDigitalInputs = false;
                         bvmin.Focus();
                         bvmin.Select();
 
@@ -201,13 +200,13 @@ namespace NorvaZa
                     {
                         bvmax = (BasicValuesAC)e.TabPage.Controls["uc_MaxValues"];
 
-                        bv.Dtsdata.Monitorbasics = false;
-                        bv.Dtsdata.Monitordemands = false;
-                        bv.Dtsdata.Monitorenergies = false;
-                        bv.Dtsdata.Monitormaximums = true;
-                        bv.Dtsdata.Monitorminimums = false;
-                        bv.Dtsdata.MonitorIDs = false;
-                        bv.Dtsdata.MonitorDigitalInputs = false;
+                        bvmax.Dtsdata.Monitorbasics = false;
+                        bvmax.Dtsdata.Monitordemands = false;
+                        bvmax.Dtsdata.Monitorenergies = false;
+                        bvmax.Dtsdata.Monitormaximums = true;
+                        bvmax.Dtsdata.Monitorminimums = false;
+                        bvmax.Dtsdata.MonitorIDs = false;
+                        bvmax.Dtsdata.MonitorDigitalInputs = false;
                         bvmax.Focus();
                         bvmax.Select();
 

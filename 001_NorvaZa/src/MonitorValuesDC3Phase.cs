@@ -196,12 +196,12 @@ namespace NorvaZa
         case 1:
           bvmin = (BasicValuesDC3Phase)e.TabPage.Controls["uc_MinValues"];
 
-          bv.Dtsdata.Monitorbasics = false;
-          bv.Dtsdata.Monitordemands = false;
-          bv.Dtsdata.Monitorenergies = false;
-          bv.Dtsdata.Monitormaximums = false;
-          bv.Dtsdata.Monitorminimums = true;
-          bv.Dtsdata.MonitorIDs = false;
+          bvmin.Dtsdata.Monitorbasics = false;
+          bvmin.Dtsdata.Monitordemands = false;
+          bvmin.Dtsdata.Monitorenergies = false;
+          bvmin.Dtsdata.Monitormaximums = false;
+          bvmin.Dtsdata.Monitorminimums = true;
+          bvmin.Dtsdata.MonitorIDs = false;
 
           bvmin.Focus();
           bvmin.Select();
@@ -213,12 +213,12 @@ namespace NorvaZa
         case 2:
           bvmax = (BasicValuesDC3Phase)e.TabPage.Controls["uc_MaxValues"];
 
-          bv.Dtsdata.Monitorbasics = false;
-          bv.Dtsdata.Monitordemands = false;
-          bv.Dtsdata.Monitorenergies = false;
-          bv.Dtsdata.Monitormaximums = true;
-          bv.Dtsdata.Monitorminimums = false;
-          bv.Dtsdata.MonitorIDs = false;
+          bvmax.Dtsdata.Monitorbasics = false;
+          bvmax.Dtsdata.Monitordemands = false;
+          bvmax.Dtsdata.Monitorenergies = false;
+          bvmax.Dtsdata.Monitormaximums = true;
+          bvmax.Dtsdata.Monitorminimums = false;
+          bvmax.Dtsdata.MonitorIDs = false;
 
           bvmax.Focus();
           bvmax.Select();
