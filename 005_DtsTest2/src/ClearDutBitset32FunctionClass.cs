@@ -69,7 +69,7 @@ namespace DtsTest2
                 List<uint> readWriteDataList = new List<uint>();
                 // First the register is read with command 0x11000000, asking for one word back. A
                 // nonzero status skips the write.
-                dts305Dut.Dts305Data.ExecuteDTSCommand("Write Reg32 Registers", 0x11000000u, 
+                dts305Dut.Dts305Data.ExecuteDTSCommand("Read Reg32 Registers", 0x11000000u, 
                                                        this.Address, 0, readWriteDataList, true, 1, 0, out uint responseStatus, 
                                                        out List<uint> readResponList);
 
