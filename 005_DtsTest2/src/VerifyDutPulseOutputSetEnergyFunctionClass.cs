@@ -113,7 +113,12 @@ namespace DtsTest2
                     resultList.AddRange(measurement.GetResultList(stepExecutionController));
                 }
             }
-            foreach (var exception in childThreadExceptionList)
+            List<Exception> childThreadExceptions;
+            lock (this.childThreadExceptionList)
+            {
+                childThreadExceptions = this.childThreadExceptionList.ToList();
+            }
+            foreach (var exception in childThreadExceptions)
             {
                 stepExecutionController.ReportExecutionEvent(StepExecutionControllerClass.StepExecutionReportTypes.ExecutionError, exception.Message);
                 resultList.Add(new StepExecutionErrorResultClass("VerifyDutPulseOutputSetEnergy", this.StepNumber, stepExecutionController.CurrentSequenceNumber, exception.Message));
