@@ -162,7 +162,9 @@ namespace DradeVik.Tests
             ((TabControl)inputs.Parent).SelectedTab = (TabPage)inputs;
             Control channel = inputs.Controls.Find("digitalInputChannelMonitor1", true)[0];   // the first input channel's
             Control state = channel.Controls.Find("CurrentStateLabel", true)[0], counter = channel.Controls.Find("GeneralCounterValueLabel", true)[0];
-            WaitFor(() => counter.Text == "28");
+            // The panel subscribes when it first loads, so the pass then under way may reach it
+            // with the counters only: the state is waited for as well.
+            WaitFor(() => counter.Text == "28" && state.Text == "Open (OFF)");
             Console.WriteLine("IO A=" + state.Text + " " + counter.Text);
             Write(NorvaZa.DTS305Data.IoChannelCoilsReg32, 1 << 8);
             Write(NorvaZa.DTS305Data.GeneralInputCounterReg32 + 1, 99);
