@@ -229,6 +229,26 @@ namespace DtsTest2.Tests
         }
 
         [Fact]
+        public void EndLoopWithoutAStartLoopEndsTheRunWithItsError()
+        {
+            string procedure = WriteProcedure("<delay timeMs='1' />", "<endLoop />", "<delay timeMs='2' />");
+            StepExecutionControllerClass controller = new StepExecutionControllerClass(new Dts305DutClass(meter.Dts305),
+                new TestProcedureClass(procedure).ProgramStepList, new Dictionary<uint, TestInstrumentClass>());
+
+            bool pause, completed;
+            int calls = 0;
+            do
+            {
+                controller.ExecuteNextProgramStep(out pause, out completed);
+            } while (!completed && ++calls < 10);
+
+            Assert.True(completed);
+            StepExecutionErrorResultClass error = controller.ProgramFunctionResultList.OfType<StepExecutionErrorResultClass>().Single();
+            Assert.Equal(2u, error.TestExecutionSequenceNumber);
+            Assert.StartsWith("Attempting to execute an End Loop function without a matching Start Loop.", error.Message);
+        }
+
+        [Fact]
         public void ProcedureThatBreaksItsSchemaIsRefusedWithTheSchemasMessage()
         {
             string procedure = WriteProcedure("<delay timeMs='soon' />");
