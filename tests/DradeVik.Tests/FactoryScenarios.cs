@@ -167,8 +167,9 @@ namespace DradeVik.Tests
 
         /// <summary>
         /// The five steps at 300 V and 15 A full scale: low 30 V 1.5 A (raw phase A voltage typed
-        /// by hand as 3300), nominal 240 V 12 A read as 235.2 V 11.8 A 2775 W, 90 degrees lagging
-        /// read as 2800 var, 60 degrees lagging with half the nominal raw active power and 0.7 % more.
+        /// by hand as 3300, and its Next taken again from its tab), nominal 240 V 12 A read as 235.2 V
+        /// 11.8 A 2775 W, 90 degrees lagging read as 2800 var, 60 degrees lagging with half the nominal
+        /// raw active power and 0.7 % more.
         /// </summary>
         static void CalibrateAC()
         {
@@ -177,6 +178,11 @@ namespace DradeVik.Tests
             Control calibration = form.Controls.Find("ceidisp", true)[0];
             Readings(3000, 1500, 450, 1, 300, 1500, 4500, 0);
             handEntry = new[] { "tb_Vrawa", "3300" };
+            Step(calibration, "ctrl_ECLow");
+            // Back to the low step: the pages after it go until its Next is taken again.
+            TabControl steps = Find<TabControl>(calibration, "tab_CalibrateSteps");
+            steps.SelectedIndex = 0;
+            Console.WriteLine("steps=" + string.Join(",", steps.TabPages.Cast<TabPage>().Select(page => page.Name)));
             Step(calibration, "ctrl_ECLow");
             Readings(23000, 11000, 27000, 1, 2352, 11800, 27750, 0);
             Step(calibration, "ctrl_ECNominal");
@@ -274,8 +280,8 @@ namespace DradeVik.Tests
         }
 
         /// <summary>
-        /// Factory > Options: Clear Calibration ticked and a gain multiplier of 4096 saved; the
-        /// settings read again from the user's file.
+        /// Factory > Options: Clear Calibration ticked, a gain multiplier of 4096 and a DAC value for
+        /// the maximum range of 1900 saved; the settings read again from the user's file.
         /// </summary>
         static void FactoryOptions()
         {
@@ -284,9 +290,10 @@ namespace DradeVik.Tests
             Control options = form.Controls.Find("dtsprop", true)[0];
             Find<CheckBox>(options, "chk_ClearCalibration").Checked = true;
             Find<TextBox>(options, "tb_GainMultiplier").Text = "4096";
+            Find<TextBox>(options, "tb_DACForMax").Text = "1900";
             Find<Button>(options, "btn_Save").PerformClick();
             NorvaZaSetting("GainMultiplier", null);
-            Console.WriteLine("saved=" + NorvaZaSetting("GainMultiplier") + " " + NorvaZaSetting("ClearCalibration") + " closed=" + options.IsDisposed);
+            Console.WriteLine("saved=" + NorvaZaSetting("GainMultiplier") + " " + NorvaZaSetting("ClearCalibration") + " " + NorvaZaSetting("DACValueForMax") + " closed=" + options.IsDisposed);
             form.Close();
         }
 
