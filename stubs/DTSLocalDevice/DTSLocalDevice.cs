@@ -1,5 +1,5 @@
 // Stand-in device, not project code: plays the DTS meter's local serial port for DTSLocal
-// (004_DTSLocal). It opens a pseudo-terminal, links it under the name given on the command line
+// (DTSLocal). It opens a pseudo-terminal, links it under the name given on the command line
 // (e.g. /dev/ttyUSB7, a name Mono's SerialPort.GetPortNames lists) and answers DTSLocal's frames:
 // GET (0x84) with the 14-byte settings frame from its stored settings, SET (0xA4) with a valid
 // checksum by storing the new settings and replying 0xEC; any other frame gets 0x15.
