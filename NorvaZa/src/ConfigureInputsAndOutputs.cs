@@ -468,11 +468,11 @@ namespace NorvaZa
         {
             IOFuncBlk funcBlk=null;
             if (dts305.Functions[channel].FunctionType == IOFuncBlk.IOFunctionBlkType.None
-                && Array.IndexOf(iofunctionref, (int)channel) == -1)
+                && Array.IndexOf(iofunctionref, channel) == -1)
             {
                 dts305.Functions[channel].IOChannel = (byte)(channel);
                 funcBlk = dts305.Functions[channel];
-                iofunctionref[channel] = (int)channel;
+                iofunctionref[channel] = channel;
             }
 
             if (funcBlk == null)
@@ -484,7 +484,7 @@ namespace NorvaZa
                     {
                         dts305.Functions[i].IOChannel = (byte)channel;
                         funcBlk = dts305.Functions[i];
-                        iofunctionref[channel] = (int)i;
+                        iofunctionref[channel] = i;
                         break;
                     }
                 }
@@ -871,7 +871,7 @@ namespace NorvaZa
                     // displays by this field.
                     linearScale1.ScaleBlock.IOChannel = (byte)editChannel;
                     editIOConf.Function = linearScale1.ScaleBlock;
-                    dts305.Functions[(int)(iofunctionref[editChannel])] = linearScale1.ScaleBlock;
+                    dts305.Functions[iofunctionref[editChannel]] = linearScale1.ScaleBlock;
                 }
                 else if (thresholdFunctionEditUserControl.Visible)
                 {
@@ -881,27 +881,27 @@ namespace NorvaZa
                     {
                         thresholdFunctionEditUserControl.ThresholdBlock.IOChannel = (byte)editChannel;
                         editIOConf.Function = thresholdFunctionEditUserControl.ThresholdBlock;
-                        dts305.Functions[(int)(iofunctionref[editChannel])] = thresholdFunctionEditUserControl.ThresholdBlock;
+                        dts305.Functions[iofunctionref[editChannel]] = thresholdFunctionEditUserControl.ThresholdBlock;
                     }
                 }
                 else if (pulseBlockEdit1.Visible)
                 {
                     pulseBlockEdit1.PulseBlock.IOChannel = (byte)editChannel;
                     editIOConf.Function = pulseBlockEdit1.PulseBlock;
-                    dts305.Functions[(int)(iofunctionref[editChannel])] = pulseBlockEdit1.PulseBlock;
+                    dts305.Functions[iofunctionref[editChannel]] = pulseBlockEdit1.PulseBlock;
                 }
                 else if (pfScaleEdit1.Visible)
                 {
                     pfScaleEdit1.PFblk.IOChannel = (byte)editChannel;
                     editIOConf.Function = pfScaleEdit1.PFblk;
-                    dts305.Functions[(int)(iofunctionref[editChannel])] = pfScaleEdit1.PFblk;
+                    dts305.Functions[iofunctionref[editChannel]] = pfScaleEdit1.PFblk;
                 }
                 else
                 {
                     IOFuncBlk unInitFunc = new IOFuncBlk();
                     unInitFunc.FunctionType = IOFuncBlk.IOFunctionBlkType.None;
                     editIOConf.Function = unInitFunc;
-                    dts305.Functions[(int)(iofunctionref[editChannel])] = unInitFunc;
+                    dts305.Functions[iofunctionref[editChannel]] = unInitFunc;
                 }
             }
             else if (digitalInputEditGroupBox.Visible)
@@ -912,7 +912,7 @@ namespace NorvaZa
                 {
                     digitalInputFunctionEditUserControl.DigitalInputBlk.IOChannel = (byte)editChannel;
                     editIOConf.Function = digitalInputFunctionEditUserControl.DigitalInputBlk;
-                    dts305.Functions[(int)(iofunctionref[editChannel])] = digitalInputFunctionEditUserControl.DigitalInputBlk;
+                    dts305.Functions[iofunctionref[editChannel]] = digitalInputFunctionEditUserControl.DigitalInputBlk;
                 }
             }
             else
@@ -920,7 +920,7 @@ namespace NorvaZa
                 IOFuncBlk unInitFunc = new IOFuncBlk();
                 unInitFunc.FunctionType = IOFuncBlk.IOFunctionBlkType.None;
                 editIOConf.Function = unInitFunc;
-                dts305.Functions[(int)(iofunctionref[editChannel])] = unInitFunc;
+                dts305.Functions[iofunctionref[editChannel]] = unInitFunc;
             }
             // The device is written only after the slot in dts305.Functions has been replaced. A
             // failed validation skips the write and leaves the editor as it is.
@@ -945,7 +945,7 @@ namespace NorvaZa
         /// </summary>
         private int nextUnusedFunction()
         {
-            int nextFunction = (int)-1;
+            int nextFunction = -1;
             int ind = 0;
             if (dts305 != null)
             {

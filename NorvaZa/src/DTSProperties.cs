@@ -839,7 +839,7 @@ namespace NorvaZa
                 temp = DTSModelID;
             }
             if (temp != DTSModelID)
-                Properties.Settings.Default.DTSModelID1 = Convert.ToUInt32(temp);
+                Properties.Settings.Default.DTSModelID1 = temp;
             double mods;
             try
             {
@@ -871,7 +871,7 @@ namespace NorvaZa
                 temp = CPUModelID;
             }
             if (temp != CPUModelID)
-                Properties.Settings.Default.CPUModelID = Convert.ToUInt32(temp);
+                Properties.Settings.Default.CPUModelID = temp;
             try
             {
                 mods = Convert.ToUInt32(tb_CPUHWVersion.Text);
@@ -894,7 +894,7 @@ namespace NorvaZa
                 temp = IOMModelID;
             }
             if (temp != IOMModelID)
-                Properties.Settings.Default.IOMModelID = Convert.ToUInt32(temp);
+                Properties.Settings.Default.IOMModelID = temp;
             try
             {
                 mods = Convert.ToUInt32(tb_IOMHWVersion.Text);
@@ -986,7 +986,7 @@ namespace NorvaZa
                 gm = GainMultiplier;
             }
             if (gm != GainMultiplier)
-                Properties.Settings.Default.GainMultiplier = (Convert.ToInt32(gm));
+                Properties.Settings.Default.GainMultiplier = gm;
 
             // Save() writes the whole settings object, including the check box values assigned
             // above. It must run before Dispose so the edits are persisted before the panel goes
