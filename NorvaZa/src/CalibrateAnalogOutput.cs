@@ -299,12 +299,13 @@ namespace NorvaZa
 
         /// <summary>
         /// The model is count = val / rng * m + c, fitted through the low and high points. For
-        /// example, rng 10, levels 0 and 10, and counts 0 and 2000 give m = 2000 and c = 0. If
-        /// highVal equals lowVal, or rng is 0, m is not finite and Convert.ToInt16 throws. It also
-        /// throws for any result outside the short range.
+        /// example, rng 10, levels 0 and 10, and counts 0 and 2000 give m = 2000 and c = 0. Equal
+        /// levels give no line, so m and c keep their values. Convert.ToInt16 throws for any result
+        /// outside the short range.
         /// </summary>
         private void calcMC()
         {
+            if (highVal == lowVal) return;
             double valDelta = (highVal - lowVal) / rng;
             double DACDelta = (double) (highDAC - lowDAC);
             double m = DACDelta / valDelta;
@@ -345,12 +346,14 @@ namespace NorvaZa
 
         /// <summary>
         /// Also runs on hsb_Min1.Enter, so entering the slider resets the low count to the nominal
-        /// count for the chosen level. The unit and other non-numeric characters are stripped. Text
+        /// count for the chosen level. The unit and other characters that are not part of a number
+        /// (digits, sign, point or comma, as the items are formatted in the current culture) are
+        /// stripped. Text
         /// that still fails to parse, such as "-Max" reduced to "-", keeps the previous lowVal.
         /// </summary>
         private void cb_Min1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex("[^0-9+\\-\\.]");
+            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex("[^0-9+\\-\\.,]");
             String newVal = rgx.Replace(cb_Min1.Text, String.Empty);
             double range = ((double)this.iOM_Type.Range) / 10.0;
             rng = range;
@@ -369,11 +372,12 @@ namespace NorvaZa
 
         /// <summary>
         /// Works like the cb_Min1 handler. It also runs on hsb_Max1.Enter and on every TextUpdate,
-        /// so typed text takes effect as it changes.
+        /// so typed text takes effect as it changes; focus moves to the slider only once the text
+        /// is one of the levels, so typing goes on.
         /// </summary>
         private void cb_Max1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex("[^0-9+\\-\\.]");
+            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex("[^0-9+\\-\\.,]");
             String newVal = rgx.Replace(cb_Max1.Text, String.Empty);
 
             double range = ((double)this.iOM_Type.Range) / 10.0;
@@ -386,7 +390,7 @@ namespace NorvaZa
             catch (Exception ) { val = highVal; }
             highVal = val;
             this.setHighDAC(Convert.ToInt16(Math.Round(val / range * DACValueForMax)));
-            hsb_Max1.Focus();
+            if (cb_Max1.Items.Contains(cb_Max1.Text)) hsb_Max1.Focus();
         }
 
         private void hsb_Min1_ValueChanged(object sender, EventArgs e)

@@ -1,5 +1,9 @@
+using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -88,6 +92,49 @@ namespace NorvaZa.Tests
             Assert.Equal(2255, block.Dropout);
             Assert.Equal("10.0", block.MidBandWidthFormatted);
             Assert.Equal(500, block.PickupDelay);
+        }
+
+        /// <summary>
+        /// A +/-5 V output as CalibrateAnalogOutputs shows it, on a machine whose decimal separator
+        /// is a comma: its levels read in that culture, the low level picked equal to the high one,
+        /// and a level typed into the high box a character at a time.
+        /// </summary>
+        [Fact]
+        public void AnalogOutputCalibrationTakesCommaLevelsEqualLevelsAndTypedLevels()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (Form form = new Form())
+                {
+                    CalibrateAnalogOutput output = new CalibrateAnalogOutput();
+                    form.Controls.Add(output);
+                    output.IOM_Calib = new DTS305Data.IOCalib { CalM = 2000, CalC = 0 };
+                    output.IOM_Type = new FactoryIOConfiguration(0x12000032);
+                    form.Show();
+                    ComboBox low = (ComboBox)output.Controls["cb_Min1"], high = (ComboBox)output.Controls["cb_Max1"];
+                    Assert.Equal("5,0 V", high.Text);
+                    Assert.Equal("2000", output.Controls["lbl_Max1"].Text);
+
+                    low.SelectedIndex = 4;
+                    Assert.Equal("2000", output.Controls["lbl_Min1"].Text);
+                    Assert.Equal(2000, output.IOM_Calib.CalM);
+
+                    Assert.True(high.Focus());
+                    foreach (string typed in new[] { "2", "2,", "2,5" })
+                    {
+                        high.Text = typed;
+                        typeof(ComboBox).GetMethod("OnTextUpdate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(high, new object[] { EventArgs.Empty });
+                        Assert.True(high.Focused, typed);
+                    }
+                    Assert.Equal("1000", output.Controls["lbl_Max1"].Text);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }
