@@ -417,19 +417,26 @@ namespace NorvaZa
             }
             else
             {
-                // Every firmware version below 2.04 goes straight to the model check here, so
-                // models outside the listed IDs copy nothing.
-                if (dTSModel_ID2 == 101 || dTSModel_ID2 == 105)
-                {
-                    maxIad = maxdmds[0]; maxIbd = maxdmds[1]; NotifyPropertyChanged("Max_T_Iad"); NotifyPropertyChanged("Max_T_Ibd");
-                    maxIavgd = maxdmds[3]; maxItotd = maxdmds[4]; maxPtotd = maxdmds[8]; maxStotd = maxdmds[9]; maxQtotd = maxdmds[10];
-                    NotifyPropertyChanged("Max_T_Iavgd"); NotifyPropertyChanged("Max_T_Itotd"); NotifyPropertyChanged("Max_T_Ptotd"); NotifyPropertyChanged("Max_T_Stotd"); NotifyPropertyChanged("Max_T_Qtotd");
-                }
-                if (dTSModel_ID2 == 305 || dTSModel_ID2 == 5458772 || dTSModel_ID2 == 5459288 || dTSModel_ID2 == 4473677)
+                if (S_DTSFWVersion < 2.01)
                 {
                     maxIad = maxdmds[0]; maxIbd = maxdmds[1]; maxIcd = maxdmds[2]; NotifyPropertyChanged("Max_T_Iad"); NotifyPropertyChanged("Max_T_Ibd"); NotifyPropertyChanged("Max_T_Icd");
                     maxIavgd = maxdmds[3]; maxItotd = maxdmds[4]; maxPtotd = maxdmds[8]; maxStotd = maxdmds[9]; maxQtotd = maxdmds[10];
                     NotifyPropertyChanged("Max_T_Iavgd"); NotifyPropertyChanged("Max_T_Itotd"); NotifyPropertyChanged("Max_T_Ptotd"); NotifyPropertyChanged("Max_T_Stotd"); NotifyPropertyChanged("Max_T_Qtotd");
+                }
+                else
+                {
+                    if (dTSModel_ID2 == 101 || dTSModel_ID2 == 105)
+                    {
+                        maxIad = maxdmds[0]; maxIbd = maxdmds[1]; NotifyPropertyChanged("Max_T_Iad"); NotifyPropertyChanged("Max_T_Ibd");
+                        maxIavgd = maxdmds[3]; maxItotd = maxdmds[4]; maxPtotd = maxdmds[8]; maxStotd = maxdmds[9]; maxQtotd = maxdmds[10];
+                        NotifyPropertyChanged("Max_T_Iavgd"); NotifyPropertyChanged("Max_T_Itotd"); NotifyPropertyChanged("Max_T_Ptotd"); NotifyPropertyChanged("Max_T_Stotd"); NotifyPropertyChanged("Max_T_Qtotd");
+                    }
+                    if (dTSModel_ID2 == 305 || dTSModel_ID2 == 5458772 || dTSModel_ID2 == 5459288 || dTSModel_ID2 == 4473677)
+                    {
+                        maxIad = maxdmds[0]; maxIbd = maxdmds[1]; maxIcd = maxdmds[2]; NotifyPropertyChanged("Max_T_Iad"); NotifyPropertyChanged("Max_T_Ibd"); NotifyPropertyChanged("Max_T_Icd");
+                        maxIavgd = maxdmds[3]; maxItotd = maxdmds[4]; maxPtotd = maxdmds[8]; maxStotd = maxdmds[9]; maxQtotd = maxdmds[10];
+                        NotifyPropertyChanged("Max_T_Iavgd"); NotifyPropertyChanged("Max_T_Itotd"); NotifyPropertyChanged("Max_T_Ptotd"); NotifyPropertyChanged("Max_T_Stotd"); NotifyPropertyChanged("Max_T_Qtotd");
+                    }
                 }
             }
         }

@@ -132,6 +132,43 @@ namespace NorvaZa.Tests
             dts305.End();
         }
 
+        /// <summary>
+        /// An older meter (firmware 2.000, model 100, which such firmware gives as its ID2 too)
+        /// monitored for its minimums and maximums: both of its demand blocks reach the screen.
+        /// </summary>
+        [Fact]
+        public void AnOlderMetersMaximumDemandsAreShownAsItsMinimumDemandsAre()
+        {
+            MbusTcpMasterProtocol master = meter.Master();
+            Assert.Equal(0, master.writeMultipleLongInts(1, DTS305Data.Ref(DTS305Data.IDInfoReg32 + 4), new int[] { 2000 }));
+            Assert.Equal(0, master.writeMultipleLongInts(1, DTS305Data.Ref(DTS305Data.IDInfoReg32), new int[] { 100 }));
+            DTS305Data dts305 = new DTS305Data(master, 1, false);
+            try
+            {
+                dts305.readDTSIDInfo();
+                Assert.Equal(2.0, dts305.S_DTSFWVersion);
+                List<string> changed = new List<string>();
+                ManualResetEvent seen = new ManualResetEvent(false);
+                dts305.PropertyChanged += (s, e) => { lock (changed) { changed.Add(e.PropertyName); if (changed.Contains("Min_T_Itotd")) seen.Set(); } };
+
+                dts305.Monitorminimums = true;
+                dts305.Monitormaximums = true;
+                dts305.Start();
+
+                Assert.True(seen.WaitOne(5000));
+                Thread.Sleep(500);
+                lock (changed)
+                    Assert.Contains("Max_T_Itotd", changed);
+            }
+            finally
+            {
+                dts305.Stop();
+                dts305.End();
+                master.writeMultipleLongInts(1, DTS305Data.Ref(DTS305Data.IDInfoReg32 + 4), new int[] { 3190 });
+                master.writeMultipleLongInts(1, DTS305Data.Ref(DTS305Data.IDInfoReg32), new int[] { 305 });
+            }
+        }
+
         [Fact]
         public void ScaledValuesFollowTheDividerAndTheUnitMultiplier()
         {
