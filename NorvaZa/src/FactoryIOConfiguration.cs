@@ -203,9 +203,10 @@ namespace NorvaZa
                     type = IOM_Digital;
                     if (s[1] == "Output")
                     {
-                        // A fourth word selects the output driver kind. An unrecognised word
-                        // leaves range unchanged. With any other word count, range defaults to 1.
-                        if (s.Length == 4)
+                        // A fourth word selects the output driver kind (ToString leaves an empty
+                        // third word, and "HV Opto" is a fifth). An unrecognised word leaves range
+                        // unchanged. With fewer words, range defaults to 1.
+                        if (s.Length >= 4)
                         {
                             switch (s[3])
                             {

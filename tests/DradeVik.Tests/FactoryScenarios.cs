@@ -298,15 +298,18 @@ namespace DradeVik.Tests
         }
 
         /// <summary>
-        /// Save Configuration as offered, the file copied as the model's template with another L-N
-        /// nominal, Open Template on it and the configuration downloaded to the meter.
+        /// Save Configuration as offered (IO 7 a digital output with the HV Opto driver), the file
+        /// copied as the model's template with another L-N nominal, Open Template on it and the
+        /// configuration downloaded to the meter.
         /// </summary>
         static void FactoryFiles()
         {
             Write(DTS305Data.GainOffsetReg32 + 9, 441, 0, -164);   // the VAR gains
+            Write(DTS305Data.IOMTypeReg32 + 6, 0x20000002);         // IO 7, a digital output with the HV Opto driver
             DradeVikClass form = Start();
             Click(form, "saveConfigurationToolStripMenuItem");
             Write(DTS305Data.GainOffsetReg32 + 9, 0, 0, 0);
+            Write(DTS305Data.IOMTypeReg32 + 6, 0);
             string saved = Settings.Default.FactoryMeterConfigFile;
             Console.WriteLine("saved=" + saved);
             string template = Path.Combine(Settings.Default.FactoryMeterTemplateFilePathBase, "305", "template.dcg");
@@ -318,6 +321,8 @@ namespace DradeVik.Tests
             Click(form, "downloadToDTSToolStripMenuItem");
             Show("L-N nominal", DTS305Data.DradeVikReg32 + 2, 1);
             Show("VAR gains", DTS305Data.GainOffsetReg32 + 9, 3);
+            Show("IO 7", DTS305Data.IOMTypeReg32 + 6, 1);
+            Write(DTS305Data.IOMTypeReg32 + 6, 0);
             form.Close();
         }
 
