@@ -182,9 +182,9 @@ namespace NorvaZa
  
                 if (responseData != null && responseData.Any())
                 {
-                    // The list is passed on as received, so any reserved words or 0xFFFFFFFF
-                    // terminator also count toward the tag total below.
-                    loggingTags = responseData;
+                    // The list ends at the 0xFFFFFFFF terminator, which is no tag and does not
+                    // count toward the tag total below.
+                    loggingTags = responseData.TakeWhile(tag => tag != 0xFFFFFFFF).ToList();
                 }
             }
             catch (Exception ex)

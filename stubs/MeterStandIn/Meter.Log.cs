@@ -34,8 +34,9 @@ namespace MeterStandIn
                     reply.Add(logging ? 1 : 0);
                     reply.Add(Long(LoggingPeriodRef));
                     break;
-                case 0x22101000:   // Read Logging Tags
+                case 0x22101000:   // Read Logging Tags: no size in the reserved field, so 0xFFFFFFFF ends the list
                     reply.AddRange(logTags);
+                    reply.Add(0xFFFFFFFF);
                     break;
                 case 0xA2101000:   // Set Internal Logging Tags: the log starts again for the new tags
                     logTags = new List<long>();

@@ -169,6 +169,33 @@ namespace NorvaZa.Tests
             }
         }
 
+        /// <summary>
+        /// The In-Meter Logging tab opened on a meter that logs two tags: it reads the tags from the
+        /// meter (the list ends with the 0xFFFFFFFF terminator) and retrieves the event.
+        /// </summary>
+        [Fact]
+        public void LogEventsAreRetrievedForTheTagsReadFromTheMeter()
+        {
+            DTS305Data dts305 = new DTS305Data(meter.Master(), 1, false);
+            List<uint> registers = new List<uint> { 2 * DTS305Data.ValuesReg32 + 1, 2 * (DTS305Data.ValuesReg32 + 12) + 1 };
+            new InMeterLoggingBroker(dts305).SetLoggingTags(registers);
+            uint status;
+            List<uint> data;
+            dts305.ExecuteDTSCommand("Turn Logging On", 0xA1000100, 0, 0, null, false, 0, 0, out status, out data);
+            Thread.Sleep(300);
+            dts305.ExecuteDTSCommand("Turn Logging Off", 0xA1000000, 0, 0, null, false, 0, 0, out status, out data);
+            InMeterLoggingBroker broker = new InMeterLoggingBroker(dts305);
+            string csv = Path.GetTempFileName();
+
+            Assert.Equal(registers, broker.GetLoggingTags());
+            broker.InitiateRetrieveAndSaveOfLogEvents(csv, new List<DTS305Tag> { new DTS305Tag(), new DTS305Tag() });
+            Assert.Equal(1u, broker.RetrieveAndSaveNextSetOfLogEvents());
+            string[] lines = File.ReadAllLines(csv);
+            File.Delete(csv);
+            Assert.Equal(3, lines[lines.Length - 1].Split(',').Length - 1);
+            dts305.End();
+        }
+
         [Fact]
         public void ScaledValuesFollowTheDividerAndTheUnitMultiplier()
         {
