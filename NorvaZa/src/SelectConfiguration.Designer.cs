@@ -362,6 +362,7 @@ namespace NorvaZa
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.AutoSize = true;
       this.BackColor = global::NorvaZa.Properties.Settings.Default.Background;
+      this.Controls.Add(this.lbl_Remote);
       this.Controls.Add(this.pic_DTS305);
       this.Controls.Add(this.txt_VllNominal);
       this.Controls.Add(this.lbl_VllNominal);
@@ -384,7 +385,6 @@ namespace NorvaZa
       this.Controls.Add(this.lbl_Voltage);
       this.Controls.Add(this.txt_VSecondary);
       this.Controls.Add(this.txt_VPrimary);
-      this.Controls.Add(this.lbl_Remote);
       this.Controls.Add(this.pic_ElecConnection);
       this.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", global::NorvaZa.Properties.Settings.Default, "Background", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
       this.Name = "SelectConfiguration";
