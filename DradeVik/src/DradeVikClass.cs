@@ -318,12 +318,13 @@ namespace DradeVik
         }
         /// <summary>
         /// The finalizer runs on the finalizer thread after the form is gone. The close and exit
-        /// handlers have already set dts305 to null, so dts305.End() here is a null dereference.
+        /// handlers may already have set dts305 to null, and mbusSrv is null if no connection was
+        /// ever set up.
         /// </summary>
         ~DradeVikClass()
         {
-            dts305.End();
-            mbusSrv.closeProtocol();
+            if (dts305 != null) dts305.End();
+            if (mbusSrv != null) mbusSrv.closeProtocol();
             dts305 = null;
         }
 
