@@ -186,15 +186,15 @@ namespace DTSDisplayType
             }
 
             // The stored values are scaled integers. For example, Decimal 2 and a stored 23000
-            // give factor 0.01, value 230 and exponent -2, so the text shows "230.0".
+            // give factor 0.01, value 230 and exponent -2, so the text shows "230.00", as many
+            // decimals as are stored, and Set reads back the same values.
             double factor = Math.Pow(10, -editLine.Line.Decimal );
             double nominalval = editLine.Line.Nominal * factor;
             double losetval = editLine.Line.LoSetPoint * factor;
             double hisetval = editLine.Line.HiSetPoint * factor;
             int exponent = Convert.ToInt32(Math.Log10(factor));
             string format = "";
-            if (exponent <= -3) format = "0.000";
-            else if (exponent <= -1) format = "0.0";
+            if (exponent <= -1) format = "0." + new string('0', -exponent);
             else if (exponent <= 3) format = "##0";
             tb_Nominal.Text = nominalval.ToString(format);
             tb_LoSetPoint.Text = losetval.ToString(format);
@@ -310,26 +310,14 @@ namespace DTSDisplayType
         private void btn_Set_Click(object sender, EventArgs e)
         {
             double factor = tags[qtySel.Reg32].resolution;
-            // These start as the stored raw values. If a text box fails to parse, every value from
-            // that one on keeps its raw value and is still written below.
+            // These start as the stored raw values. The entries are read first, at the chosen
+            // number of decimals.
             double tempNominal_d = Convert.ToDouble(editLine.Line.Nominal);
             double tempLoSetPoint_d = Convert.ToDouble(editLine.Line.LoSetPoint);
             double tempHiSetPoint_d = Convert.ToDouble(editLine.Line.HiSetPoint);
             string tempunits = editLine.Line.Units;
 
-            // The slot that the line held is released before the line changes, as Clear does.
-            if (!editLine.Line.Blank)
-            {
-                byte valnum = editLine.Line.ValNum;
-                editLine.Line.Blank = true;
-                display.setDisplayLine(Array.IndexOf(displine, editLine), editLine.Line);
-                editLine.Line.ValNum = valnum;
-            }
-
-            editLine.Line.Decimal = (byte)cb_Decimals.SelectedIndex;
-            factor = Math.Pow(10, -editLine.Line.Decimal);
-
-            editLine.Line.Reg32 = qtySel.Reg32;
+            factor = Math.Pow(10, -cb_Decimals.SelectedIndex);
             try
             {
                 // Entry to raw value: 230.5 with 1 decimal becomes 2305.
@@ -346,7 +334,24 @@ namespace DTSDisplayType
             catch (Exception inner)
             {
                 MessageBox.Show("Error: " + inner.Message);
+                // A value that does not parse stops Set before the line changes; the edit stays
+                // open to be put right.
+                if (inner is FormatException || inner is OverflowException) return;
             }
+
+            // The slot that the line held is released before the line changes, as Clear does.
+            if (!editLine.Line.Blank)
+            {
+                byte valnum = editLine.Line.ValNum;
+                editLine.Line.Blank = true;
+                display.setDisplayLine(Array.IndexOf(displine, editLine), editLine.Line);
+                editLine.Line.ValNum = valnum;
+            }
+
+            editLine.Line.Decimal = (byte)cb_Decimals.SelectedIndex;
+            factor = Math.Pow(10, -editLine.Line.Decimal);
+
+            editLine.Line.Reg32 = qtySel.Reg32;
 
             // Limit scaled values to 24-bit integer max and min
             if (tempNominal_d > max24) tempNominal_d = max24;

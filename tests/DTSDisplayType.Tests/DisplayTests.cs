@@ -1,5 +1,7 @@
+using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using NorvaZa;
@@ -137,20 +139,47 @@ namespace DTSDisplayType.Tests
                 ((ComboBox)Find(dispconfig, "cb_Decimals")).SelectedIndex = 2;
                 Find(dispconfig, "tb_Units").Text = "A";
                 Find(dispconfig, "tb_Nominal").Text = "5";
-                Find(dispconfig, "tb_LoSetPoint").Text = "0.5";
+                Find(dispconfig, "tb_LoSetPoint").Text = "0.55";
                 Find(dispconfig, "tb_HiSetPoint").Text = "6";
                 Click(dispconfig, "btn_Set");
                 DisplayLine line = display.getDisplayLine(1);
-                Assert.Equal(new object[] { 500, 50, 600, "A    ", (byte)17 }, new object[] { line.Nominal, line.LoSetPoint, line.HiSetPoint, line.Units, line.ValNum });
+                Assert.Equal(new object[] { 500, 55, 600, "A    ", (byte)17 }, new object[] { line.Nominal, line.LoSetPoint, line.HiSetPoint, line.Units, line.ValNum });
                 Assert.Equal(display.getTalkParmMBReg(), dts305.DisplayParameters);
                 Assert.Equal(5512, dts305.TalkResMap[1]);
                 Assert.Equal("5500,5512", display.getreginuselist());
 
-                // Picking another quantity for the line frees the slot it held.
+                // Picking another quantity for the line frees the slot it held; the set points shown
+                // with their two decimals are set again as they were.
                 Click(lines[1], "btn_Edit");
+                Assert.Equal("0.55", Find(dispconfig, "tb_LoSetPoint").Text);
                 qtySel.Reg32 = 5501;
                 Click(dispconfig, "btn_Set");
                 Assert.Equal("5500,5501", display.getreginuselist());
+                Assert.Equal(55, display.getDisplayLine(1).LoSetPoint);
+
+                // A set point that is no number is refused with its message, and the line, its
+                // decimals and the edit stay as they were.
+                bool shown = false;
+                EventHandler answer = (sender, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
+                    {
+                        shown = true;
+                        dialog.DialogResult = DialogResult.OK;
+                    }
+                };
+                Application.Idle += answer;
+                Click(lines[1], "btn_Edit");
+                ((ComboBox)Find(dispconfig, "cb_Decimals")).SelectedIndex = 1;
+                Find(dispconfig, "tb_Nominal").Text = "5";
+                Find(dispconfig, "tb_HiSetPoint").Text = "six";
+                Click(dispconfig, "btn_Set");
+                Application.Idle -= answer;
+                Assert.True(shown);
+                line = display.getDisplayLine(1);
+                Assert.Equal(new object[] { (byte)2, 500, 600 }, new object[] { line.Decimal, line.Nominal, line.HiSetPoint });
+                Assert.True(Find(dispconfig, "gb_EditLine").Visible);
+                Click(dispconfig, "btn_Cancel");
 
                 Click(lines[1], "btn_Edit");
                 Click(dispconfig, "btn_Clear");
