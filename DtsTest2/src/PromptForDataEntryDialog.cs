@@ -6,7 +6,8 @@ namespace DtsTest2
     /// <summary>
     /// Asks the operator for a value. The entry restriction limits what can be typed: digits for
     /// UnsignedInteger, digits with a leading minus sign for SignedInteger, and exactly ten digits
-    /// for Digits10. OK is only enabled while the entry is complete.
+    /// for Digits10. OK is only enabled while the entry is complete and fits the 32-bit variable
+    /// it is stored in.
     /// </summary>
     public class PromptForDataEntryDialog : OperatorDialog
     {
@@ -43,7 +44,7 @@ namespace DtsTest2
                 case PromptForDataEntryFunctionClass.EntryRestrictions.SignedInteger:
                     return Int32.TryParse(entryTextBox.Text, out int signedValue);
                 case PromptForDataEntryFunctionClass.EntryRestrictions.Digits10:
-                    return entryTextBox.Text.Length == 10;
+                    return entryTextBox.Text.Length == 10 && UInt32.TryParse(entryTextBox.Text, out uint digitsValue);
                 default:
                     return UInt32.TryParse(entryTextBox.Text, out uint unsignedValue);
             }

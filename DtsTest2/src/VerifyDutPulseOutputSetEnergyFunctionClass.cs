@@ -95,10 +95,9 @@ namespace DtsTest2
             if (this.childThreadExceptionList.Count == 0)
             {
                 // Each thread needs a 5 s boot delay, up to one accumulation time for the starting
-                // pulse, one accumulation time of sleep and up to one more for the ending pulse.
-                // The wait here is two accumulation times, which can end before a thread with slow
-                // pulses has finished.
-                if (!allMesurementsCompleteEvent.Wait((int)this.accumulationTimeS * 1000 * 2))
+                // pulse, one accumulation time of sleep and up to one more for the ending pulse, so
+                // the wait allows all of that and a second for the reads.
+                if (!allMesurementsCompleteEvent.Wait(((int)this.accumulationTimeS * 3 + 6) * 1000))
                 {
                     stepExecutionController.ReportExecutionEvent(StepExecutionControllerClass.StepExecutionReportTypes.ExecutionError, $"The energy test failed to complete on time. This is probably due to one of the values being measured not increasing as expected");
                 }
@@ -313,6 +312,9 @@ namespace DtsTest2
                         {
                             newCurrentValue = parent.parent.pulseCounter.GetCurrentValue(this.PulseCounterChannel);
                         }
+                        // Disposing the timer here also keeps it referenced, and so alive, while
+                        // the loop polls.
+                        startingPulseDetectionTimer.Dispose();
                         if (startingPulseDetectionTimeHasExpired)
                         {
                             throw new DtsTest2Exception($"No starting pulse was detected on Channel {this.PulseCounterChannel} of the Pulse Counter. Ensure the output pulse of the DUT is connected to this input of the Pulse Counter");
@@ -344,6 +346,7 @@ namespace DtsTest2
                         {
                             newCurrentValue2 = parent.parent.pulseCounter.GetCurrentValue(this.PulseCounterChannel);
                         }
+                        endingPulseDetectionTimer.Dispose();
                         if (endingPulseDetectionTimeHasExpired)
                         {
                             throw new DtsTest2Exception($"A timeout occurred waiting for a closing pulse on Channel {this.PulseCounterChannel} of the Pulse Counter.");

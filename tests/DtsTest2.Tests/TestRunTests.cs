@@ -248,6 +248,51 @@ namespace DtsTest2.Tests
             Assert.StartsWith("Attempting to execute an End Loop function without a matching Start Loop.", error.Message);
         }
 
+        /// <summary>
+        /// An energy check of one second on the test set's counter, which sees no pulses: the step
+        /// waits for its channel's own timeout (after the counter card's 5 s boot) and reports it.
+        /// </summary>
+        [Fact]
+        public void PulseEnergyCheckWaitsForItsChannelsOwnTimeout()
+        {
+            string procedure = WriteProcedure(
+                "<verifyDutPulseOutputSetEnergy testFrameNodeID='1'><testDescriptor>Energy</testDescriptor><measurementSet><measurement>" +
+                "<pulseOutputSet><pulseOutput><pulseOutputName>IO1</pulseOutputName><pulseCounterChannel>1</pulseCounterChannel></pulseOutput></pulseOutputSet>" +
+                "<expectedValue>1</expectedValue><energyPerPulseWattHours>0.1</energyPerPulseWattHours><tolerancePercentage>1</tolerancePercentage>" +
+                "<preferredValueDisplayFormat><unitAbreviation>Wh</unitAbreviation><unitMultiplyingPrefix>none</unitMultiplyingPrefix><decimalPlaces>2</decimalPlaces></preferredValueDisplayFormat>" +
+                "</measurement></measurementSet><accumulationTimeS>1</accumulationTimeS></verifyDutPulseOutputSetEnergy>");
+            TestBenchClass testBench = new TestBenchClass(Path.Combine(dataDirectory, "TestBench.xml"));
+            Dictionary<uint, TestInstrumentClass> instruments = testBench.GetActivatedTestFrameInstrumentDictionary("Frame A");
+            StepExecutionControllerClass controller = new StepExecutionControllerClass(new Dts305DutClass(meter.Dts305),
+                new TestProcedureClass(procedure).ProgramStepList, instruments);
+
+            bool pause, completed;
+            do
+            {
+                controller.ExecuteNextProgramStep(out pause, out completed);
+            } while (!completed);
+            foreach (TestInstrumentClass instrument in instruments.Values)
+                instrument.Deactivate();
+
+            StepExecutionErrorResultClass error = controller.ProgramFunctionResultList.OfType<StepExecutionErrorResultClass>().Single();
+            Assert.StartsWith("No starting pulse was detected on Channel 1 of the Pulse Counter.", error.Message);
+        }
+
+        [Fact]
+        public void TenDigitEntryIsTakenOnlyWhereItsVariableHoldsIt()
+        {
+            using (PromptForDataEntryDialog dialog = new PromptForDataEntryDialog("Serial number", PromptForDataEntryFunctionClass.EntryRestrictions.Digits10))
+            {
+                TextBox entry = dialog.Controls.OfType<TextBox>().Single();
+                Button ok = dialog.Controls.OfType<Button>().Single(b => b.Text == "OK");
+
+                entry.Text = "4294967295";
+                Assert.True(ok.Enabled);
+                entry.Text = "5000000000";
+                Assert.False(ok.Enabled);
+            }
+        }
+
         [Fact]
         public void ProcedureThatBreaksItsSchemaIsRefusedWithTheSchemasMessage()
         {
