@@ -27,8 +27,8 @@ namespace DradeVik {
 
 
 		/// <summary>
-		/// Failures of the GUID step are swallowed; failures to protect or save the section
-		/// are rethrown so the installation does not complete.
+		/// Failures of the GUID step, and failures to protect or save the section, are rethrown
+		/// so the installation does not complete.
 		/// </summary>
 		private void ProtectSection(string sectionName, string provName, string exeFilePath) {
 			System.Configuration.Configuration appConfig = ConfigurationManager.OpenExeConfiguration(exeFilePath);
@@ -52,6 +52,7 @@ namespace DradeVik {
 				section.SectionInformation.SetRawXml( sectionRawXml );
 
 			} catch ( Exception ) {				
+				throw;
 			}
 
 			if (appConfig != null) {

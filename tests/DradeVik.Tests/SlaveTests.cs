@@ -90,7 +90,7 @@ namespace DradeVik.Tests
         /// <summary>
         /// What an install tool does with the installer class (Mono's installutil gives it no
         /// parameters): the shipped config's settings section loses its zero GUID mark to
-        /// protection.
+        /// protection; given the wrong section, the install fails.
         /// </summary>
         [Fact]
         public void TheInstallerProtectsTheSettingsSection()
@@ -104,6 +104,13 @@ namespace DradeVik.Tests
 
             DradeVikInstaller installer = new DradeVikInstaller();
             installer.Context = new InstallContext();
+            // A section name that misses the settings section fails the install.
+            installer.Context.Parameters["sectionName"] = "appSettings";
+            installer.Context.Parameters["provName"] = "RsaProtectedConfigurationProvider";
+            installer.Context.Parameters["assemblypath"] = exe;
+            Assert.ThrowsAny<Exception>(() => installer.Install(new Hashtable()));
+            Assert.Contains(ZeroGuid, File.ReadAllText(exe + ".config"));
+
             installer.Context.Parameters["sectionName"] = "userSettings/DradeVik.Properties.Settings";
             installer.Context.Parameters["provName"] = "RsaProtectedConfigurationProvider";
             installer.Context.Parameters["assemblypath"] = exe;
