@@ -349,7 +349,6 @@ namespace DTSDisplayType
             }
 
             editLine.Line.Decimal = (byte)cb_Decimals.SelectedIndex;
-            factor = Math.Pow(10, -editLine.Line.Decimal);
 
             editLine.Line.Reg32 = qtySel.Reg32;
 

@@ -348,8 +348,8 @@ namespace NorvaZa
         /// Also runs on hsb_Min1.Enter, so entering the slider resets the low count to the nominal
         /// count for the chosen level. The unit and other characters that are not part of a number
         /// (digits, sign, point or comma, as the items are formatted in the current culture) are
-        /// stripped. Text
-        /// that still fails to parse, such as "-Max" reduced to "-", keeps the previous lowVal.
+        /// stripped. Text that still fails to parse, such as "-Max" reduced to "-", keeps the
+        /// previous lowVal.
         /// </summary>
         private void cb_Min1_SelectedIndexChanged(object sender, EventArgs e)
         {
